@@ -49,6 +49,13 @@ namespace Soltator.CentralStation
             get { return antipassBackTimeOut; }
             set { antipassBackTimeOut = value; }
         }
+        int minimumOccupacy;
+
+        public int MinimumOccupacy
+        {
+            get { return minimumOccupacy; }
+            set { minimumOccupacy = value; }
+        }
 
     }
 }

@@ -1,0 +1,14 @@
+#!/bin/bash
+# Installs what the build and the tests need (Mono, MariaDB, unixODBC, the MariaDB ODBC
+# driver, Xvfb), starts and loads the database, builds and runs the tests.
+set -e
+cd "$(dirname "$0")"
+PACKAGES="mono-devel libmono-system-windows-forms4.0-cil mariadb-server unixodbc odbc-mariadb xvfb xauth gcc"
+if ! dpkg -s $PACKAGES >/dev/null 2>&1; then
+    apt-get update -qq
+    DEBIAN_FRONTEND=noninteractive apt-get install -y -qq $PACKAGES
+fi
+bash db/setup.sh
+export MONO_IOMAP=all
+dotnet build CentralStation.csproj
+xvfb-run -a -s "-screen 0 1280x1024x24" dotnet test tests/Tests.csproj
