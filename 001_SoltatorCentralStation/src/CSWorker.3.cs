@@ -296,6 +296,25 @@ namespace Soltator.CentralStation
         }
 
         /// <summary>
+        /// Replaces the employee's invitable areas with employee.InvitableArea (stored back as
+        /// int).
+        /// </summary>
+        public void saveEmployeeArea(Employee employee)
+        {
+            csCom = new OdbcCommand("DELETE FROM employeearea WHERE employeeid = ?", csCon);
+            csCom.Parameters.AddWithValue("@employeeid", employee.EmployeeId);
+            csCom.ExecuteNonQuery();
+            for (int i = 0; i < employee.InvitableArea.Count; i++)
+            {
+                employee.InvitableArea[i] = Convert.ToInt32(employee.InvitableArea[i]);
+                csCom = new OdbcCommand("INSERT INTO employeearea (employeeid, areaid) VALUES (?, ?)", csCon);
+                csCom.Parameters.AddWithValue("@employeeid", employee.EmployeeId);
+                csCom.Parameters.AddWithValue("@areaid", employee.InvitableArea[i]);
+                csCom.ExecuteNonQuery();
+            }
+        }
+
+        /// <summary>
         /// Deletes the Area by areaid.
         /// </summary>
         /// <param name="areaid">The areaid of the Area to delete.</param>

@@ -696,6 +696,70 @@ namespace Soltator.CentralStation
             return EmployeeList;
         }
 
+        /// <summary>
+        /// Looks the employee up in the cached EmployeeList; a miss gives a new Employee (id 0),
+        /// never null.
+        /// </summary>
+        public Employee getEmployee(int EmployeeId)
+        {
+            foreach (Employee Employee in EmployeeList)
+            {
+                if (Employee.EmployeeId == EmployeeId)
+                {
+                    return Employee;
+                }
+            }
+            return new Employee();
+        }
+
+        public void addEmployee(Employee employee)
+        {
+            this.csCom = new OdbcCommand("INSERT INTO sptodb" + Dot + "employee (employeeid, name, departmentid, employeecode, joiningdate, leavingdate) VALUES (?, ?, ?, ?, ?, ?)", csCon);
+            this.csCom.Parameters.AddWithValue("@employeeid", employee.EmployeeId);
+            this.csCom.Parameters.AddWithValue("@name", employee.Name ?? "");
+            this.csCom.Parameters.AddWithValue("@departmentid", employee.DepartmentId);
+            this.csCom.Parameters.AddWithValue("@employeecode", employee.EmployeeCode ?? "");
+            this.csCom.Parameters.AddWithValue("@joiningdate", employee.JoiningDate.ToString("yyyy-MM-dd HH:mm:ss"));
+            this.csCom.Parameters.AddWithValue("@leavingdate", employee.LeavingDate.ToString("yyyy-MM-dd HH:mm:ss"));
+            this.csCom.ExecuteNonQuery();
+        }
+
+        /// <summary>
+        /// The employee's access group ids as int. getEmployees calls this while csDR is still
+        /// open, so it reads through csDR1.
+        /// </summary>
+        ArrayList getAccessGroups(Employee Employee)
+        {
+            ArrayList AccessGroups = new ArrayList();
+            this.csCom = new OdbcCommand("SELECT accessgroupid FROM accessgroupemployee WHERE employeeid = ?", csCon);
+            this.csCom.Parameters.AddWithValue("@employeeid", Employee.EmployeeId);
+            this.csDR1 = this.csCom.ExecuteReader();
+            while (this.csDR1.Read())
+            {
+                AccessGroups.Add(Convert.ToInt32(this.csDR1["accessgroupid"]));
+            }
+            this.csDR1.Close();
+            return AccessGroups;
+        }
+
+        /// <summary>
+        /// The ids (int) of the areas the employee's visitors may enter. Reads through csDR1, as
+        /// getAccessGroups does.
+        /// </summary>
+        ArrayList getInvitableArea(Employee Employee)
+        {
+            ArrayList InvitableArea = new ArrayList();
+            this.csCom = new OdbcCommand("SELECT areaid FROM employeearea WHERE employeeid = ?", csCon);
+            this.csCom.Parameters.AddWithValue("@employeeid", Employee.EmployeeId);
+            this.csDR1 = this.csCom.ExecuteReader();
+            while (this.csDR1.Read())
+            {
+                InvitableArea.Add(Convert.ToInt32(this.csDR1["areaid"]));
+            }
+            this.csDR1.Close();
+            return InvitableArea;
+        }
+
         ArrayList getChangedEmployees(DateTime rdate)
         {
 
@@ -757,6 +821,78 @@ namespace Soltator.CentralStation
             }
             this.csDR.Close();
             return ChangedEmployeeList;
+        }
+
+        public ArrayList getCredentials(bool force)
+        {
+            if (force == true)
+            {
+                return getCredentials();
+            }
+            return CredentialList;
+        }
+
+        ArrayList getCredentials()
+        {
+            this.csCom = new OdbcCommand("SELECT * FROM credential", csCon);
+            return readCredentials(CredentialList);
+        }
+
+        /// <summary>
+        /// Uses >= like the id query of getChangedCredentials4Controller, so every id sent from
+        /// there finds fresh data in the merged cache.
+        /// </summary>
+        ArrayList getChangedCredentials(DateTime rdate)
+        {
+            this.csCom = new OdbcCommand("SELECT * FROM credential WHERE lastupdated >= ?", csCon);
+            this.csCom.Parameters.AddWithValue("@lastupdated", rdate.ToString("yyyy-MM-dd HH:mm:ss"));
+            return readCredentials(ChangedCredentialList);
+        }
+
+        /// <summary>
+        /// Runs csCom and refills list with one Credential per row; NULL columns keep the
+        /// defaults. Reads through csDR, never csDR2, which the 4Controller methods hold open.
+        /// </summary>
+        ArrayList readCredentials(ArrayList list)
+        {
+            this.csDR = this.csCom.ExecuteReader();
+            list.Clear();
+            while (this.csDR.Read())
+            {
+                Credential c = new Credential();
+                if (this.csDR["credentialid"] != DBNull.Value) c.CredentialId = Convert.ToUInt32(this.csDR["credentialid"]);
+                if (this.csDR["cardnumber"] != DBNull.Value) c.CardNumber = this.csDR["cardnumber"].ToString();
+                if (this.csDR["noofbits"] != DBNull.Value) c.NoofBits = Convert.ToInt32(this.csDR["noofbits"]);
+                if (this.csDR["cardsetid"] != DBNull.Value) c.CardSetId = Convert.ToInt32(this.csDR["cardsetid"]);
+                if (this.csDR["credentialtypeid"] != DBNull.Value) c.CredentialTypeId = Convert.ToInt32(this.csDR["credentialtypeid"]);
+                if (this.csDR["deleted"] != DBNull.Value) c.Deleted = Convert.ToInt32(this.csDR["deleted"]);
+                if (this.csDR["employeeid"] != DBNull.Value) c.EmployeeId = Convert.ToInt32(this.csDR["employeeid"]);
+                if (this.csDR["escortid"] != DBNull.Value) c.EscortId = Convert.ToUInt32(this.csDR["escortid"]);
+                if (this.csDR["extendedaccess"] != DBNull.Value) c.ExtendedAccess = Convert.ToInt32(this.csDR["extendedaccess"]);
+                if (this.csDR["passbackexempt"] != DBNull.Value) c.PassBackExempt = Convert.ToInt32(this.csDR["passbackexempt"]);
+                if (this.csDR["pin"] != DBNull.Value) c.Pin = Convert.ToInt32(this.csDR["pin"]);
+                if (this.csDR["pincommands"] != DBNull.Value) c.PinCommands = Convert.ToInt32(this.csDR["pincommands"]);
+                if (this.csDR["pinexempt"] != DBNull.Value) c.PinExempt = Convert.ToInt32(this.csDR["pinexempt"]);
+                list.Add(c);
+            }
+            this.csDR.Close();
+            return list;
+        }
+
+        /// <summary>
+        /// Looks the credential up in the cached CredentialList; a miss gives a new Credential,
+        /// never null.
+        /// </summary>
+        public Credential getCredential(uint CredentialId)
+        {
+            foreach (Credential Credential in CredentialList)
+            {
+                if (Credential.CredentialId == CredentialId)
+                {
+                    return Credential;
+                }
+            }
+            return new Credential();
         }
 
     }

@@ -61,6 +61,86 @@ namespace Soltator.CentralStation
 
         }
 
+        /// <summary>
+        /// Replaces the group's members with the list. The old members' credentials are stamped
+        /// first so controllers drop the group; addAccessgroupEmployee then adds and stamps the
+        /// new ones.
+        /// </summary>
+        public void saveAccessgroupEmployee(ArrayList accessgroupemployeelist, int accessgroupid)
+        {
+            string q = "UPDATE credential SET lastupdated = ? WHERE employeeid IN (SELECT employeeid FROM accessgroupemployee WHERE accessgroupid = ?)";
+            csCom = new OdbcCommand(q, csCon);
+            csCom.Parameters.AddWithValue("@lastupdated", DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"));
+            csCom.Parameters.AddWithValue("@accessgroupid", accessgroupid);
+            csCom.ExecuteNonQuery();
+
+            deleteAccessgroupEmployee(accessgroupid);
+            // addAccessgroupEmployee reads the field, not its parameter.
+            AccessGroupEmployeeList = accessgroupemployeelist;
+            addAccessgroupEmployee(accessgroupemployeelist, accessgroupid);
+        }
+
+        /// <summary>
+        /// Replaces the employee's access groups with employee.AccessGroups (stored back as int)
+        /// and stamps the employee's credentials for the controllers.
+        /// </summary>
+        public void saveEmployeeAccessGroups(Employee employee)
+        {
+            try
+            {
+                csCom = new OdbcCommand("INSERT INTO employee VALUES (?)", csCon);
+                csCom.Parameters.AddWithValue("@employeeid", employee.EmployeeId);
+                csCom.ExecuteNonQuery();
+            }
+            catch (Exception)
+            {
+            }
+
+            csCom = new OdbcCommand("DELETE FROM accessgroupemployee WHERE employeeid = ?", csCon);
+            csCom.Parameters.AddWithValue("@employeeid", employee.EmployeeId);
+            csCom.ExecuteNonQuery();
+            for (int i = 0; i < employee.AccessGroups.Count; i++)
+            {
+                employee.AccessGroups[i] = Convert.ToInt32(employee.AccessGroups[i]);
+                csCom = new OdbcCommand("INSERT INTO accessgroupemployee (accessgroupid, employeeid) VALUES (?, ?)", csCon);
+                csCom.Parameters.AddWithValue("@accessgroupid", employee.AccessGroups[i]);
+                csCom.Parameters.AddWithValue("@employeeid", employee.EmployeeId);
+                csCom.ExecuteNonQuery();
+            }
+
+            csCom = new OdbcCommand("UPDATE credential SET lastupdated = ? WHERE employeeid = ?", csCon);
+            csCom.Parameters.AddWithValue("@lastupdated", DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"));
+            csCom.Parameters.AddWithValue("@employeeid", employee.EmployeeId);
+            csCom.ExecuteNonQuery();
+        }
+
+        /// <summary>
+        /// The demo employee is employee 0, the owner of the unknown cards. It gets every access
+        /// group it does not have yet; only when some were added are its cards stamped for the
+        /// controllers.
+        /// </summary>
+        public void addAccessGroup2DemoEmployee()
+        {
+            try
+            {
+                csCom = new OdbcCommand("INSERT INTO employee VALUES (0)", csCon);
+                csCom.ExecuteNonQuery();
+            }
+            catch (Exception)
+            {
+            }
+
+            string q = "INSERT INTO accessgroupemployee (accessgroupid, employeeid) SELECT accessgroupid, 0 FROM accessgroup" +
+                " WHERE accessgroupid NOT IN (SELECT accessgroupid FROM accessgroupemployee WHERE employeeid = 0)";
+            csCom = new OdbcCommand(q, csCon);
+            if (csCom.ExecuteNonQuery() > 0)
+            {
+                csCom = new OdbcCommand("UPDATE credential SET lastupdated = ? WHERE employeeid = 0", csCon);
+                csCom.Parameters.AddWithValue("@lastupdated", DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"));
+                csCom.ExecuteNonQuery();
+            }
+        }
+
 
         public void addAreaSchedule(int areaid, int scheduleid, int accessgroupid)
         {
@@ -126,6 +206,22 @@ namespace Soltator.CentralStation
                 csCom.Parameters.AddWithValue("name", Name ?? "");
                 csCom.ExecuteNonQuery();
                 DeProvisionControllers();
+        }
+
+        public ArrayList getAccessGroup()
+        {
+            csCom = new OdbcCommand("SELECT accessgroupid, name FROM accessgroup", csCon);
+            csDR = csCom.ExecuteReader();
+            ArrayList AccessGroups = new ArrayList();
+            while (csDR.Read())
+            {
+                AccessGroup ag = new AccessGroup();
+                if (csDR["accessgroupid"] != DBNull.Value) ag.AccessGroupId = Convert.ToInt32(csDR["accessgroupid"]);
+                if (csDR["name"] != DBNull.Value) ag.Name = csDR["name"].ToString();
+                AccessGroups.Add(ag);
+            }
+            csDR.Close();
+            return AccessGroups;
         }
 
         public bool IsAccessGroupPresent(int areid)
@@ -202,6 +298,27 @@ namespace Soltator.CentralStation
             string s = "DELETE FROM accessgroupemployee WHERE accessgroupid = " + accessgroupid;
             csCom = new OdbcCommand(s, csCon);
             csCom.ExecuteNonQuery();
+        }
+
+        /// <summary>
+        /// The group's member ids (int). With force the field AccessGroupEmployeeList is refilled
+        /// in place and returned, since addAccessgroupEmployee reads that very list.
+        /// </summary>
+        public ArrayList getAccessGroupEmployees(bool force, int accessgroupid)
+        {
+            if (force)
+            {
+                csCom = new OdbcCommand("SELECT employeeid FROM accessgroupemployee WHERE accessgroupid = ?", csCon);
+                csCom.Parameters.AddWithValue("@accessgroupid", accessgroupid);
+                csDR = csCom.ExecuteReader();
+                AccessGroupEmployeeList.Clear();
+                while (csDR.Read())
+                {
+                    AccessGroupEmployeeList.Add(Convert.ToInt32(csDR["employeeid"]));
+                }
+                csDR.Close();
+            }
+            return AccessGroupEmployeeList;
         }
 
         public int deleteAreaSchedule(int accessgroupid)

@@ -59,6 +59,36 @@ namespace Soltator.CentralStation
         }
 
         /// <summary>
+        /// The credential ids (as strings) of the employees that match the report filter: the
+        /// JOIN texts and condition pieces built by FrmAccessReport.FillArrayList. They name
+        /// sptodb tables, so the employees are read on csCon1. No condition means every employee;
+        /// employee 0 and credential 0 are left out.
+        /// </summary>
+        public ArrayList selectCredentialId(ArrayList AddTable2Strsql, ArrayList Add2StrSql)
+        {
+            string MyQuery = "SELECT DISTINCT employee.employeeid FROM employee " + string.Join(" ", (string[])AddTable2Strsql.ToArray(typeof(string)))
+                + " WHERE " + (Add2StrSql.Count == 0 ? "" : string.Join(" ", (string[])Add2StrSql.ToArray(typeof(string))) + " AND ") + "employee.employeeid <> 0";
+            csCom1 = new OdbcCommand(MyQuery, csCon1);
+            csDR1 = csCom1.ExecuteReader();
+            ArrayList Employees = new ArrayList();
+            while (csDR1.Read())
+            {
+                Employees.Add(Convert.ToInt32(csDR1[0]));
+            }
+            csDR1.Close();
+
+            ArrayList CredentialIds = new ArrayList();
+            foreach (Credential c in getCredentials(true))
+            {
+                if (c.CredentialId != 0 && Employees.Contains(c.EmployeeId))
+                {
+                    CredentialIds.Add(c.CredentialId.ToString());
+                }
+            }
+            return CredentialIds;
+        }
+
+        /// <summary>
         /// The method returns as soon as the first row is read. Note that the reader is left open
         /// on both paths.
         /// </summary>
@@ -839,6 +869,109 @@ namespace Soltator.CentralStation
             csDR2.Close();
             return e;
 
+        }
+
+        /// <summary>
+        /// Makes sure the dummy unknown card exists: credential 0 of employee 0, with the defaults
+        /// splitMessage gives a newly seen unknown card. When the row is already there the insert
+        /// throws, which is ignored.
+        /// </summary>
+        public void addUnknownCards()
+        {
+            try
+            {
+                string MyQuery = "INSERT INTO credential(cardnumber, noofbits, cardsetid, credentialid, credentialtypeid, deleted, " +
+                    " employeeid, escortid, extendedaccess, passbackexempt, pin, pincommands, pinexempt, lastupdated) " +
+                    "VALUES('00000000', 26, 1, 0, 2, 0, 0, 0, 0, 0, 0, 0, 0, ?)";
+                csCom = new OdbcCommand(MyQuery, csCon);
+                csCom.Parameters.AddWithValue("@lastupdated", DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"));
+                csCom.ExecuteNonQuery();
+            }
+            catch
+            {
+            }
+        }
+
+        /// <summary>
+        /// Despite the name only the unassigned cards (employee 0) are deleted, the dummy card 0
+        /// among them; cards of employees stay.
+        /// </summary>
+        public void CleareAllCredentials()
+        {
+            csCom = new OdbcCommand("DELETE FROM credential WHERE employeeid = 0", csCon);
+            csCom.ExecuteNonQuery();
+        }
+
+        /// <summary>
+        /// Used by AddCredential and saveCredential; the values are bound by
+        /// addCredentialParameters.
+        /// </summary>
+        const string CredentialUpdate = "UPDATE credential SET cardnumber = ?, noofbits = ?, cardsetid = ?, credentialtypeid = ?, deleted = ?, employeeid = ?, escortid = ?, " +
+            "extendedaccess = ?, passbackexempt = ?, pin = ?, pincommands = ?, pinexempt = ?, lastupdated = ? WHERE credentialid = ?";
+
+        /// <summary>
+        /// Binds the credential in the order of CredentialUpdate, lastupdated being now.
+        /// </summary>
+        void addCredentialParameters(Credential credential)
+        {
+            csCom.Parameters.AddWithValue("@cardnumber", credential.CardNumber ?? "");
+            csCom.Parameters.AddWithValue("@noofbits", credential.NoofBits);
+            csCom.Parameters.AddWithValue("@cardsetid", credential.CardSetId);
+            csCom.Parameters.AddWithValue("@credentialtypeid", credential.CredentialTypeId);
+            csCom.Parameters.AddWithValue("@deleted", credential.Deleted);
+            csCom.Parameters.AddWithValue("@employeeid", credential.EmployeeId);
+            csCom.Parameters.AddWithValue("@escortid", (long)credential.EscortId);
+            csCom.Parameters.AddWithValue("@extendedaccess", credential.ExtendedAccess);
+            csCom.Parameters.AddWithValue("@passbackexempt", credential.PassBackExempt);
+            csCom.Parameters.AddWithValue("@pin", credential.Pin);
+            csCom.Parameters.AddWithValue("@pincommands", credential.PinCommands);
+            csCom.Parameters.AddWithValue("@pinexempt", credential.PinExempt);
+            csCom.Parameters.AddWithValue("@lastupdated", DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"));
+            csCom.Parameters.AddWithValue("@credentialid", (long)credential.CredentialId);
+        }
+
+        /// <summary>
+        /// Inserts the credential. If its row exists as an unassigned card (taken over with "&lt;&lt;"),
+        /// that row is updated instead; a card of another employee is not taken and the insert
+        /// error is passed on.
+        /// </summary>
+        public void AddCredential(Credential credential)
+        {
+            try
+            {
+                csCom = new OdbcCommand("INSERT INTO credential(cardnumber, noofbits, cardsetid, credentialtypeid, deleted, employeeid, escortid, " +
+                    "extendedaccess, passbackexempt, pin, pincommands, pinexempt, lastupdated, credentialid) VALUES(?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?)", csCon);
+                addCredentialParameters(credential);
+                csCom.ExecuteNonQuery();
+            }
+            catch
+            {
+                csCom = new OdbcCommand(CredentialUpdate + " AND employeeid = 0", csCon);
+                addCredentialParameters(credential);
+                if (csCom.ExecuteNonQuery() == 0)
+                {
+                    throw;
+                }
+            }
+        }
+
+        public void saveCredential(Credential credential)
+        {
+            csCom = new OdbcCommand(CredentialUpdate, csCon);
+            addCredentialParameters(credential);
+            csCom.ExecuteNonQuery();
+        }
+
+        /// <summary>
+        /// "Deletes" the credential from its employee: it goes back to the unassigned cards
+        /// (employee 0) and is stamped so controllers get the change.
+        /// </summary>
+        public void transferCredential(Credential credential)
+        {
+            csCom = new OdbcCommand("UPDATE credential SET employeeid = 0, lastupdated = ? WHERE credentialid = ?", csCon);
+            csCom.Parameters.AddWithValue("@lastupdated", DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"));
+            csCom.Parameters.AddWithValue("@credentialid", (long)credential.CredentialId);
+            csCom.ExecuteNonQuery();
         }
 
 

@@ -51,7 +51,7 @@ namespace Soltator.CentralStation {
             if (csCon.Driver.Contains("SQLNCLI")) {
                 Dot = addstrsql[1].ToString();
                 csConStr = "Dsn=dsnspcsdb;uid=spcsdbu;pwd=<password>;MARS_Connection=yes";
-            } else if (csCon.Driver.Contains("myodbc")) {
+            } else if (csCon.Driver.Contains("myodbc") || csCon.Driver.Contains("maodbc")) {
                 Dot = addstrsql[0].ToString(); ;
             }
             csCon.Close();
@@ -105,7 +105,7 @@ namespace Soltator.CentralStation {
             addstrsql[1] = ".dbo.";
             if (csCon.Driver.Contains("SQLNCLI")) {
                 Dot = addstrsql[1].ToString();
-            } else if (csCon.Driver.Contains("myodbc")) {
+            } else if (csCon.Driver.Contains("myodbc") || csCon.Driver.Contains("maodbc")) {
                 Dot = addstrsql[0].ToString(); ;
             }
 
@@ -178,7 +178,7 @@ namespace Soltator.CentralStation {
             if (csCon1.Driver.Contains("SQLNCLI")) {
                 Dot = addstrsql[1].ToString();
                 csConStr1 = "Dsn=dsnsptodb;uid=sptodbu;pwd=<password>;MARS_Connection=yes";
-            } else if (csCon1.Driver.Contains("myodbc")) {
+            } else if (csCon1.Driver.Contains("myodbc") || csCon1.Driver.Contains("maodbc")) {
                 Dot = addstrsql[0].ToString(); ;
             }
             csCon1.Close();
@@ -637,6 +637,24 @@ namespace Soltator.CentralStation {
 
         }
 
+        /// <summary>
+        /// A table (name, employeeid) of the listed employees from sptodb on csCon1, for binding
+        /// to a grid. Employee 0 is left out; an empty list gives IN (NULL), which matches nothing.
+        /// </summary>
+        public DataTable getAccessGroupEmployeeDetails(ArrayList employeeIds) {
+            csCom = new OdbcCommand("", csCon1);
+            string ids = "NULL";
+            for (int i = 0; i < employeeIds.Count; i++) {
+                ids = (i == 0 ? "?" : ids + ",?");
+                csCom.Parameters.AddWithValue("@employeeid" + i, employeeIds[i]);
+            }
+            csCom.CommandText = "SELECT name,employeeid FROM employee WHERE employeeid <>0 AND employeeid IN (" + ids + ") ORDER BY employeeid";
+            csDA = new OdbcDataAdapter(csCom);
+            DataTable dt = new DataTable();
+            csDA.Fill(dt);
+            return dt;
+        }
+
 
         public void FillDataQWithAddColumn(DataGridView dgrid, string query, int ColumnIndex, string HeaderText) {
             csCom = new OdbcCommand(query, csCon);
@@ -661,6 +679,20 @@ namespace Soltator.CentralStation {
             cc.HeaderText = HeaderText;
             cc.CellTemplate = new DataGridViewTextBoxCell();
             dgrid.Columns.Insert(ColumnIndex, cc);
+        }
+
+        /// <summary>
+        /// Appends a "Reason" column to the bound report grid, filled per row with the event text
+        /// events[taskcode, eventcode] read from the row's own taskcode and eventcode cells.
+        /// </summary>
+        public void addReasonColumn(DataGridView dgv) {
+            DataGridViewColumn cc = new DataGridViewColumn();
+            cc.HeaderText = "Reason";
+            cc.CellTemplate = new DataGridViewTextBoxCell();
+            dgv.Columns.Add(cc);
+            foreach (DataGridViewRow row in dgv.Rows) {
+                row.Cells[cc.Index].Value = events[Convert.ToInt32(row.Cells["taskcode"].Value), Convert.ToInt32(row.Cells["eventcode"].Value)];
+            }
         }
 
         public void FillDatagridColumns(DataGridView dgrid, string query) {
