@@ -128,6 +128,8 @@ namespace Soltator.CentralStation
             // Refills raise this event too. Detail loads only when exactly one group is selected.
             if (dgvHolidayList.SelectedRows.Count != 1)
                 return;
+            // Mono raises no RowsAdded for bound rows, so a selected group also enables the dates.
+            grpHolidayList.Enabled = true;
             try
             {
                 showHolidayDetail();
@@ -219,7 +221,7 @@ namespace Soltator.CentralStation
 
                 // Copying the row's date into the picker is what lets Delete Holiday target that
                 // date.
-                dtpHolidayGroup.Text = dgvHolidayDetail.SelectedRows[0].Cells["hdate"].Value.ToString();
+                dtpHolidayGroup.Value = Convert.ToDateTime(dgvHolidayDetail.SelectedRows[0].Cells["hdate"].Value);
             }
             catch (Exception ex)
             {

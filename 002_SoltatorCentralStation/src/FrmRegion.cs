@@ -153,6 +153,7 @@ namespace Soltator.CentralStation
 			catch
 			{
 				MessageBox.Show("Please select valid Region to add.");
+				return;
 			}
 			try
 			{

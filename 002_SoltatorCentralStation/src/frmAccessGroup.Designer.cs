@@ -393,7 +393,7 @@ namespace Soltator.CentralStation
             this.btnEmployeeRefresh.TabIndex = 3;
             this.btnEmployeeRefresh.Text = "Refresh";
             this.btnEmployeeRefresh.UseVisualStyleBackColor = true;
-            this.btnEmployeeRefresh.Click += new System.EventHandler(this.btnEmployeeSave_Click);
+            this.btnEmployeeRefresh.Click += new System.EventHandler(this.btnEmployeeRefresh_Click);
             // 
             // dgvEmployee
             // 

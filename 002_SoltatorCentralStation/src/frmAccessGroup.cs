@@ -115,11 +115,11 @@ namespace Soltator.CentralStation
                     // keeps its old contents.
                     cswAccessGroup.FillDataQ(dgvAreaSchedule, " SELECT a.accessgroupid AS AccessgroupId,ag.name AS AccessgroupName,ar.areaid AS AreaId,ar.name as AreaName,a.scheduleid AS ScheduleId,s.name AS ScheduleName FROM accessgroupdetail AS a JOIN area AS ar ON a.areaid=ar.areaid JOIN accessgroup AS ag ON ag.accessgroupid=a.accessgroupid JOIN schedule AS s ON a.scheduleid=s.scheduleid WHERE a.AccessgroupID=" + Accessgroupid);
                     // The id columns stay in the grid, hidden, because loadAreaSchedule and the
-                    // Edit, Save and Delete handlers read them by name. Column name lookup ignores
-                    // case, so "AreaId" and "areaid" find the same column.
-                    dgvAreaSchedule.Columns["accessgroupid"].Visible = false;
-                    dgvAreaSchedule.Columns["areaid"].Visible = false;
-                    dgvAreaSchedule.Columns["scheduleid"].Visible = false;
+                    // Edit, Save and Delete handlers read them by name. Cell lookup by name ignores
+                    // case, but Mono's Columns[name] does not, so these use the aliases' own case.
+                    dgvAreaSchedule.Columns["AccessgroupId"].Visible = false;
+                    dgvAreaSchedule.Columns["AreaId"].Visible = false;
+                    dgvAreaSchedule.Columns["ScheduleId"].Visible = false;
                 }
             }
             catch (Exception exc)

@@ -462,7 +462,10 @@ namespace Soltator.CentralStation
                     return;
                 }
                 cswArea.deleteEmployeeArea(area.AreaId);
-                cswArea.deleteFromAssociated(area.AreaId);
+                foreach (DataGridViewRow dr in dgvAssociatedDoors.Rows)
+                {
+                    cswArea.deleteFromAssociated(int.Parse(dr.Cells["doorid"].Value.ToString()), area.AreaId);
+                }
                 cswArea.deleteAreaAreaId(area.AreaId);
                 cswArea.deleteArea(area.AreaId);
                 if (flagAccessGroup == 1)
