@@ -18,6 +18,8 @@ namespace Soltator.CentralStation
                 frmConfiguration.CmdArgs = args;
                 Application.Run(new frmConfiguration());
             }
+            else
+                Application.Run(new FrmLogInn());
         }
     }
 }
