@@ -1,0 +1,30 @@
+using Xunit;
+
+namespace Soltator.CentralStation.Tests
+{
+    public class DataLayerTests
+    {
+        [Fact]
+        public void InitRecognisesTheMariaDbDriverAsMySqlDialect()
+        {
+            CSWorker csw = new CSWorker();
+            csw.init();
+            csw.init1();
+            Assert.Contains("maodbc", csw.csCon.Driver);
+            Assert.Equal(".", csw.Dot);
+        }
+
+        [Fact]
+        public void CredentialCacheIsReloadedAndMissesGiveAnEmptyCredential()
+        {
+            Ui.Exec("DELETE FROM credential WHERE credentialid=2000001");
+            CSWorker csw = new CSWorker();
+            csw.init();
+            Assert.Equal(0u, csw.getCredential(2000001).CredentialId);
+            Ui.Exec("INSERT INTO credential(cardnumber, noofbits, cardsetid, credentialid, credentialtypeid, deleted, employeeid, escortid, extendedaccess, passbackexempt, pin, pincommands, pinexempt, lastupdated) VALUES('1E8481', 26, 1, 2000001, 2, 0, 0, 0, 0, 0, 0, 0, 0, now())");
+            csw.getCredentials(true);
+            Assert.Equal("1E8481", csw.getCredential(2000001).CardNumber);
+            Ui.Exec("DELETE FROM credential WHERE credentialid=2000001");
+        }
+    }
+}
