@@ -21,6 +21,9 @@ namespace Soltator.CentralStation.Tests
 
         public static void Start()
         {
+            // Drains the quit message an expiry check's Application.Exit() leaves, which would
+            // otherwise end the next message box before it is seen.
+            Application.DoEvents();
             Messages.Clear();
             Answer = DialogResult.Yes;
             if (closer != null) return;
