@@ -60,8 +60,15 @@ namespace Soltator.CentralStation
             }
             RBACRole = role;
             RBACEmployeeName = cswLogin.getEmployee(userId).Name;
-            new mdiMain().Show();
             this.Hide();
+            try
+            {
+                new mdiMain().Show();
+            }
+            catch (ObjectDisposedException)
+            {
+                // The main window ended the program while it loaded.
+            }
         }
 
         private void btnCancel_Click(object sender, EventArgs e)
