@@ -152,11 +152,12 @@ namespace Soltator.CentralStation
 
         public void saveReaderInterface(ReaderInetrface readerinterface)
         {
-                // The row is picked by ReaderInterfaceID alone. The delete methods match on the id
-                // and the controller together.
-                string query = "UPDATE readerinterface SET  ControllerID=" + readerinterface.ControllerID + ", SerialNumber=?, readerinterfacemakeid=" + readerinterface.ReaderInterfaceMakeID + " WHERE ReaderInterfaceID=" + readerinterface.ReaderInterfaceID;
+                // The row is picked by ReaderInterfaceID and ControllerID together, as the delete
+                // methods do, because interface ids repeat from one controller to the next.
+                string query = "UPDATE readerinterface SET  ControllerID=" + readerinterface.ControllerID + ", SerialNumber=?, readerinterfacemakeid=" + readerinterface.ReaderInterfaceMakeID + " WHERE ReaderInterfaceID=" + readerinterface.ReaderInterfaceID + " AND ControllerID=?";
                 csCom = new OdbcCommand(query, csCon);
                 csCom.Parameters.AddWithValue("?", readerinterface.SerialNumber ?? "");
+                csCom.Parameters.AddWithValue("?", readerinterface.ControllerID);
                 csCom.ExecuteNonQuery();
             }
 
@@ -754,9 +755,9 @@ namespace Soltator.CentralStation
                 while (csDR.Read())
                 {
                     // Column 0 is readerid and column 1 is behaviortypeid, as in the select order.
-                    // Any reader with a nonzero id on a door whose behavior type is 2 refuses the
-                    // new reader. This includes the reader being checked if it is already stored.
-                    if (csDR[1].ToString() == "2" && csDR[0].ToString() != "0")
+                    // Any other reader with a nonzero id on a door whose behavior type is 2 refuses
+                    // the new reader. The reader being checked is left out, as in the count above.
+                    if (csDR[1].ToString() == "2" && csDR[0].ToString() != "0" && csDR[0].ToString() != reader.ReaderId.ToString())
                     {
                         // The reader is closed before the early return, because csDR is shared
                         // with the other methods.
