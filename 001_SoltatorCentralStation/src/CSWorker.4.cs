@@ -329,7 +329,8 @@ namespace Soltator.CentralStation
 
                             if (r.Cells[col.Index].Value != null)
                             {
-                                if (r.Cells[col.Index].Value.ToString() == "true" || r.Cells[col.Index].Value.ToString() == "1")
+                                // A ticked cell holds "1" (the column's TrueValue) on .NET, and True on Mono.
+                                if (r.Cells[col.Index].Value.ToString().ToLower() == "true" || r.Cells[col.Index].Value.ToString() == "1")
                                 {
                                     querystring = "INSERT INTO workdayschedule (scheduleid, workday, workdayscheduleid, fromtime, totime) VALUES (" + ScheduleId + ", ?, " + day + ", " +FromTime+", "+ ToTime + ")";
                                     this.csCom.CommandText = querystring;
@@ -534,13 +535,14 @@ namespace Soltator.CentralStation
                 {              
                     // al and al1 hold the raw second values in the same order as the grid rows, so
                     // r.Index picks the from and to seconds of that row.
+                    // Bools, since Mono shows a check box cell ticked only for a bool value.
                     if (IsWorkDayInWorkDaySchedule(ScheduleId, (int)al[r.Index], (int)al1[r.Index], r.Cells[i].OwningColumn.Name.ToString()))
                     {
-                        r.Cells[i].Value = "true";
+                        r.Cells[i].Value = true;
                     }
                     else
                     {
-                        r.Cells[i].Value = "false";
+                        r.Cells[i].Value = false;
                     }
                 }
             }

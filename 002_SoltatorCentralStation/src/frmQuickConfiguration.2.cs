@@ -381,10 +381,10 @@ namespace Soltator.CentralStation
                         {
                             if (System.Convert.ToInt32(row.Cells[0].Value) == readerInterfaceId)
                             {
-
-                                row.Cells[3].Value = readerInMakeValue;
-                                row.Cells[4].Value = readerOutMakeValue;
-                                row.Cells[5].Value = controllerId;
+                                // Set only when different: Mono raises CellValueChanged for an equal value too.
+                                if (!Equals(row.Cells[3].Value, readerInMakeValue)) row.Cells[3].Value = readerInMakeValue;
+                                if (!Equals(row.Cells[4].Value, readerOutMakeValue)) row.Cells[4].Value = readerOutMakeValue;
+                                if (!Equals(row.Cells[5].Value, controllerId)) row.Cells[5].Value = controllerId;
                             }
                         }
                     }
@@ -499,6 +499,8 @@ namespace Soltator.CentralStation
             FillControllerReaderInterfaceDetails();
             FillAreaDetails();
             cswQuickConfiguration.FillData(dgvHolidayList, "holidaygroup");
+            // Mono raises no RowsAdded for bound rows, so the holiday groups are enabled here.
+            dgvHolidayList_RowsAdded(dgvHolidayList, null);
         }
 
 		/// <summary>
@@ -638,7 +640,29 @@ namespace Soltator.CentralStation
         /// </summary>
         private void groupControllerreaderInterface_Enter(object sender, System.EventArgs e)
         {
+            if (focusMovedWithin(groupControllerreaderInterface)) return;
             FillControllerReaderInterfaceDetails();			
+        }
+
+        /// <summary>
+        /// Mono also raises a group's Enter when the focus only moves from one of its controls to
+        /// another; .NET raises it only when the focus comes from outside. The groups that reload
+        /// on Enter are kept here while the focus is inside them (their Leave removes them), so
+        /// such an Enter does not reload the group and lose what was typed in it.
+        /// </summary>
+        private ArrayList focusedGroups = new ArrayList();
+
+        private bool focusMovedWithin(GroupBox group)
+        {
+            if (focusedGroups.Contains(group))
+                return true;
+            focusedGroups.Add(group);
+            return false;
+        }
+
+        private void group_Leave(object sender, System.EventArgs e)
+        {
+            focusedGroups.Remove(sender);
         }
 		
         #endregion
@@ -647,6 +671,7 @@ namespace Soltator.CentralStation
 
         private void groupAccessGroupDetails_Enter(object sender, System.EventArgs e)
         {
+            if (focusMovedWithin(groupAccessGroupDetails)) return;
             // The columns are always rebuilt on entry, so the Area and Schedule lists match the
             // current tables.
             if (dgvAreaSchedule.ColumnCount == 0)

@@ -572,6 +572,8 @@ namespace Soltator.CentralStation
             Int32 maxhgid = cswQuickConfiguration.SearchMaxPlusOne("holidaygroup", "holidaygroupid");
             cswQuickConfiguration.AddHolidayGroup(maxhgid);
             cswQuickConfiguration.FillData(dgvHolidayList, "holidaygroup");
+            // Mono raises no RowsAdded for bound rows, so the holiday groups are enabled here.
+            dgvHolidayList_RowsAdded(dgvHolidayList, null);
             cswQuickConfiguration.FillDataQ(dgvHolidayDetail, "select * from holidaydetail where holidaygroupid=" + int.Parse(dgvHolidayList.SelectedRows[0].Cells["holidaygroupid"].Value.ToString()));
         }
         private void button1_Click_1(object sender, EventArgs e)
@@ -583,6 +585,8 @@ namespace Soltator.CentralStation
             cswQuickConfiguration.deleteHolidayDetail(holidaygroupID);
             cswQuickConfiguration.deleteHolidayGroup(holidaygroupID);
             cswQuickConfiguration.FillData(dgvHolidayList, "holidaygroup");
+            // Mono raises no RowsAdded for bound rows, so the holiday groups are enabled here.
+            dgvHolidayList_RowsAdded(dgvHolidayList, null);
             // After a delete there may be no group left to select. The refresh failure is then
             // ignored and the detail grid stays as it was.
             try
@@ -679,7 +683,7 @@ namespace Soltator.CentralStation
             {
                 if (dgvHolidayDetail.SelectedRows.Count == 1)
                 {
-                    dtpHolidayGroup.Text = dgvHolidayDetail.SelectedRows[0].Cells[0].Value.ToString();
+                    dtpHolidayGroup.Value = Convert.ToDateTime(dgvHolidayDetail.SelectedRows[0].Cells[0].Value);
                 }
             }
             catch
@@ -688,7 +692,7 @@ namespace Soltator.CentralStation
                 {
                     if (dgvHolidayDetail.SelectedRows.Count == 1)
                     {
-                        dtpHolidayGroup.Text = dgvHolidayDetail.SelectedRows[0].Cells[1].Value.ToString();
+                        dtpHolidayGroup.Value = Convert.ToDateTime(dgvHolidayDetail.SelectedRows[0].Cells[1].Value);
                     }
                 }
                 catch (Exception ex)
@@ -853,7 +857,7 @@ namespace Soltator.CentralStation
                 foreach (DataGridViewRow dgr in dgvDoorDetails.Rows)
                 {
                     // ER40 doors are left out of the door and reader pairing list.
-                    if (dgr.Cells[3].Value.ToString() != "ER40")
+                    if (dgr.Cells[3].Value.ToString() != "HID-ER40")
                     {
                         DoorReaderCombination.Add(new DoorRaederCombinations(dgr.Cells[1].Value.ToString(), dgr.Cells[3].Value.ToString(), dgr.Cells[4].Value.ToString()));
                     }

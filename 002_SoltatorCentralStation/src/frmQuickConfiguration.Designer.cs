@@ -783,6 +783,7 @@ namespace Soltator.CentralStation
             this.groupControllerreaderInterface.TabStop = false;
             this.groupControllerreaderInterface.Text = "List the Controller Reader Interface";
             this.groupControllerreaderInterface.Enter += new System.EventHandler(this.groupControllerreaderInterface_Enter);
+            this.groupControllerreaderInterface.Leave += new System.EventHandler(this.group_Leave);
             this.groupControllerreaderInterface.TabIndexChanged += new System.EventHandler(this.groupControllerreaderInterface_TabIndexChanged);
             // 
             // groupBox10
@@ -1348,6 +1349,7 @@ namespace Soltator.CentralStation
             this.groupSchedule.TabStop = false;
             this.groupSchedule.Text = "Schedule Details";
             this.groupSchedule.Enter += new System.EventHandler(this.groupBox10_Enter);
+            this.groupSchedule.Leave += new System.EventHandler(this.group_Leave);
             // 
             // label27
             // 
@@ -2036,6 +2038,7 @@ namespace Soltator.CentralStation
             this.groupAccessGroupDetails.TabStop = false;
             this.groupAccessGroupDetails.Text = "AccessGroup Details";
             this.groupAccessGroupDetails.Enter += new System.EventHandler(this.groupAccessGroupDetails_Enter);
+            this.groupAccessGroupDetails.Leave += new System.EventHandler(this.group_Leave);
             // 
             // groupDefaultAGConfigurations
             // 

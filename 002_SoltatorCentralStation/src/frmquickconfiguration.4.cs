@@ -171,6 +171,7 @@ namespace Soltator.CentralStation
 
         private void groupBox10_Enter(object sender, EventArgs e)
         {
+            if (focusMovedWithin(groupSchedule)) return;
             this.initializeComponents();
             // Cancel is enabled only while a new schedule row is pending. Refilling would clear
             // that unsaved row, because fillSchedules calls Rows.Clear.
@@ -315,7 +316,7 @@ namespace Soltator.CentralStation
                 c = 0;
                 foreach (DataGridViewRow r in dgvWorkScheduleMatrix.Rows)
                 {
-                    if (r.Cells[i].Value != null && r.Cells[i].Value.ToString() == "true")
+                    if (r.Cells[i].Value != null && (r.Cells[i].Value.ToString().ToLower() == "true" || r.Cells[i].Value.ToString() == "1"))
                     {
                         c++;
                     }

@@ -1,0 +1,414 @@
+using System;
+using System.Collections.Generic;
+using System.Reflection;
+using System.Windows.Forms;
+using Xunit;
+using Xunit.Abstractions;
+
+[assembly: TestCollectionOrderer("Soltator.CentralStation.Tests.WipingTestsLast", "Tests")]
+
+namespace Soltator.CentralStation.Tests
+{
+    /// <summary>
+    /// Detail configuration › Schedule: schedules, their weekday matrix and holiday schedules.
+    /// Uses schedule and holiday group ids 600-699.
+    /// </summary>
+    public class ScheduleWizardTests
+    {
+        static void ScheduleRows()
+        {
+            Ui.Exec("DELETE FROM workdayschedule WHERE scheduleid BETWEEN 600 AND 699");
+            Ui.Exec("DELETE FROM holidayschedule WHERE scheduleid BETWEEN 600 AND 699");
+            Ui.Exec("DELETE FROM schedule WHERE scheduleid BETWEEN 600 AND 699 OR name='T6 new'");
+            Ui.Exec("DELETE FROM holidaygroup WHERE holidaygroupid BETWEEN 600 AND 699");
+            Ui.Exec("INSERT INTO schedule VALUES (600, 'T6 office', '2020-01-01 00:00:00')");
+            Ui.Exec("INSERT INTO holidaygroup VALUES (600, '2020-01-01 00:00:00')");
+            Ui.Exec("INSERT INTO workdayschedule VALUES (600, 'Sunday', 0, 3600, 7200)");
+        }
+
+        [Fact]
+        public void ScheduleForm_EditsAnExistingSchedule_AddsAndDeletesOne()
+        {
+            ScheduleRows();
+            frmSchedule f = Ui.Show(new frmSchedule());
+            DataGridView schedules = Ui.Get<DataGridView>(f, "dgvScheduleList");
+            DataGridView matrix = Ui.Get<DataGridView>(f, "dgvWorkScheduleMatrix");
+            W.Select(schedules, "scheduleid", "600");
+            Assert.Equal(1, matrix.Rows.Count);
+            Assert.Equal("01:00", matrix.Rows[0].Cells["fromtime"].Value);
+            Assert.Equal(true, matrix.Rows[0].Cells["Sunday"].Value);
+
+            // Weekday matrix: one more row, 08:00-17:00 on Monday and Tuesday.
+            Ui.Click(f, "btnWSAddRow");
+            matrix.Rows[1].Cells["fromtime"].Value = "08:00";
+            matrix.Rows[1].Cells["totime"].Value = "17:00";
+            W.Tick(matrix.Rows[1].Cells["Monday"]);
+            W.Tick(matrix.Rows[1].Cells["Tuesday"]);
+            Ui.Click(f, "btnWSSave");
+            W.Rows(3, "workdayschedule WHERE scheduleid=600");
+            W.Rows(1, "workdayschedule WHERE scheduleid=600 AND workday='Tuesday' AND fromtime=28800 AND totime=61200");
+
+            // Holiday schedule of holiday group 600: add, change, delete.
+            W.Select(Ui.Get<DataGridView>(f, "dgvHolidayList"), "holidaygroupid", "600");
+            Ui.Click(f, "btnHSNew");
+            Ui.Get<TextBox>(f, "txtHSId").Text = "1";
+            Ui.Get<DateTimePicker>(f, "dtpHSFromTime").Value = DateTime.Today.AddHours(9);
+            Ui.Get<DateTimePicker>(f, "dtpHSToTime").Value = DateTime.Today.AddHours(12);
+            Ui.Click(f, "btnHSSave");
+            W.Rows(1, "holidayschedule WHERE scheduleid=600 AND holidaygroupid=600 AND holidayscheduleid=1 AND fromtime=32400 AND totime=43200");
+            Assert.Equal("09:00", Ui.Get<DataGridView>(f, "dgvHolidayScheduleList").Rows[0].Cells[1].Value);
+            Ui.Get<DateTimePicker>(f, "dtpHSToTime").Value = DateTime.Today.AddHours(13);
+            Ui.Click(f, "btnHSSave");
+            W.Rows(1, "holidayschedule WHERE scheduleid=600 AND holidayscheduleid=1 AND totime=46800");
+            Ui.Click(f, "btnHSDelete");
+            W.Rows(0, "holidayschedule WHERE scheduleid=600");
+
+            // A new schedule, then deleted again (after Yes).
+            Ui.Get<TextBox>(f, "txtScheduleName").Text = "T6 new";
+            Ui.Click(f, "btnAdd");
+            object id = Ui.Scalar("SELECT scheduleid FROM schedule WHERE name='T6 new'");
+            Assert.Equal(id.ToString(), schedules.SelectedRows[0].Cells["scheduleid"].Value.ToString());
+            Ui.Click(f, "btnDelete");
+            W.Rows(0, "schedule WHERE name='T6 new'");
+            W.Said("Delete schedule " + id + " with its workday and holiday schedules and its access group assignments?");
+            f.Close();
+        }
+
+        [Fact]
+        public void ScheduleForm_Rules_NameAndHolidayTimes()
+        {
+            ScheduleRows();
+            frmSchedule f = Ui.Show(new frmSchedule());
+            Ui.Get<TextBox>(f, "txtScheduleName").Text = "T6's";
+            Ui.Click(f, "btnAdd");
+            W.Said("Please enter valid name for Schedule.");
+
+            W.Select(Ui.Get<DataGridView>(f, "dgvScheduleList"), "scheduleid", "600");
+            W.Select(Ui.Get<DataGridView>(f, "dgvHolidayList"), "holidaygroupid", "600");
+            Ui.Click(f, "btnHSNew");
+            Ui.Get<TextBox>(f, "txtHSId").Text = "2";
+            Ui.Get<DateTimePicker>(f, "dtpHSFromTime").Value = DateTime.Today.AddHours(12);
+            Ui.Get<DateTimePicker>(f, "dtpHSToTime").Value = DateTime.Today.AddHours(9);
+            Ui.Click(f, "btnHSSave");
+            W.Said("FromTime should be less than ToTime.");
+            W.Rows(0, "holidayschedule WHERE scheduleid=600");
+
+            // Equal times mean the whole day from there: 23:59 is added to the To time.
+            Ui.Get<DateTimePicker>(f, "dtpHSToTime").Value = DateTime.Today.AddHours(12);
+            Ui.Click(f, "btnHSSave");
+            W.Rows(1, "holidayschedule WHERE scheduleid=600 AND fromtime=43200 AND totime=129540");
+            f.Close();
+        }
+    }
+
+    /// <summary>
+    /// Configurations › Quick Configuration. "Start from scratch" empties the whole configuration
+    /// (deleteOldConfigurations: accessgroupdetail, accessgroupemployee, accessgroup,
+    /// holidaydetail, holidayschedule, holidaygroup, workdayschedule, schedule, areadoor,
+    /// visitarea, employeearea, area except 0, reader, door, readerinterface, outputdetail,
+    /// output, outputcontroller, inputdetail, input, inputmonitor, controller; config
+    /// autoCreateAccessGroup=2), so these tests run after all others (WipingTestsLast).
+    /// </summary>
+    [Collection(WipingTestsLast.Name)]
+    public class QuickConfigurationWizardTests
+    {
+        /// <summary>
+        /// Start from scratch, two doors on two V2000 controllers, two areas with their own
+        /// access groups and Door1 in the first; ends on the schedule step.
+        /// </summary>
+        static frmQuickConfiguration ToScheduleStep(out string area1, out string area2)
+        {
+            frmQuickConfiguration f = Ui.Show(new frmQuickConfiguration());
+            W.Press(f, "btnStart");
+            Ui.Messages.Clear();
+
+            // Doors: two CICO doors with Weigand readers.
+            Ui.Get<TextBox>(f, "txtNumberOfDoor").Text = "2";
+            W.Press(f, "btnOK");
+            Assert.Equal("Door2", Ui.Get<DataGridView>(f, "dgvDoorDetails").Rows[1].Cells[1].Value);
+            W.Press(f, "btnNext");
+
+            // Controllers: two V2000, one door each, their own serial and address.
+            DataGridView makes = Ui.Get<DataGridView>(f, "dgvControllerList");
+            makes.Focus();
+            Application.DoEvents();
+            W.Row(makes, "name", "HID-V2000").Cells[0].Value = "2";
+            W.Octets(f, "txtHostIPAddress", "127.0.0.1");
+            W.Octets(f, "txtDefaultIPAddress", "127.0.0.2");
+            Ui.Get<TextBox>(f, "txtDefaultPortNumber").Text = "4070";
+            W.Press(f, "btnRIOk");
+            DataGridView controllers = Ui.Get<DataGridView>(f, "dgvControllerreaderInterface");
+            Assert.Equal(2, controllers.Rows.Count);
+            controllers.Rows[0].Cells[3].Value = "00:00:01";
+            controllers.Rows[0].Cells[7].Value = "Door1";
+            controllers.Rows[1].Cells[3].Value = "00:00:02";
+            controllers.Rows[1].Cells[4].Value = "127.0.0.3";
+            controllers.Rows[1].Cells[7].Value = "Door2";
+            W.Press(f, "btnDoorSave");
+            W.Said("Door, Controller, Reader and ReaderInterface Configurations saved successfully.");
+            W.Rows(2, "door WHERE name IN ('Door1', 'Door2') AND behaviortypeid=3");
+            W.Rows(1, "controller WHERE controllerid=1 AND ipaddress='127.0.0.2' AND portno=4070 AND serialnumber='00:00:01'");
+            W.Rows(1, "controller WHERE controllerid=2 AND ipaddress='127.0.0.3' AND serialnumber='00:00:02' AND hostipaddress='127.0.0.1'");
+            W.Rows(2, "readerinterface");
+            W.Rows(2, "reader AS r JOIN door AS d ON d.doorid=r.doorid WHERE d.name='Door2' AND r.controllerid=2");
+            W.Press(f, "btnNext");
+
+            // Areas: two, each with its own access group; Door1 goes into the first.
+            Ui.Get<CheckBox>(f, "chbCreateAccessGroup4Area").Checked = true;
+            Ui.Get<TextBox>(f, "txtNoOfArea").Text = "2";
+            W.Press(f, "btnSetDefault");
+            W.Press(f, "btnAreaOk");
+            DataGridView areas = Ui.Get<DataGridView>(f, "dgvArea");
+            DataGridViewRow first = areas.Rows[areas.Rows.Count - 2];
+            area1 = first.Cells[1].Value.ToString();
+            area2 = areas.Rows[areas.Rows.Count - 1].Cells[1].Value.ToString();
+            areas.CurrentCell = first.Cells[1];
+            W.Press(f, "btnAreaSaveConfiguration");
+            W.Said("Area Configuration Saved. \r\nPlease make sure that you add corresponding doors in the area.\r\n");
+            W.Rows(1, "area AS a JOIN accessgroupdetail AS d ON d.areaid=a.areaid AND d.accessgroupid=a.areaid AND d.scheduleid=1 WHERE a.name='" + area2 + "' AND a.behaviortypeid=2");
+            DataGridView unassociated = Ui.Get<DataGridView>(f, "dgvUnAssociatedDoors");
+            unassociated.CurrentCell = W.Row(unassociated, "name", "Door1").Cells[0];
+            W.Press(f, "btnDoorSelectRight");
+            W.Press(f, "btnAreaDoorSave");
+            W.Said("Doors added to Area with Areaid " + first.Cells[0].Value + ".");
+            W.Rows(1, "areadoor AS ad JOIN area AS a ON a.areaid=ad.areaid JOIN door AS d ON d.doorid=ad.doorid WHERE a.name='" + area1 + "' AND d.name='Door1'");
+            W.Press(f, "btnNext");
+            return f;
+        }
+
+        [Fact]
+        public void Wizard_FromScratchThroughFinish_SavesWhatWasEntered()
+        {
+            string area1, area2;
+            frmQuickConfiguration f = ToScheduleStep(out area1, out area2);
+
+            // Schedules: a new schedule "Office".
+            W.Press(f, "btnScheduleNew");
+            DataGridView schedules = Ui.Get<DataGridView>(f, "dgvScheduleList");
+            schedules.EditingControl.Text = "Office";
+            W.Press(f, "btnScheduleAdd");
+            W.Rows(1, "schedule WHERE name='Office'");
+            string office = Ui.Scalar("SELECT scheduleid FROM schedule WHERE name='Office'").ToString();
+            W.Select(schedules, "scheduleid", office);
+
+            // A holiday group with one date, and the schedule's holiday time 10:00-12:00.
+            W.Press(f, "btnAdd");
+            Ui.Get<DateTimePicker>(f, "dtpHolidayGroup").Value = new DateTime(2009, 12, 25);
+            W.Press(f, "btnAddDate");
+            W.Rows(1, "holidaydetail WHERE holidaygroupid=1 AND hdate='2009-12-25'");
+            W.Press(f, "btnHSNew");
+            Ui.Get<TextBox>(f, "txtHSId").Text = "1";
+            Ui.Get<DateTimePicker>(f, "dtpHSFromTime").Value = DateTime.Today.AddHours(10);
+            Ui.Get<DateTimePicker>(f, "dtpHSToTime").Value = DateTime.Today.AddHours(12);
+            W.Press(f, "btnHSSave");
+            W.Rows(1, "holidayschedule WHERE scheduleid=" + office + " AND holidaygroupid=1 AND fromtime=36000 AND totime=43200");
+
+            // Workday matrix: 08:00-17:00 on Monday and Friday.
+            W.Press(f, "btnWSNew");
+            DataGridView matrix = Ui.Get<DataGridView>(f, "dgvWorkScheduleMatrix");
+            matrix.Rows[0].Cells[0].Value = "08:00";
+            matrix.Rows[0].Cells[1].Value = "17:00";
+            W.Tick(matrix.Rows[0].Cells["Monday"]);
+            W.Tick(matrix.Rows[0].Cells["Friday"]);
+            W.Press(f, "btnWSSave");
+            W.Rows(2, "workdayschedule WHERE scheduleid=" + office + " AND fromtime=28800 AND totime=61200 AND workday IN ('Monday', 'Friday')");
+            W.Said();
+            W.Press(f, "btnNext");
+
+            // Access groups: one named "Staff", allowed into the second area on the Office schedule.
+            Ui.Get<TextBox>(f, "txtAccessGroups").Text = "1";
+            W.Press(f, "btnAccessGroup");
+            Ui.Get<DataGridView>(f, "dgvAccessGroupList").Rows[0].Cells[1].Value = "Staff";
+            W.Press(f, "btnSaveAGConfiguration");
+            W.Said("AccessGroup Configuration Saved.");
+            W.Rows(1, "accessgroup WHERE name='Staff'");
+            W.Press(f, "btnASNew");
+            DataGridView areaSchedules = Ui.Get<DataGridView>(f, "dgvAreaSchedule");
+            areaSchedules.Rows[0].Cells[0].Value = "Staff";
+            areaSchedules.Rows[0].Cells[1].Value = area2;
+            areaSchedules.Rows[0].Cells[2].Value = "Office";
+            W.Press(f, "btnASSave");
+            W.Said("Are you sure you want to save these Area Schedule combinations. \nOnce saved, you can not Edit combinations from QuickConfiguration.", " Area Schedule Configurations Saved.");
+            W.Rows(1, "accessgroupdetail AS d JOIN accessgroup AS g ON g.accessgroupid=d.accessgroupid JOIN area AS a ON a.areaid=d.areaid WHERE g.name='Staff' AND a.name='" + area2 + "' AND d.scheduleid=" + office);
+            W.Press(f, "btnFinish");
+            W.Said("Configuration Done Successfully. Exit Quick Configuration?");
+            Assert.True(f.IsDisposed);
+        }
+
+        [Fact]
+        public void Wizard_Rules_DoorsAndControllers()
+        {
+            frmQuickConfiguration f = Ui.Show(new frmQuickConfiguration());
+            W.Press(f, "btnStart");
+            Ui.Messages.Clear();
+            Ui.Get<TextBox>(f, "txtNumberOfDoor").Text = "two";
+            W.Press(f, "btnOK");
+            W.Said("Please Enter Valid No of Doors.");
+            Ui.Get<TextBox>(f, "txtNumberOfDoor").Text = "2";
+            W.Press(f, "btnOK");
+
+            // An ER40 reader is refused on the Out side and turns the door into CIFO on the In side.
+            DataGridView doors = Ui.Get<DataGridView>(f, "dgvDoorDetails");
+            doors.Rows[1].Cells[4].Value = "HID-ER40";
+            W.Said("You can not add ER40 at this point.");
+            Assert.Equal("-", doors.Rows[1].Cells[4].Value);
+            doors.Rows[1].Cells[3].Value = "HID-ER40";
+            Assert.Equal("CIFO", doors.Rows[1].Cells[2].Value);
+
+            // The door/reader reference list of the controller step leaves the ER40 door out.
+            W.Press(f, "btnNext");
+            DataGridView pairs = Ui.Get<DataGridView>(f, "dgvDoorReaderCombination");
+            Assert.Equal(1, pairs.Rows.Count);
+            Assert.Equal("Door1", pairs.Rows[0].Cells[0].Value);
+
+            // A V1000 needs V100 reader interfaces; a controller needs a serial number HH:HH:HH.
+            DataGridView makes = Ui.Get<DataGridView>(f, "dgvControllerList");
+            makes.Focus();
+            Application.DoEvents();
+            W.Row(makes, "name", "HID-V1000").Cells[0].Value = "1";
+            Ui.Get<TextBox>(f, "txtDefaultPortNumber").Text = "4070";
+            W.Press(f, "btnRIOk");
+            W.Said("You have selected V1000 as one of the controllers. Please choose atleast one  V100.");
+            W.Row(makes, "name", "HID-V1000").Cells[0].Value = "0";
+            W.Row(makes, "name", "HID-V2000").Cells[0].Value = "1";
+            W.Press(f, "btnRIOk");
+            DataGridView controllers = Ui.Get<DataGridView>(f, "dgvControllerreaderInterface");
+            controllers.Rows[0].Cells[3].Value = "0:1";
+            controllers.Rows[0].Cells[7].Value = "Door1";
+            W.Press(f, "btnDoorSave");
+            W.Said("Invalid Serial Number: It should be in Mac Address format HH:HH:HH");
+            W.Rows(0, "controller");
+            f.Close();
+        }
+
+        [Fact]
+        public void Wizard_Rules_DefaultScheduleAndWeekdayLimit()
+        {
+            string area1, area2;
+            frmQuickConfiguration f = ToScheduleStep(out area1, out area2);
+
+            // Schedule 1 is the 24-hour schedule of the areas' own access groups: locked here and
+            // in Detail Configuration › Schedule.
+            DataGridView schedules = Ui.Get<DataGridView>(f, "dgvScheduleList");
+            W.Select(schedules, "scheduleid", "1");
+            W.Press(f, "btnWSNew");
+            W.Said("Cannot update and delete default schedule.");
+            frmSchedule detail = Ui.Show(new frmSchedule());
+            W.Select(Ui.Get<DataGridView>(detail, "dgvScheduleList"), "scheduleid", "1");
+            Ui.Click(detail, "btnWSSave");
+            Ui.Click(detail, "btnDelete");
+            W.Said("Cannot update and delete default schedule.", "You cannot delete this Schedule.");
+            W.Rows(7, "workdayschedule WHERE scheduleid=1");
+            detail.Close();
+
+            // A weekday may be ticked in at most 6 rows of a schedule.
+            W.Press(f, "btnScheduleNew");
+            schedules.EditingControl.Text = "Shifts";
+            W.Press(f, "btnScheduleAdd");
+            W.Select(schedules, "ScheduleName", "Shifts");
+            for (int i = 0; i < 7; i++)
+            {
+                W.Press(f, "btnWSNew");
+                DataGridView matrix = Ui.Get<DataGridView>(f, "dgvWorkScheduleMatrix");
+                matrix.Rows[i].Cells[0].Value = (i + 1) + ":00";
+                matrix.Rows[i].Cells[1].Value = (i + 1) + ":30";
+                W.Tick(matrix.Rows[i].Cells["Monday"]);
+            }
+            W.Press(f, "btnWSSave");
+            W.Said("U can not add Monday more than 6 times.");
+            W.Rows(0, "workdayschedule AS w JOIN schedule AS s ON s.scheduleid=w.scheduleid WHERE s.name='Shifts'");
+            f.Close();
+        }
+    }
+
+    /// <summary>Steps shared by the tests above.</summary>
+    static class W
+    {
+        /// <summary>Clicks a button as the mouse does: focus first, so the groups' Enter handlers run.</summary>
+        public static void Press(Form f, string button)
+        {
+            Ui.Get<Button>(f, button).Focus();
+            Application.DoEvents();
+            Ui.Click(f, button);
+        }
+
+        /// <summary>Ticks a check box cell as the space key does.</summary>
+        public static void Tick(DataGridViewCell cell)
+        {
+            cell.DataGridView.CurrentCell = cell;
+            typeof(DataGridViewCell).GetMethod("OnKeyUp", BindingFlags.Instance | BindingFlags.NonPublic)
+                .Invoke(cell, new object[] { new KeyEventArgs(Keys.Space), cell.RowIndex });
+            cell.DataGridView.EndEdit();
+        }
+
+        public static DataGridViewRow Row(DataGridView dgv, string column, string value)
+        {
+            foreach (DataGridViewRow r in dgv.Rows)
+            {
+                if (Convert.ToString(r.Cells[column].Value) == value)
+                {
+                    return r;
+                }
+            }
+            throw new Exception(value + " not in " + dgv.Name);
+        }
+
+        /// <summary>Selects the row whose column holds the value, as a click on it does.</summary>
+        public static void Select(DataGridView dgv, string column, string value)
+        {
+            dgv.CurrentCell = Row(dgv, column, value).Cells[column];
+            Application.DoEvents();
+        }
+
+        public static void Octets(Form f, string box, string address)
+        {
+            string[] parts = address.Split('.');
+            for (int i = 0; i < 4; i++)
+            {
+                Ui.Get<TextBox>(f, box + (i + 1)).Text = parts[i];
+            }
+        }
+
+        /// <summary>Checks the message boxes shown since the last check.</summary>
+        public static void Said(params string[] texts)
+        {
+            string shown = string.Join(" | ", Ui.Messages.ToArray());
+            Ui.Messages.Clear();
+            Assert.True(string.Join(" | ", texts) == shown, "Messages shown: " + shown);
+        }
+
+        /// <summary>Checks how many rows of a table match.</summary>
+        public static void Rows(long expected, string tableAndCondition)
+        {
+            Assert.Equal(expected + " " + tableAndCondition, Ui.Scalar("SELECT count(*) FROM " + tableAndCondition) + " " + tableAndCondition);
+        }
+    }
+
+    /// <summary>
+    /// Runs the collection named <see cref="Name"/> (tests that wipe the shared configuration
+    /// tables) after all other test collections, which keep xunit's default order.
+    /// </summary>
+    public class WipingTestsLast : ITestCollectionOrderer
+    {
+        public const string Name = "Wipes the configuration";
+        readonly ITestCollectionOrderer defaultOrder = new Xunit.Sdk.DefaultTestCollectionOrderer();
+
+        public IEnumerable<ITestCollection> OrderTestCollections(IEnumerable<ITestCollection> testCollections)
+        {
+            List<ITestCollection> last = new List<ITestCollection>();
+            foreach (ITestCollection c in defaultOrder.OrderTestCollections(testCollections))
+            {
+                if (c.DisplayName == Name)
+                {
+                    last.Add(c);
+                    continue;
+                }
+                yield return c;
+            }
+            foreach (ITestCollection c in last)
+            {
+                yield return c;
+            }
+        }
+    }
+}
