@@ -753,10 +753,9 @@ namespace Soltator.CentralStation
                 txtEmployeeCode.Text = "";
             }
             txtEmployeeId.Text = remployee.EmployeeId.ToString();
-            // The picker parses this two-digit-year text and redisplays it in its own dd-MMM-yyyy
-            // format.
-            dtpJoingDate.Text = remployee.JoiningDate.ToString("dd-MMM-yy");
-            dtpLeavingDate.Text = remployee.LeavingDate.ToString("dd-MMM-yy");
+            // Written in the pickers' own dd-MMM-yyyy format, which is the text they parse.
+            dtpJoingDate.Text = remployee.JoiningDate.ToString("dd-MMM-yyyy");
+            dtpLeavingDate.Text = remployee.LeavingDate.ToString("dd-MMM-yyyy");
             if (remployee.Name != null)
             {
                 txtName.Text = remployee.Name.ToString();

@@ -1174,12 +1174,12 @@ namespace Soltator.CentralStation
         ArrayList credentialList=new ArrayList();
         /// <summary>
         /// Path handed to Workbooks.Open in processExcelSheet, built from the user's Personal
-        /// folder.
+        /// folder: the file CreateExcelSheet saves.
         /// </summary>
-        string ExcelFile=Environment.GetFolderPath(Environment.SpecialFolder.Personal)+"\\SoltatorEmployee";
+        string ExcelFile=Environment.GetFolderPath(Environment.SpecialFolder.Personal)+"\\SoltatorEmployee.xls";
         /// <summary>
-        /// Set by CreateExcelSheet and reused by processExcelSheet, so the sheet has to be created
-        /// in this form before it can be imported.
+        /// Set by CreateExcelSheet and reused by processExcelSheet, which starts one itself when
+        /// the sheet was not created in this form.
         /// </summary>
         private Microsoft.Office.Interop.Excel.Application Wapp;
 
@@ -1328,7 +1328,9 @@ namespace Soltator.CentralStation
         {
             // From here on, access-group and area edits act on this object.
             employee = remployee;
-            cmbDepartment.SelectedValue = remployee.DepartmentId;
+            // The combo holds departmentid as Int64 (as GetDepartmentId reads it); an int value
+            // matches no item under Mono.
+            cmbDepartment.SelectedValue = (Int64)remployee.DepartmentId;
             txtEmployeeId.Text = remployee.EmployeeId.ToString();
             //null check
             if (remployee.EmployeeCode != null)
@@ -2328,6 +2330,7 @@ namespace Soltator.CentralStation
             Microsoft.Office.Interop.Excel.Workbook Workbook = null;
             //Open excel sheet 
             //http://support.microsoft.com/kb/301982
+            if (Wapp == null) Wapp = new Microsoft.Office.Interop.Excel.Application();
             Workbook = Wapp.Workbooks.Open(ExcelFile, 0, false, 5, "", "", true, Excel.XlPlatform.xlWindows, "\t", true, false, 0, true, 1, 0);
             // Must equal the first free row CreateExcelSheet left, so the employee grid has to
             // hold the same rows as when the sheet was made. E.g. 40 employees gives row 42.
