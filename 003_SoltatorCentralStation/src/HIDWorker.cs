@@ -574,7 +574,7 @@ namespace Soltator.CentralStation
         }
         public void GetValidControllers(ref TextBox t)
         {
-            StringBuilder result = new StringBuilder((int)0, 800);
+            StringBuilder result = new StringBuilder(800);
             try
             {
                 lrno = GetValidControllers(result, 800);
@@ -968,8 +968,8 @@ namespace Soltator.CentralStation
 
         public void ProcessInternalId(int NewId)
         {
-            TextReader tr = new StreamReader("InternalId");
-            TextWriter tw = new StreamWriter("ProcessedInternalId");
+            TextReader tr = new StreamReader("InternalID");
+            TextWriter tw = new StreamWriter("ProcessedInternalID");
             try
             {
                 while (true)

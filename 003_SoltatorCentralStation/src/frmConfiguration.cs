@@ -612,6 +612,8 @@ on c.controllermakeid = cm.controllermakeid WHERE controllerid in (" + Controlle
                     }
                 }
             }
+            // Mono does not repaint a row when its style changes, so the new colours are drawn here.
+            dgvControllers.Invalidate();
             Cursor = Cursors.Default;
         }
         #endregion Connect to a controller
