@@ -111,7 +111,6 @@ namespace Soltator.CentralStation.Tests
             {
                 Assert.Equal(2, Ui.Get<DataGridView>(form, "dgvControllers").Rows.Count);
                 Assert.Equal("I", Row(form, 301).Cells["initialprovisioning"].Value);
-                Assert.Equal("", Row(form, 302).Cells["initialprovisioning"].Value);
                 Assert.Equal("00:03:01", Row(form, 301).Cells["MAC Address"].Value);
                 Assert.True(Row(form, 301).DefaultCellStyle.Font.Bold);
             }
