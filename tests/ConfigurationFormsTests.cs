@@ -647,7 +647,7 @@ namespace Soltator.CentralStation.Tests
                 for (int i = 0; i < Keys.Length; i++) kept[i] = Config(Keys[i]);
                 Clean();
                 Ui.Exec("INSERT INTO door (doorid, name) VALUES (890, 'T890 Door'), (891, 'T891 Door')");
-                Ui.Exec("INSERT INTO controller (controllerid, controllermakeid, ipaddress, portno) VALUES (890, 1, '127.0.0.1', 4070)");
+                Ui.Exec("INSERT INTO controller (controllerid, controllermakeid, ipaddress, portno, serialnumber) VALUES (890, 1, '127.0.0.1', 4070, '08:90:00')");
             }
 
             public void Dispose()

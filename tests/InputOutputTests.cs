@@ -13,7 +13,7 @@ namespace Soltator.CentralStation.Tests
         public InputOutputTests()
         {
             Clean();
-            Ui.Exec("INSERT INTO controller (controllerid) VALUES (500)");
+            Ui.Exec("INSERT INTO controller (controllerid, serialnumber) VALUES (500, '05:00:00')");
         }
 
         public void Dispose()

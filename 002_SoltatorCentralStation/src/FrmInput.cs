@@ -35,6 +35,7 @@ namespace Soltator.CentralStation
             cswInput.getInputDetails(true);
             cswInput.FillCombo(cmbIMController, "controller", "controllerid", "controllerid");
             cswInput.FillCombo(cmbBitController, "controller", "controllerid", "controllerid");
+            showBitInputMonitors();
             // The enums are stored by name, and getInputs parses the names back.
             cmbDefaultState.Items.AddRange(Enum.GetNames(typeof(Input.enDefaultState)));
             cmbSupervisionType.Items.AddRange(Enum.GetNames(typeof(Input.enSupervisionType)));

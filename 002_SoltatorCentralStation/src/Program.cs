@@ -16,7 +16,19 @@ namespace Soltator.CentralStation
             if (args.Length > 0)
             {
                 frmConfiguration.CmdArgs = args;
-                Application.Run(new frmConfiguration());
+                frmConfiguration server = new frmConfiguration();
+                ApplicationContext context = new ApplicationContext(server);
+                // Under Mono the quit that Application.Exit() posts from the Load handler is
+                // taken by the handler's own DoEvents, so the run ends here once the window is gone.
+                Application.Idle += delegate
+                {
+                    if (server.IsDisposed)
+                    {
+                        context.MainForm = null;
+                        Application.Exit();
+                    }
+                };
+                Application.Run(context);
             }
             else
                 Application.Run(new FrmLogInn());

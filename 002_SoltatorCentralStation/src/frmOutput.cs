@@ -35,6 +35,7 @@ namespace Soltator.CentralStation
             cswOutput.getOutputDetails(true);
             cswOutput.FillCombo(cmbOCController, "controller", "controllerid", "controllerid");
             cswOutput.FillCombo(cmbBitController, "controller", "controllerid", "controllerid");
+            showBitOutputControllers();
             // The enum is stored by name, and getOutputs parses the name back.
             cmbEmergency.Items.AddRange(Enum.GetNames(typeof(Output.enEmergancy)));
             showOutputControllers();
