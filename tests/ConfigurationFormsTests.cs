@@ -343,6 +343,7 @@ namespace Soltator.CentralStation.Tests
                     Ui.Click(f, "btnImprt");
                     DataGridView office = Ui.Get<DataGridView>(f, "dgvTO");
                     Assert.True(office.Visible);
+                    Assert.Equal(true, office.Rows[0].Cells[0].FormattedValue);
                     Pick(office, "Holidaydate", new DateTime(2097, 8, 15));
                     office.CurrentRow.Cells[0].Value = false;
                     Ui.Click(f, "btnInsert");
@@ -541,6 +542,7 @@ namespace Soltator.CentralStation.Tests
                     DataGridView people = Ui.Get<DataGridView>(f, "dgvEmployee");
                     Assert.Equal(1, people.Rows.Count);
                     Assert.Equal("863", Convert.ToString(people.Rows[0].Cells["employeeid"].Value));
+                    Assert.Equal(true, people.Rows[0].Cells[0].FormattedValue);
                     Ui.Click(f, "btnEmployeeSave");
                     Assert.Equal("860,863", Members(870));
                     Assert.Equal(1, Count("employee WHERE employeeid=863"));

@@ -290,10 +290,10 @@ namespace Soltator.CentralStation
             cswHoliday.FillDataQ(dgvTO, "SELECT Holidaydate FROM sptodb" + cswHoliday.Dot + "holiday");
 
             // Every imported row starts ticked, so Insert adds all of them unless the user unticks
-            // some.
+            // some. A bool, since Mono shows a check box cell ticked only for a bool value.
             foreach (DataGridViewRow dgvrow in dgvTO.Rows)
             {
-                dgvrow.Cells[0].Value = "true";
+                dgvrow.Cells[0].Value = true;
             }
 
         }
@@ -306,9 +306,8 @@ namespace Soltator.CentralStation
             {
                 foreach (DataGridViewRow dgvrow in dgvTO.Rows)
                 {
-                    // Rows pre-checked with the string "true" and rows the user ticks, which hold
-                    // a bool, both match here, because Convert.ToString(true) gives "True" and the
-                    // comparison ignores case.
+                    // Pre-checked rows and rows the user ticks hold a bool, which matches here
+                    // because Convert.ToString(true) gives "True" and the comparison ignores case.
                     if (string.Equals(Convert.ToString(dgvrow.Cells[0].Value), "true", StringComparison.OrdinalIgnoreCase))
                     {
                         holidaydetail.HolidayGroupId = int.Parse(dgvHolidayList.SelectedRows[0].Cells[0].Value.ToString());

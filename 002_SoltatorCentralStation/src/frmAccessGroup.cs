@@ -285,8 +285,8 @@ namespace Soltator.CentralStation
             {
                 try
                 {
-                    // A tick reads "True" when set from a bool and "1" when set through
-                    // columnChkBox's TrueValue or by cbSelectAll. A null tick throws here and is
+                    // A tick reads "True" when set from a bool (by Edit, Add or cbSelectAll) and
+                    // "1" when set through columnChkBox's TrueValue. A null tick throws here and is
                     // skipped by the empty catch, so that row counts as unticked.
                     if (drDgv.Cells[0].Value.ToString() == "True" || drDgv.Cells[0].Value.ToString() == "1")
                     {
@@ -964,8 +964,8 @@ namespace Soltator.CentralStation
 
         /// <summary>
         /// The designer wires this handler to both Click and CheckedChanged of cbSelectAll, so one
-        /// click runs it twice with the same Checked state. Ticked rows get 1, matching the "1"
-        /// TrueValue of columnChkBox.
+        /// click runs it twice with the same Checked state. Ticked rows get true, since Mono shows a
+        /// check box cell ticked only for a bool value.
         /// </summary>
         private void cbSelectAll_CheckedChanged(object sender, EventArgs e)
         {
@@ -973,7 +973,7 @@ namespace Soltator.CentralStation
             {
                 foreach (DataGridViewRow dr in dgvEmployee.Rows)
                 {
-                    dr.Cells[0].Value = 1;
+                    dr.Cells[0].Value = true;
                 }
             }
             else
@@ -981,11 +981,11 @@ namespace Soltator.CentralStation
                 // Unchecking clears ticks only when every row is ticked. When
                 // dgvEmployee_SelectionChanged unchecks this box because some row is unticked, the
                 // user's partial selection therefore stays. A row counts as ticked only when its
-                // value reads "true" or "1".
+                // value reads "true" (any case) or "1".
                 bool flag = true;
                 foreach (DataGridViewRow dr in dgvEmployee.Rows)
                 {
-                    if (dr.Cells[0].Value == null || (!((string)dr.Cells[0].Value.ToString() == "true")) && !((string)dr.Cells[0].Value.ToString() == "1"))
+                    if (dr.Cells[0].Value == null || (!((string)dr.Cells[0].Value.ToString().ToLower() == "true")) && !((string)dr.Cells[0].Value.ToString() == "1"))
                     {
                         flag = false;
                         break;
@@ -1309,7 +1309,7 @@ namespace Soltator.CentralStation
         {
             foreach (DataGridViewRow dr in dgvEmployee.Rows)
             {
-                if ((dr.Cells[0].Value == null) || (dr.Cells[0].Value != (object)"true") && (!(dr.Cells[0].Value.ToString() == "1")))
+                if ((dr.Cells[0].Value == null) || (dr.Cells[0].Value.ToString().ToLower() != "true") && (!(dr.Cells[0].Value.ToString() == "1")))
                 {
                     cbSelectAll.Checked = false;
                     break;
