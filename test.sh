@@ -11,4 +11,11 @@ fi
 bash db/setup.sh
 export MONO_IOMAP=all
 dotnet build CentralStation.csproj
-xvfb-run -a -s "-screen 0 1280x1024x24" dotnet test tests/Tests.csproj
+# The run normally takes under a minute; one that hangs on a window is ended and run once more.
+for attempt in 1 2; do
+    rc=0
+    timeout -k 10 600 xvfb-run -a -s "-screen 0 1280x1024x24" dotnet test tests/Tests.csproj || rc=$?
+    [ "$rc" -ne 124 ] && [ "$rc" -ne 137 ] && exit "$rc"
+    echo "Test run timed out (attempt $attempt)."
+done
+exit 124
