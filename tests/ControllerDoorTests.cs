@@ -24,20 +24,6 @@ namespace Soltator.CentralStation.Tests
             return Convert.ToInt64(Ui.Scalar(sql));
         }
 
-        /// <summary>Selects the grid row whose column holds the id, as a click on it would.</summary>
-        static void Select(Form f, string grid, string column, int id)
-        {
-            DataGridView dgv = Ui.Get<DataGridView>(f, grid);
-            foreach (DataGridViewRow row in dgv.Rows)
-            {
-                if (row.Cells[column].Value.ToString() == id.ToString())
-                {
-                    dgv.CurrentCell = row.Cells[0];
-                }
-            }
-            Application.DoEvents();
-        }
-
         static void SaveNewController(frmController f, int id, string serial, string ip)
         {
             Ui.Click(f, "btnNew");
@@ -51,7 +37,7 @@ namespace Soltator.CentralStation.Tests
 
         static void SaveNewReaderInterface(frmController f, int controllerId, int makeId)
         {
-            Select(f, "dgvControllers", "controllerid", controllerId);
+            Ui.Select(f, "dgvControllers", "controllerid", controllerId);
             Ui.Click(f, "btnRINew");
             Ui.Get<TextBox>(f, "txtReaderInterfaceId").Text = "0";
             Ui.Get<ComboBox>(f, "cmbReaderInterfaceMake").SelectedValue = makeId;
@@ -65,7 +51,7 @@ namespace Soltator.CentralStation.Tests
             Ui.Get<TextBox>(f, "txtDoorName").Text = "Door " + id;
             Ui.Get<ComboBox>(f, "cmbBehaviourType").SelectedValue = behaviour;
             Ui.Click(f, "btnDoorSave");
-            Select(f, "dgvDoors", "doorid", id);
+            Ui.Select(f, "dgvDoors", "doorid", id);
         }
 
         static void SaveNewReader(FrmDoor f, int id, int controllerId)
@@ -129,7 +115,7 @@ namespace Soltator.CentralStation.Tests
             SaveNewReaderInterface(f, 403, 1);
             SaveNewReaderInterface(f, 404, 1);
 
-            Select(f, "dgvReaderInterfaces", "readerinterfaceid", 0);
+            Ui.Select(f, "dgvReaderInterfaces", "readerinterfaceid", 0);
             Ui.Get<ComboBox>(f, "cmbReaderInterfaceMake").SelectedValue = 2;
             Ui.Click(f, "btnRISave");
             Assert.Empty(Ui.Messages);
@@ -173,7 +159,7 @@ namespace Soltator.CentralStation.Tests
             SaveNewReader(f, 402, 411);
             Assert.Equal(1, Count("SELECT count(*) FROM reader WHERE doorid=402"));
 
-            Select(f, "dgvReaders", "readerid", 402);
+            Ui.Select(f, "dgvReaders", "readerid", 402);
             Ui.Get<ComboBox>(f, "cmbReaderSide").SelectedItem = "Right";
             Ui.Click(f, "btnReaderSave");
             Assert.Empty(Ui.Messages);

@@ -66,24 +66,6 @@ namespace Soltator.CentralStation.Tests
             return Convert.ToInt64(Ui.Scalar(sql));
         }
 
-        /// <summary>Makes the row whose column holds the value the grid's current (selected) row.</summary>
-        static void Select(DataGridView grid, string column, string value)
-        {
-            foreach (DataGridViewRow row in grid.Rows)
-            {
-                if (Convert.ToString(row.Cells[column].Value) == value)
-                {
-                    foreach (DataGridViewCell cell in row.Cells)
-                    {
-                        if (cell.Visible) { grid.CurrentCell = cell; break; }
-                    }
-                    Application.DoEvents();
-                    return;
-                }
-            }
-            throw new Exception(value + " not in " + grid.Name);
-        }
-
         static bool Has(DataGridView grid, string column, string value)
         {
             foreach (DataGridViewRow row in grid.Rows)
@@ -115,7 +97,7 @@ namespace Soltator.CentralStation.Tests
         static frmEmployee OpenEmployee(int employeeId)
         {
             frmEmployee f = Ui.Show(new frmEmployee());
-            Select(Ui.Get<DataGridView>(f, "dgvEmployeeList"), "EmployeeId", employeeId.ToString());
+            Ui.Select(Ui.Get<DataGridView>(f, "dgvEmployeeList"), "EmployeeId", employeeId.ToString());
             return f;
         }
 
@@ -164,7 +146,7 @@ namespace Soltator.CentralStation.Tests
             foreach (string card in new string[] { "00000385", "0200070C", "000000070E" })
             {
                 Ui.Click(f, "btnCredentialNew");
-                Select(Ui.Get<DataGridView>(f, "dgvUnassignedCredentials"), "cardnumber", card);
+                Ui.Select(Ui.Get<DataGridView>(f, "dgvUnassignedCredentials"), "cardnumber", card);
                 Ui.Click(f, "btnSend2Text");
                 Ui.Click(f, "btnSetDefaultValues");
                 Ui.Click(f, "btnCredentialAdd");
@@ -180,7 +162,7 @@ namespace Soltator.CentralStation.Tests
             Card(904, "00000388", 32, 0);
             frmEmployee f = OpenEmployee(900);
             Ui.Click(f, "btnCredentialNew");
-            Select(Ui.Get<DataGridView>(f, "dgvUnassignedCredentials"), "cardnumber", "00000388");
+            Ui.Select(Ui.Get<DataGridView>(f, "dgvUnassignedCredentials"), "cardnumber", "00000388");
             Ui.Click(f, "btnSend2Text");
             Ui.Get<TextBox>(f, "txtCredentialCardNo").Text = "000003A0";
             Ui.Click(f, "btnSetDefaultValues");
@@ -193,7 +175,7 @@ namespace Soltator.CentralStation.Tests
         public void EditAndSaveCredential()
         {
             frmEmployee f = OpenEmployee(900);
-            Select(Ui.Get<DataGridView>(f, "dgvCredentialList"), "credentialid", "900");
+            Ui.Select(Ui.Get<DataGridView>(f, "dgvCredentialList"), "credentialid", "900");
             Assert.Equal("00000384", Ui.Get<TextBox>(f, "txtCredentialCardNo").Text);
             Ui.Click(f, "btnCredentialEdit");
             Ui.Get<TextBox>(f, "txtCredentialPin").Text = "4321";
@@ -208,7 +190,7 @@ namespace Soltator.CentralStation.Tests
         {
             Card(906, "0000038A", 32, 900);
             frmEmployee f = OpenEmployee(900);
-            Select(Ui.Get<DataGridView>(f, "dgvCredentialList"), "credentialid", "906");
+            Ui.Select(Ui.Get<DataGridView>(f, "dgvCredentialList"), "credentialid", "906");
             Ui.Click(f, "btnDelete");
             Assert.Empty(Ui.Messages);
             Assert.Equal(1L, Count("SELECT COUNT(*) FROM credential WHERE credentialid=906 AND employeeid=0"));
@@ -299,7 +281,7 @@ namespace Soltator.CentralStation.Tests
             Card(904, "00000388", 32, 0);
             frmEmployee f = OpenEmployee(900);
             Ui.Click(f, "btnCredentialNew");
-            Select(Ui.Get<DataGridView>(f, "dgvUnassignedCredentials"), "cardnumber", "00000388");
+            Ui.Select(Ui.Get<DataGridView>(f, "dgvUnassignedCredentials"), "cardnumber", "00000388");
             Ui.Click(f, "btnSend2Text");
             Ui.Click(f, "btnSetDefaultValues");
             TextBox card = Ui.Get<TextBox>(f, "txtCredentialCardNo");
@@ -329,7 +311,7 @@ namespace Soltator.CentralStation.Tests
             FrmCredential f = Ui.Show(new FrmCredential());
             DataGridView grid = Ui.Get<DataGridView>(f, "dgvCredentialList");
             Assert.False(Has(grid, "credentialid", "904"));
-            Select(grid, "credentialid", "900");
+            Ui.Select(grid, "credentialid", "900");
             Assert.Equal("00000384", Ui.Get<TextBox>(f, "txtCredentialCardNo").Text);
             Assert.Equal("I9 Ann", Ui.Get<TextBox>(f, "txtName").Text);
             Assert.Equal("900", Ui.Get<TextBox>(f, "txtDepartmentId").Text);
@@ -338,7 +320,7 @@ namespace Soltator.CentralStation.Tests
             Ui.Get<RadioButton>(f, "rbUnAssigned").Checked = true;
             Application.DoEvents();
             Assert.False(Has(grid, "credentialid", "900"));
-            Select(grid, "credentialid", "904");
+            Ui.Select(grid, "credentialid", "904");
             Assert.Equal("00000388", Ui.Get<TextBox>(f, "txtCredentialCardNo").Text);
             Assert.False(Ui.Get<GroupBox>(f, "groupEmployee").Visible);
             Assert.Empty(Ui.Messages);

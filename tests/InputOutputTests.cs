@@ -32,23 +32,6 @@ namespace Soltator.CentralStation.Tests
             Ui.Exec("DELETE FROM controller WHERE controllerid BETWEEN 500 AND 509");
         }
 
-        /// <summary>Selects the grid row whose first cell is id, as a click would.</summary>
-        static void Select(Form form, string grid, int id)
-        {
-            DataGridView dgv = Ui.Get<DataGridView>(form, grid);
-            foreach (DataGridViewRow row in dgv.Rows)
-            {
-                if (row.Cells[0].Value.ToString() == id.ToString())
-                {
-                    dgv.CurrentCell = row.Cells[0];
-                    row.Selected = true;
-                    Application.DoEvents();
-                    return;
-                }
-            }
-            throw new Exception("row " + id + " not in " + grid);
-        }
-
         static void Type(Form form, string box, string text)
         {
             Ui.Get<TextBox>(form, box).Text = text;
@@ -81,13 +64,13 @@ namespace Soltator.CentralStation.Tests
             Ui.Click(f, "btnIMSave");
             Assert.Equal("IM-A", Ui.Scalar("SELECT serialnumber FROM inputmonitor WHERE inputmonitorid=500 AND controllerid=500"));
 
-            Select(f, "dgvInputMonitors", 500);
+            Ui.Select(f, "dgvInputMonitors", Ui.Get<DataGridView>(f, "dgvInputMonitors").Columns[0].Name, 500);
             Assert.Equal("IM-A", Ui.Get<TextBox>(f, "txtIMSerial").Text);
             Type(f, "txtIMSerial", "IM-B");
             Ui.Click(f, "btnIMSave");
             Assert.Equal("IM-B", Ui.Scalar("SELECT serialnumber FROM inputmonitor WHERE inputmonitorid=500"));
 
-            Select(f, "dgvInputMonitors", 500);
+            Ui.Select(f, "dgvInputMonitors", Ui.Get<DataGridView>(f, "dgvInputMonitors").Columns[0].Name, 500);
             Ui.Click(f, "btnIMDelete");
             Assert.Equal(0, Count("SELECT count(*) FROM inputmonitor WHERE inputmonitorid=500"));
             Assert.Empty(Ui.Messages.FindAll(delegate(string m) { return !m.StartsWith("Are you sure"); }));
@@ -110,12 +93,12 @@ namespace Soltator.CentralStation.Tests
             Ui.Click(f, "btnInputSave");
             Assert.Equal("Closed", Ui.Scalar("SELECT defaultstate FROM input WHERE inputid=500 AND name='Fire door 500'"));
 
-            Select(f, "dgvInputs", 500);
+            Ui.Select(f, "dgvInputs", Ui.Get<DataGridView>(f, "dgvInputs").Columns[0].Name, 500);
             Type(f, "txtInputName", "Fire door A");
             Ui.Click(f, "btnInputSave");
             Assert.Equal("Fire door A", Ui.Scalar("SELECT name FROM input WHERE inputid=500"));
 
-            Select(f, "dgvInputs", 500);
+            Ui.Select(f, "dgvInputs", Ui.Get<DataGridView>(f, "dgvInputs").Columns[0].Name, 500);
             Choose(f, "cmbBitController", 500);
             Choose(f, "cmbBitInputMonitor", 500);
             Type(f, "txtBitNo", "0");
@@ -126,13 +109,13 @@ namespace Soltator.CentralStation.Tests
             Ui.Click(f, "btnBitAdd");
             Assert.Equal(2, Count("SELECT count(*) FROM inputdetail WHERE inputid=500 AND controllerid=500 AND inputmonitorid=500"));
 
-            Select(f, "dgvInputDetails", 1);
+            Ui.Select(f, "dgvInputDetails", Ui.Get<DataGridView>(f, "dgvInputDetails").Columns[0].Name, 1);
             Assert.Equal("4", Ui.Get<TextBox>(f, "txtMonitorBitNo").Text);
             Type(f, "txtMonitorBitNo", "5");
             Ui.Click(f, "btnBitSave");
             Assert.Equal(5, Count("SELECT inputmonitorbitno FROM inputdetail WHERE inputid=500 AND bitno=1"));
 
-            Select(f, "dgvInputDetails", 0);
+            Ui.Select(f, "dgvInputDetails", Ui.Get<DataGridView>(f, "dgvInputDetails").Columns[0].Name, 0);
             Ui.Click(f, "btnBitDelete");
             Assert.Equal(1, Count("SELECT count(*) FROM inputdetail WHERE inputid=500"));
 
@@ -155,12 +138,12 @@ namespace Soltator.CentralStation.Tests
             Ui.Click(f, "btnOCSave");
             Assert.Equal("OC-A", Ui.Scalar("SELECT serialnumber FROM outputcontroller WHERE outputcontrollerid=500 AND controllerid=500"));
 
-            Select(f, "dgvOutputControllers", 500);
+            Ui.Select(f, "dgvOutputControllers", Ui.Get<DataGridView>(f, "dgvOutputControllers").Columns[0].Name, 500);
             Type(f, "txtOCSerial", "OC-B");
             Ui.Click(f, "btnOCSave");
             Assert.Equal("OC-B", Ui.Scalar("SELECT serialnumber FROM outputcontroller WHERE outputcontrollerid=500"));
 
-            Select(f, "dgvOutputControllers", 500);
+            Ui.Select(f, "dgvOutputControllers", Ui.Get<DataGridView>(f, "dgvOutputControllers").Columns[0].Name, 500);
             Ui.Click(f, "btnOCDelete");
             Assert.Equal(0, Count("SELECT count(*) FROM outputcontroller WHERE outputcontrollerid=500"));
             Assert.Empty(Ui.Messages.FindAll(delegate(string m) { return !m.StartsWith("Are you sure"); }));
@@ -180,12 +163,12 @@ namespace Soltator.CentralStation.Tests
             Ui.Click(f, "btnOutputSave");
             Assert.Equal("Yes", Ui.Scalar("SELECT emergency FROM output WHERE outputid=500 AND timer=5"));
 
-            Select(f, "dgvOutputs", 500);
+            Ui.Select(f, "dgvOutputs", Ui.Get<DataGridView>(f, "dgvOutputs").Columns[0].Name, 500);
             Type(f, "txtTimer", "7");
             Ui.Click(f, "btnOutputSave");
             Assert.Equal(7, Count("SELECT timer FROM output WHERE outputid=500"));
 
-            Select(f, "dgvOutputs", 500);
+            Ui.Select(f, "dgvOutputs", Ui.Get<DataGridView>(f, "dgvOutputs").Columns[0].Name, 500);
             Choose(f, "cmbBitController", 500);
             Choose(f, "cmbBitOutputController", 500);
             Type(f, "txtBitNo", "0");
@@ -196,13 +179,13 @@ namespace Soltator.CentralStation.Tests
             Ui.Click(f, "btnBitAdd");
             Assert.Equal(2, Count("SELECT count(*) FROM outputdetail WHERE outputid=500 AND controllerid=500 AND outputcontrollerid=500"));
 
-            Select(f, "dgvOutputDetails", 1);
+            Ui.Select(f, "dgvOutputDetails", Ui.Get<DataGridView>(f, "dgvOutputDetails").Columns[0].Name, 1);
             Assert.Equal("4", Ui.Get<TextBox>(f, "txtOCBitNo").Text);
             Type(f, "txtOCBitNo", "5");
             Ui.Click(f, "btnBitSave");
             Assert.Equal(5, Count("SELECT outputcontrollerbitno FROM outputdetail WHERE outputid=500 AND bitno=1"));
 
-            Select(f, "dgvOutputDetails", 0);
+            Ui.Select(f, "dgvOutputDetails", Ui.Get<DataGridView>(f, "dgvOutputDetails").Columns[0].Name, 0);
             Ui.Click(f, "btnBitDelete");
             Assert.Equal(1, Count("SELECT count(*) FROM outputdetail WHERE outputid=500"));
 

@@ -33,7 +33,7 @@ namespace Soltator.CentralStation.Tests
             frmSchedule f = Ui.Show(new frmSchedule());
             DataGridView schedules = Ui.Get<DataGridView>(f, "dgvScheduleList");
             DataGridView matrix = Ui.Get<DataGridView>(f, "dgvWorkScheduleMatrix");
-            W.Select(schedules, "scheduleid", "600");
+            Ui.Select(schedules, "scheduleid", "600");
             Assert.Equal(1, matrix.Rows.Count);
             Assert.Equal("01:00", matrix.Rows[0].Cells["fromtime"].Value);
             Assert.Equal(true, matrix.Rows[0].Cells["Sunday"].Value);
@@ -49,7 +49,7 @@ namespace Soltator.CentralStation.Tests
             W.Rows(1, "workdayschedule WHERE scheduleid=600 AND workday='Tuesday' AND fromtime=28800 AND totime=61200");
 
             // Holiday schedule of holiday group 600: add, change, delete.
-            W.Select(Ui.Get<DataGridView>(f, "dgvHolidayList"), "holidaygroupid", "600");
+            Ui.Select(Ui.Get<DataGridView>(f, "dgvHolidayList"), "holidaygroupid", "600");
             Ui.Click(f, "btnHSNew");
             Ui.Get<TextBox>(f, "txtHSId").Text = "1";
             Ui.Get<DateTimePicker>(f, "dtpHSFromTime").Value = DateTime.Today.AddHours(9);
@@ -83,8 +83,8 @@ namespace Soltator.CentralStation.Tests
             Ui.Click(f, "btnAdd");
             W.Said("Please enter valid name for Schedule.");
 
-            W.Select(Ui.Get<DataGridView>(f, "dgvScheduleList"), "scheduleid", "600");
-            W.Select(Ui.Get<DataGridView>(f, "dgvHolidayList"), "holidaygroupid", "600");
+            Ui.Select(Ui.Get<DataGridView>(f, "dgvScheduleList"), "scheduleid", "600");
+            Ui.Select(Ui.Get<DataGridView>(f, "dgvHolidayList"), "holidaygroupid", "600");
             Ui.Click(f, "btnHSNew");
             Ui.Get<TextBox>(f, "txtHSId").Text = "2";
             Ui.Get<DateTimePicker>(f, "dtpHSFromTime").Value = DateTime.Today.AddHours(12);
@@ -189,7 +189,7 @@ namespace Soltator.CentralStation.Tests
             W.Press(f, "btnScheduleAdd");
             W.Rows(1, "schedule WHERE name='Office'");
             string office = Ui.Scalar("SELECT scheduleid FROM schedule WHERE name='Office'").ToString();
-            W.Select(schedules, "scheduleid", office);
+            Ui.Select(schedules, "scheduleid", office);
 
             // A holiday group with one date, and the schedule's holiday time 10:00-12:00.
             W.Press(f, "btnAdd");
@@ -290,11 +290,11 @@ namespace Soltator.CentralStation.Tests
             // Schedule 1 is the 24-hour schedule of the areas' own access groups: locked here and
             // in Detail Configuration › Schedule.
             DataGridView schedules = Ui.Get<DataGridView>(f, "dgvScheduleList");
-            W.Select(schedules, "scheduleid", "1");
+            Ui.Select(schedules, "scheduleid", "1");
             W.Press(f, "btnWSNew");
             W.Said("Cannot update and delete default schedule.");
             frmSchedule detail = Ui.Show(new frmSchedule());
-            W.Select(Ui.Get<DataGridView>(detail, "dgvScheduleList"), "scheduleid", "1");
+            Ui.Select(Ui.Get<DataGridView>(detail, "dgvScheduleList"), "scheduleid", "1");
             Ui.Click(detail, "btnWSSave");
             Ui.Click(detail, "btnDelete");
             W.Said("Cannot update and delete default schedule.", "You cannot delete this Schedule.");
@@ -305,7 +305,7 @@ namespace Soltator.CentralStation.Tests
             W.Press(f, "btnScheduleNew");
             schedules.EditingControl.Text = "Shifts";
             W.Press(f, "btnScheduleAdd");
-            W.Select(schedules, "ScheduleName", "Shifts");
+            Ui.Select(schedules, "ScheduleName", "Shifts");
             for (int i = 0; i < 7; i++)
             {
                 W.Press(f, "btnWSNew");
@@ -351,13 +351,6 @@ namespace Soltator.CentralStation.Tests
                 }
             }
             throw new Exception(value + " not in " + dgv.Name);
-        }
-
-        /// <summary>Selects the row whose column holds the value, as a click on it does.</summary>
-        public static void Select(DataGridView dgv, string column, string value)
-        {
-            dgv.CurrentCell = Row(dgv, column, value).Cells[column];
-            Application.DoEvents();
         }
 
         public static void Octets(Form f, string box, string address)

@@ -66,6 +66,32 @@ namespace Soltator.CentralStation.Tests
             return (T)found[0];
         }
 
+        /// <summary>
+        /// Makes the row whose column holds value the current, selected row, as a click would.
+        /// </summary>
+        public static void Select(DataGridView grid, string column, object value)
+        {
+            foreach (DataGridViewRow row in grid.Rows)
+            {
+                if (Convert.ToString(row.Cells[column].Value) == Convert.ToString(value))
+                {
+                    foreach (DataGridViewCell cell in row.Cells)
+                    {
+                        if (cell.Visible) { grid.CurrentCell = cell; break; }
+                    }
+                    row.Selected = true;
+                    Application.DoEvents();
+                    return;
+                }
+            }
+            throw new Exception(value + " not in " + grid.Name);
+        }
+
+        public static void Select(Control form, string grid, string column, object value)
+        {
+            Select(Get<DataGridView>(form, grid), column, value);
+        }
+
         /// <summary>Calls a form's own handler (a private method) with empty event arguments.</summary>
         public static void Call(object form, string handler)
         {
