@@ -24,6 +24,10 @@ namespace Soltator.CentralStation.Tests
             // Drains the quit message an expiry check's Application.Exit() leaves, which would
             // otherwise end the next message box before it is seen.
             Application.DoEvents();
+            // Closes the database connections that earlier tests' forms left behind here, not
+            // on the finalizer thread in the middle of this test.
+            GC.Collect();
+            GC.WaitForPendingFinalizers();
             Messages.Clear();
             Answer = DialogResult.Yes;
             if (closer != null) return;
