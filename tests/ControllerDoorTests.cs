@@ -99,6 +99,23 @@ namespace Soltator.CentralStation.Tests
             SaveNewController(f, 402, "4:01:aa", "127.0.4.2");
             Assert.Contains("Invalid Serial Number: It should be in Mac Address format HH:HH:HH", Ui.Messages);
             Assert.Equal(0, Count("SELECT count(*) FROM controller WHERE controllerid=402"));
+
+            // A save refused for another controller's IP and port leaves this one shown and kept as stored.
+            SaveNewController(f, 402, "04:02:AA", "127.0.4.2");
+            SaveNewController(f, 405, "04:05:AA", "127.0.4.5");
+            Ui.Select(f, "dgvControllers", "controllerid", 405);
+            Ui.Get<TextBox>(f, "txtIPAddress").Text = "127.0.4.2";
+            Ui.Get<TextBox>(f, "txtSerialNumber").Text = "04:05:BB";
+            Ui.Click(f, "btnSave");
+            Assert.Contains("Please enter different combintion if IP Address and Port Number for each controller.", Ui.Messages);
+            Ui.Select(f, "dgvControllers", "controllerid", 402);
+            Ui.Select(f, "dgvControllers", "controllerid", 405);
+            Assert.Equal("04:05:AA", Ui.Get<TextBox>(f, "txtSerialNumber").Text);
+            Ui.Select(f, "dgvControllers", "controllerid", 402);
+            Ui.Get<TextBox>(f, "txtHostIPAddress").Text = "127.0.0.2";
+            Ui.Click(f, "btnSave");
+            Assert.Equal("127.0.0.2", Ui.Scalar("SELECT hostipaddress FROM controller WHERE controllerid=402"));
+            Assert.Equal(2, Ui.Messages.Count);
             f.Close();
         }
 
@@ -168,6 +185,19 @@ namespace Soltator.CentralStation.Tests
             SaveNewReader(f, 403, 411);
             Assert.Contains("Reader cannot be configured on this Reader Interface / Door.", Ui.Messages);
             Assert.Equal(1, Count("SELECT count(*) FROM reader WHERE doorid=402"));
+
+            // A refused move onto a full single-reader interface leaves the reader shown where it is stored.
+            Ui.Exec("INSERT INTO readerinterface (readerinterfaceid, controllerid, serialnumber, readerinterfacemakeid) VALUES (1, 411, '04:11:AA', 3)");
+            Ui.Exec("INSERT INTO reader (readerid, controllerid, readerinterfaceid, doorid, doorside, readerside, readermakeid) VALUES (404, 411, 1, 0, 'In', 'Left', 1)");
+            Ui.Click(f, "btnDoorRefresh");
+            Ui.Select(f, "dgvDoors", "doorid", 402);
+            Ui.Select(f, "dgvReaders", "readerid", 402);
+            Ui.Get<ComboBox>(f, "cmbReaderInterface").SelectedValue = 1;
+            Ui.Click(f, "btnReaderSave");
+            Assert.Equal(2, Ui.Messages.Count);
+            Ui.Get<DataGridView>(f, "dgvReaders").ClearSelection();
+            Ui.Select(f, "dgvReaders", "readerid", 402);
+            Assert.Equal(0, Convert.ToInt32(Ui.Get<ComboBox>(f, "cmbReaderInterface").SelectedValue));
             f.Close();
         }
     }

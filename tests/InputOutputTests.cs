@@ -55,6 +55,7 @@ namespace Soltator.CentralStation.Tests
         [Fact]
         public void InputMonitorIsAddedSavedAndDeleted()
         {
+            Ui.Exec("INSERT INTO controller (controllerid, serialnumber) VALUES (501, '05:01:00')");
             FrmInput f = Ui.Show(new FrmInput());
             Ui.Click(f, "btnIMNew");
             Type(f, "txtInputMonitorId", "500");
@@ -64,6 +65,15 @@ namespace Soltator.CentralStation.Tests
             Ui.Click(f, "btnIMSave");
             Assert.Equal("IM-A", Ui.Scalar("SELECT serialnumber FROM inputmonitor WHERE inputmonitorid=500 AND controllerid=500"));
 
+            // The monitors are found by id alone: the id is refused for another controller.
+            Ui.Click(f, "btnIMNew");
+            Type(f, "txtInputMonitorId", "500");
+            Choose(f, "cmbIMController", 501);
+            Type(f, "txtIMMakeId", "1");
+            Ui.Click(f, "btnIMSave");
+            Assert.Equal(1, Count("SELECT count(*) FROM inputmonitor WHERE inputmonitorid=500"));
+
+            // Selecting a monitor after New edits it.
             Ui.Select(f, "dgvInputMonitors", Ui.Get<DataGridView>(f, "dgvInputMonitors").Columns[0].Name, 500);
             Assert.Equal("IM-A", Ui.Get<TextBox>(f, "txtIMSerial").Text);
             Type(f, "txtIMSerial", "IM-B");
@@ -73,7 +83,7 @@ namespace Soltator.CentralStation.Tests
             Ui.Select(f, "dgvInputMonitors", Ui.Get<DataGridView>(f, "dgvInputMonitors").Columns[0].Name, 500);
             Ui.Click(f, "btnIMDelete");
             Assert.Equal(0, Count("SELECT count(*) FROM inputmonitor WHERE inputmonitorid=500"));
-            Assert.Empty(Ui.Messages.FindAll(delegate(string m) { return !m.StartsWith("Are you sure"); }));
+            Assert.Equal(new string[] { "Input Monitor Id 500 already present." }, Ui.Messages.FindAll(delegate(string m) { return !m.StartsWith("Are you sure"); }));
             f.Close();
         }
 
@@ -93,6 +103,7 @@ namespace Soltator.CentralStation.Tests
             Ui.Click(f, "btnInputSave");
             Assert.Equal("Closed", Ui.Scalar("SELECT defaultstate FROM input WHERE inputid=500 AND name='Fire door 500'"));
 
+            Ui.Click(f, "btnInputNew");
             Ui.Select(f, "dgvInputs", Ui.Get<DataGridView>(f, "dgvInputs").Columns[0].Name, 500);
             Type(f, "txtInputName", "Fire door A");
             Ui.Click(f, "btnInputSave");
@@ -129,6 +140,7 @@ namespace Soltator.CentralStation.Tests
         [Fact]
         public void OutputControllerIsAddedSavedAndDeleted()
         {
+            Ui.Exec("INSERT INTO controller (controllerid, serialnumber) VALUES (501, '05:01:00')");
             frmOutput f = Ui.Show(new frmOutput());
             Ui.Click(f, "btnOCNew");
             Type(f, "txtOutputControllerId", "500");
@@ -138,6 +150,13 @@ namespace Soltator.CentralStation.Tests
             Ui.Click(f, "btnOCSave");
             Assert.Equal("OC-A", Ui.Scalar("SELECT serialnumber FROM outputcontroller WHERE outputcontrollerid=500 AND controllerid=500"));
 
+            Ui.Click(f, "btnOCNew");
+            Type(f, "txtOutputControllerId", "500");
+            Choose(f, "cmbOCController", 501);
+            Type(f, "txtOCMakeId", "1");
+            Ui.Click(f, "btnOCSave");
+            Assert.Equal(1, Count("SELECT count(*) FROM outputcontroller WHERE outputcontrollerid=500"));
+
             Ui.Select(f, "dgvOutputControllers", Ui.Get<DataGridView>(f, "dgvOutputControllers").Columns[0].Name, 500);
             Type(f, "txtOCSerial", "OC-B");
             Ui.Click(f, "btnOCSave");
@@ -146,7 +165,7 @@ namespace Soltator.CentralStation.Tests
             Ui.Select(f, "dgvOutputControllers", Ui.Get<DataGridView>(f, "dgvOutputControllers").Columns[0].Name, 500);
             Ui.Click(f, "btnOCDelete");
             Assert.Equal(0, Count("SELECT count(*) FROM outputcontroller WHERE outputcontrollerid=500"));
-            Assert.Empty(Ui.Messages.FindAll(delegate(string m) { return !m.StartsWith("Are you sure"); }));
+            Assert.Equal(new string[] { "Output Controller Id 500 already present." }, Ui.Messages.FindAll(delegate(string m) { return !m.StartsWith("Are you sure"); }));
             f.Close();
         }
 
@@ -163,6 +182,7 @@ namespace Soltator.CentralStation.Tests
             Ui.Click(f, "btnOutputSave");
             Assert.Equal("Yes", Ui.Scalar("SELECT emergency FROM output WHERE outputid=500 AND timer=5"));
 
+            Ui.Click(f, "btnOutputNew");
             Ui.Select(f, "dgvOutputs", Ui.Get<DataGridView>(f, "dgvOutputs").Columns[0].Name, 500);
             Type(f, "txtTimer", "7");
             Ui.Click(f, "btnOutputSave");

@@ -376,6 +376,8 @@ namespace Soltator.CentralStation
         /// </summary>
         private void btnReaderSave_Click(object sender, EventArgs e)
         {
+            // The current reader may be the cached one; a fresh list keeps a refused save out of it.
+            cswDoor.getValidReader(true);
             if (ValidReader() == false)
             {
                 return;

@@ -92,6 +92,9 @@ namespace Soltator.CentralStation
             cmbIMController.SelectedValue = im.ControllerID;
             txtIMSerial.Text = im.SerialNumber;
             txtIMMakeId.Text = im.InputMonitorMakeID.ToString();
+            // Showing a stored monitor ends New mode, so Save updates this one.
+            txtInputMonitorId.Enabled = false;
+            btnIMNew.Enabled = true;
         }
 
         private void resetInputMonitor()
@@ -158,6 +161,7 @@ namespace Soltator.CentralStation
 
         private void btnIMNew_Click(object sender, EventArgs e)
         {
+            dgvInputMonitors.ClearSelection();
             resetInputMonitor();
             txtInputMonitorId.Text = cswInput.SearchMaxPlusOne("inputmonitor", "inputmonitorid").ToString();
             txtInputMonitorId.Enabled = true;
@@ -172,7 +176,12 @@ namespace Soltator.CentralStation
             {
                 // A disabled New button means the form is adding.
                 if (btnIMNew.Enabled == false)
+                {
+                    // The monitor rows are found by id alone, so an id another controller uses is refused.
+                    if (cswInput.getinputmonitor(inputmonitor.InputMonitorID).InputMonitorID == inputmonitor.InputMonitorID)
+                        throw new Exception();
                     cswInput.AddInputMonitor(inputmonitor);
+                }
                 else
                     cswInput.saveInputMonitor(inputmonitor);
             }
@@ -226,6 +235,8 @@ namespace Soltator.CentralStation
             txtA2DLimits.Text = i.AtoDLimits.ToString();
             cmbDefaultState.SelectedIndex = cmbDefaultState.Items.IndexOf(i.DefaultState.ToString());
             cmbSupervisionType.SelectedIndex = cmbSupervisionType.Items.IndexOf(i.SupervisionType.ToString());
+            txtInputId.Enabled = false;
+            btnInputNew.Enabled = true;
         }
 
         private void resetInput()
@@ -298,6 +309,7 @@ namespace Soltator.CentralStation
 
         private void btnInputNew_Click(object sender, EventArgs e)
         {
+            dgvInputs.ClearSelection();
             resetInput();
             txtInputId.Text = cswInput.SearchMaxPlusOne("input", "inputid").ToString();
             txtInputId.Enabled = true;

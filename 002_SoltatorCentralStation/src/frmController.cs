@@ -15,7 +15,7 @@ namespace Soltator.CentralStation
         CSWorker cswController = new CSWorker();
         /// <summary>
         /// Current controller. It is replaced on each grid selection and overwritten in place by
-        /// ValidController before Save.
+        /// ValidController before Save, after Save has reloaded the cached list.
         /// </summary>
         Controller controller = new Controller();
         ReaderInetrface readerinterface = new ReaderInetrface();
@@ -291,6 +291,8 @@ namespace Soltator.CentralStation
         /// </summary>
         private void btnSave_Click(object sender, EventArgs e)
         {
+            // The current controller may be the cached one; a fresh list keeps a refused save out of it.
+            cswController.getControllers(true);
             if (ValidController() == false)
             {
                 return;

@@ -91,6 +91,9 @@ namespace Soltator.CentralStation
             cmbOCController.SelectedValue = oc.ControllerID;
             txtOCSerial.Text = oc.SerialNumber;
             txtOCMakeId.Text = oc.OutputControllerMakeID.ToString();
+            // Showing a stored output controller ends New mode, so Save updates this one.
+            txtOutputControllerId.Enabled = false;
+            btnOCNew.Enabled = true;
         }
 
         private void resetOutputController()
@@ -157,6 +160,7 @@ namespace Soltator.CentralStation
 
         private void btnOCNew_Click(object sender, EventArgs e)
         {
+            dgvOutputControllers.ClearSelection();
             resetOutputController();
             txtOutputControllerId.Text = cswOutput.SearchMaxPlusOne("outputcontroller", "outputcontrollerid").ToString();
             txtOutputControllerId.Enabled = true;
@@ -171,7 +175,12 @@ namespace Soltator.CentralStation
             {
                 // A disabled New button means the form is adding.
                 if (btnOCNew.Enabled == false)
+                {
+                    // The output controller rows are found by id alone, so an id another controller uses is refused.
+                    if (cswOutput.getOutputController(outputcontroller.OutputControlllerID).OutputControlllerID == outputcontroller.OutputControlllerID)
+                        throw new Exception();
                     cswOutput.AddOutputController(outputcontroller);
+                }
                 else
                     cswOutput.saveOutputController(outputcontroller);
             }
@@ -228,6 +237,8 @@ namespace Soltator.CentralStation
             txtNoOfBits.Text = o.NoOfBits.ToString();
             txtTimer.Text = o.Timer.ToString();
             cmbEmergency.SelectedIndex = cmbEmergency.Items.IndexOf(o.Emergancy.ToString());
+            txtOutputId.Enabled = false;
+            btnOutputNew.Enabled = true;
         }
 
         private void resetOutput()
@@ -294,6 +305,7 @@ namespace Soltator.CentralStation
 
         private void btnOutputNew_Click(object sender, EventArgs e)
         {
+            dgvOutputs.ClearSelection();
             resetOutput();
             txtOutputId.Text = cswOutput.SearchMaxPlusOne("output", "outputid").ToString();
             txtOutputId.Enabled = true;
