@@ -13,6 +13,9 @@ cat > "$CNF" <<'EOF'
 [mysqld]
 lower_case_table_names = 1
 sql_mode = NO_ENGINE_SUBSTITUTION
+# Under Mono a closed MDI child is never collected, so the connections its CSWorker opened
+# stay open as long as the program runs: a working day of forms needs many more than 151.
+max_connections = 2000
 EOF
 
 running() { mariadb-admin ping --silent >/dev/null 2>&1; }
@@ -49,6 +52,7 @@ fi
 
 settings_ok() {
     [ "$(mariadb -N -s -e 'SELECT @@lower_case_table_names')" = "1" ] &&
+        [ "$(mariadb -N -s -e 'SELECT @@max_connections')" = "2000" ] &&
         ! mariadb -N -s -e 'SELECT @@GLOBAL.sql_mode' | grep -q STRICT
 }
 
@@ -57,7 +61,7 @@ if running && ! settings_ok; then
     stop_server
 fi
 start_server
-settings_ok || { echo "lower_case_table_names or sql_mode not in effect" >&2; exit 1; }
+settings_ok || { echo "lower_case_table_names, max_connections or sql_mode not in effect" >&2; exit 1; }
 
 mariadb < "$DIR/schema.sql"
 
