@@ -319,6 +319,11 @@ INSERT INTO credentialtype (credentialtypeid, name) VALUES (2, 'Card');
 INSERT INTO cardformat (cardformatid, filename) VALUES (1, 'Wiegand26');
 INSERT INTO cardset (cardsetid, cardformatid) VALUES (1, 1);
 INSERT INTO region (regionid, name) VALUES (1, 'Region1');
+-- Schedule 1, the 24-hour default of the areas' own access groups, as createAccessgroup4Area writes it.
+INSERT INTO schedule (scheduleid, name, lastupdated) VALUES (1, '24HrsSchedule', NOW());
+INSERT INTO workdayschedule (scheduleid, workday, workdayscheduleid, fromtime, totime) VALUES
+  (1, 'Sunday', 0, 0, 86399), (1, 'Monday', 1, 0, 86399), (1, 'Tuesday', 2, 0, 86399), (1, 'Wednesday', 3, 0, 86399),
+  (1, 'Thursday', 4, 0, 86399), (1, 'Friday', 5, 0, 86399), (1, 'Saturday', 6, 0, 86399);
 
 INSERT INTO task (taskcode, name) VALUES (1, 'Identification'), (2, 'Access'), (3, 'RS485'), (4, 'Alarm');
 INSERT INTO messagetype (messagetypeid, name) VALUES

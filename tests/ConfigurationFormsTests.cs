@@ -149,6 +149,8 @@ namespace Soltator.CentralStation.Tests
                     Assert.Equal("T853", Q("SELECT name FROM area WHERE areaid=853"));
                     Assert.Equal("AG-T853", Q("SELECT name FROM accessgroup WHERE accessgroupid=853"));
                     Assert.Equal(1, Count("accessgroupdetail WHERE accessgroupid=853 AND areaid=853 AND scheduleid=1"));
+                    // Schedule 1 ships with the schema: 24 hours on each of the seven days.
+                    Assert.Equal(7, Count("workdayschedule AS w JOIN schedule AS s ON s.scheduleid=w.scheduleid WHERE s.scheduleid=1 AND s.name='24HrsSchedule' AND w.fromtime=0 AND w.totime=86399"));
                 }
             }
 
@@ -212,10 +214,13 @@ namespace Soltator.CentralStation.Tests
                     Assert.Equal("850", Convert.ToString(own.Rows[0].Cells["doorid"].Value));
 
                     Pick(own, "doorid", 852);
+                    own.CurrentRow.Cells["columnIsIn"].Value = true; // ticked "In", as Mono stores a tick
                     Ui.Click(f, "btnAreaDoorUp");
                     Ui.Click(f, "btnAreaDoorSave");
-                    Assert.Equal("1", Q("SELECT doorno FROM areadoor WHERE areaid=851 AND doorid=852"));
-                    Assert.Equal("2", Q("SELECT doorno FROM areadoor WHERE areaid=851 AND doorid=850"));
+                    Assert.Equal("1In", Q("SELECT concat(doorno, doorinout) FROM areadoor WHERE areaid=851 AND doorid=852"));
+                    Assert.Equal("2Out", Q("SELECT concat(doorno, doorinout) FROM areadoor WHERE areaid=851 AND doorid=850"));
+                    // Reloaded: the 'In' door shows ticked.
+                    Assert.Equal(true, own.Rows[0].Cells["columnIsIn"].Value);
                     Assert.Contains("Doors added to Area with Areaid 851.", Ui.Messages);
 
                     Pick(own, "doorid", 850);
@@ -230,6 +235,8 @@ namespace Soltator.CentralStation.Tests
             {
                 using (frmArea f = Ui.Show(new frmArea()))
                 {
+                    DataGridView areas = Ui.Get<DataGridView>(f, "dgvArea");
+                    Pick(areas, "areaid", 851);
                     Ui.Click(f, "btnAreaNew");
                     Ui.Click(f, "btnSetDefaultValues");
                     Fill(f, "854", "");
@@ -244,6 +251,11 @@ namespace Soltator.CentralStation.Tests
                         "AreaId 851 or Area name T854 already present.",
                         "AreaId 854 or Area name T851 already present." }, Ui.Messages.ToArray());
                     Assert.Equal(0, Count("area WHERE areaid=854 OR name='T854'"));
+                    // The area selected before New still shows as stored.
+                    Pick(areas, "areaid", 852);
+                    Pick(areas, "areaid", 851);
+                    Assert.Equal("851", Ui.Get<TextBox>(f, "txtAreaID").Text);
+                    Assert.Equal("T851", Ui.Get<TextBox>(f, "txtAreaName").Text);
                 }
             }
         }
@@ -538,6 +550,10 @@ namespace Soltator.CentralStation.Tests
                     {
                         if (Convert.ToString(r.Cells["departmentid"].Value) == "861") r.Cells[0].Value = 1;
                     }
+                    // Employee 862 ticked and unticked again: its cell holds false.
+                    Ui.Get<CheckBox>(f, "chkEmployee").Checked = true;
+                    Tick(Ui.Get<DataGridView>(f, "dgvFilterEmployee"), 862, false);
+                    Tick(Ui.Get<DataGridView>(f, "dgvFilterEmployee"), 863, true);
                     Ui.Click(f, "btnFilterInfo");
                     DataGridView people = Ui.Get<DataGridView>(f, "dgvEmployee");
                     Assert.Equal(1, people.Rows.Count);

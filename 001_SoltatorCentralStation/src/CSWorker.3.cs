@@ -473,9 +473,11 @@ namespace Soltator.CentralStation
                     // before and after. Otherwise the single ? would see values left over from
                     // earlier rows.
                     csCom.Parameters.Clear();
-                    // The doorid, name and ColumnIsIn cells must not be null. A null cell throws
-                    // here, and the whole save is rolled back.
-                    csCom.Parameters.AddWithValue("@doorinout", dr.Cells["ColumnIsIn"].Value.ToString());
+                    // A tick holds true under Mono and the TrueValue "In" under .NET; anything
+                    // else is stored as 'Out'. A null doorid or name cell throws earlier, and the
+                    // whole save is rolled back.
+                    object tick = dr.Cells["ColumnIsIn"].Value;
+                    csCom.Parameters.AddWithValue("@doorinout", true.Equals(tick) || "In".Equals(tick) ? "In" : "Out");
                     csCom.ExecuteNonQuery();
                     csCom.Parameters.Clear();
                 }

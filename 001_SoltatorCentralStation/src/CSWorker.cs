@@ -782,9 +782,18 @@ namespace Soltator.CentralStation {
             cbc.Name = "columnIsIn";
             cbc.TrueValue = "In";
             cbc.FalseValue = "Out";
-            cbc.DataPropertyName = "doorinout";
             cbc.Width = 25;
             dgv.Columns.Insert(0, cbc);
+            // Mono ticks a check box cell only for a bool value, so the column is left unbound and
+            // set from the bound doorinout text, which is hidden, after each load.
+            dgv.DataBindingComplete += delegate {
+                if (dgv.Columns.Contains("doorinout")) {
+                    foreach (DataGridViewRow row in dgv.Rows) {
+                        row.Cells[cbc.Index].Value = "In".Equals(row.Cells["doorinout"].Value);
+                    }
+                    dgv.Columns["doorinout"].Visible = false;
+                }
+            };
         }
 
         public void AddCheckBoxColumnReturnInt(DataGridView dgv) {

@@ -662,10 +662,11 @@ namespace Soltator.CentralStation
                 foreach (DataGridViewRow dr in dgvDivision.Rows)
                 {
                     // In every filter grid, column 0 is the tick column, 1 the name and 2 the id.
-                    // A null tick cell counts as unticked.
+                    // A null tick cell counts as unticked, and so does any value but "True" or "1",
+                    // such as the False an untick leaves.
                     if (dr.Cells[0].Value != null)
                     {
-                        if (dr.Cells[0].Value.ToString() == "True" || int.Parse(dr.Cells[0].Value.ToString()) == 1)
+                        if (dr.Cells[0].Value.ToString() == "True" || dr.Cells[0].Value.ToString() == "1")
                         {
                             FilterData.Add(dr.Cells[1].Value.ToString());
                             if (Add2StrSql.Count == 0)
@@ -715,7 +716,7 @@ namespace Soltator.CentralStation
                 {
                     if (dr.Cells[0].Value != null)
                     {
-                        if (dr.Cells[0].Value.ToString() == "True" || int.Parse(dr.Cells[0].Value.ToString()) == 1)
+                        if (dr.Cells[0].Value.ToString() == "True" || dr.Cells[0].Value.ToString() == "1")
                         {
                             FilterData.Add(dr.Cells[1].Value.ToString());
                             if (i == 0)
@@ -813,7 +814,7 @@ namespace Soltator.CentralStation
                 {
                     if (dr.Cells[0].Value != null)
                     {
-                        if (dr.Cells[0].Value.ToString() == "True" || int.Parse(dr.Cells[0].Value.ToString()) == 1)
+                        if (dr.Cells[0].Value.ToString() == "True" || dr.Cells[0].Value.ToString() == "1")
                         {
                             FilterData.Add(dr.Cells[1].Value.ToString());
                             if (garbage == 0)
@@ -860,7 +861,7 @@ namespace Soltator.CentralStation
                 {
                     if (dr.Cells[0].Value != null)
                     {
-                        if (dr.Cells[0].Value.ToString() == "True" || int.Parse(dr.Cells[0].Value.ToString()) == 1)
+                        if (dr.Cells[0].Value.ToString() == "True" || dr.Cells[0].Value.ToString() == "1")
                         {
                             FilterData.Add(dr.Cells[1].Value.ToString());
                             if (garbage == 0)
@@ -907,7 +908,7 @@ namespace Soltator.CentralStation
                 {
                     if (dr.Cells[0].Value != null)
                     {
-                        if (dr.Cells[0].Value.ToString() == "True" || int.Parse(dr.Cells[0].Value.ToString()) == 1)
+                        if (dr.Cells[0].Value.ToString() == "True" || dr.Cells[0].Value.ToString() == "1")
                         {
                             FilterData.Add(dr.Cells[1].Value.ToString());
                             if (garbage == 0)

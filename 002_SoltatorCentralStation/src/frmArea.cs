@@ -17,8 +17,8 @@ namespace Soltator.CentralStation
         CSWorker cswArea = new CSWorker();
         ArrayList AreaDoorList = new ArrayList();
         /// <summary>
-        /// Current area. It is replaced on each grid selection and overwritten in place by
-        /// ValidArea before Add or Save.
+        /// Current area. It is replaced on each grid selection and by a new Area when Add starts,
+        /// and overwritten in place by ValidArea before Add or Save.
         /// </summary>
         Area area = new Area();
         AreaDoor areadoor = new AreaDoor();
@@ -88,11 +88,13 @@ namespace Soltator.CentralStation
         {
             cswArea.init();
             InitializeComponents();
+            // The In column is added before filling dgvArea loads the first area's doors, so
+            // their ticks are set from doorinout too.
+            AddData();
             cswArea.FillDataQ(dgvArea, "SELECT a.areaid,a.name,aptype.name AS antipassbacktype,apAction.name AS antipassbackactiontype ,btype.name AS behaviortype,a.antipassbacktimeout FROM area as a JOIN antipassbacktype as aptype on aptype.antipassbacktypeid=a.antipassbacktypeid JOIN antipasspackactiontype as apAction ON apAction.antipasspackactiontypeid=a.antipasspackactiontypeid JOIN behaviortype as btype ON btype.behaviortypeid=a.behaviortypeid");
             cswArea.FillCombo(cmbAntipassbackActionTypeID, "antipasspackactiontype", "Name", "AntipasspackActionTypeId");
             cswArea.FillCombo(cmbAntipassbackTypeID, "antipassbacktype", "Name", "AntipassbackTypeId");
             cswArea.FillCombo(cmbBehaviourTypeID, "behaviortype", "Name", "BehaviorTypeId");
-            AddData();
             // These columns exist only once loadDoors has filled dgvAssociatedDoors, which happens
             // when filling dgvArea selects a row. With no areas, the indexer returns null and the
             // exception is swallowed here.
@@ -332,6 +334,8 @@ namespace Soltator.CentralStation
         /// </summary>
         private void btnAreaAdd_Click(object sender, EventArgs e)
         {
+            // A new object, so a refused Add leaves the selected area's cached copy as stored.
+            area = new Area();
             if (ValidArea() == true)
             {
                 bool flag=cswArea.IsAccessGroupPresent(area.AreaId);
