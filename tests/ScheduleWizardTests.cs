@@ -191,6 +191,25 @@ namespace Soltator.CentralStation.Tests
             string office = Ui.Scalar("SELECT scheduleid FROM schedule WHERE name='Office'").ToString();
             Ui.Select(schedules, "scheduleid", office);
 
+            // Workday matrix, before the Holiday Schedule box is used: 08:00-17:00 on Monday and
+            // Friday, each time chosen on the picker laid over its cell.
+            W.Press(f, "btnWSNew");
+            DataGridView matrix = Ui.Get<DataGridView>(f, "dgvWorkScheduleMatrix");
+            DateTimePicker picker = Ui.Get<DateTimePicker>(f, "Picker");
+            for (int i = 0; i < 2; i++)
+            {
+                matrix.Focus();
+                matrix.CurrentCell = matrix.Rows[0].Cells[i];
+                matrix.BeginEdit(true);
+                picker.Focus();
+                picker.Value = DateTime.Today.AddHours(i == 0 ? 8 : 17);
+            }
+            matrix.Focus();
+            W.Tick(matrix.Rows[0].Cells["Monday"]);
+            W.Tick(matrix.Rows[0].Cells["Friday"]);
+            W.Press(f, "btnWSSave");
+            W.Rows(2, "workdayschedule WHERE scheduleid=" + office + " AND fromtime=28800 AND totime=61200 AND workday IN ('Monday', 'Friday')");
+
             // A holiday group with one date, and the schedule's holiday time 10:00-12:00.
             W.Press(f, "btnAdd");
             Ui.Get<DateTimePicker>(f, "dtpHolidayGroup").Value = new DateTime(2009, 12, 25);
@@ -203,16 +222,19 @@ namespace Soltator.CentralStation.Tests
             W.Press(f, "btnHSSave");
             W.Rows(1, "holidayschedule WHERE scheduleid=" + office + " AND holidaygroupid=1 AND fromtime=36000 AND totime=43200");
 
-            // Workday matrix: 08:00-17:00 on Monday and Friday.
-            W.Press(f, "btnWSNew");
-            DataGridView matrix = Ui.Get<DataGridView>(f, "dgvWorkScheduleMatrix");
-            matrix.Rows[0].Cells[0].Value = "08:00";
-            matrix.Rows[0].Cells[1].Value = "17:00";
-            W.Tick(matrix.Rows[0].Cells["Monday"]);
-            W.Tick(matrix.Rows[0].Cells["Friday"]);
-            W.Press(f, "btnWSSave");
-            W.Rows(2, "workdayschedule WHERE scheduleid=" + office + " AND fromtime=28800 AND totime=61200 AND workday IN ('Monday', 'Friday')");
-            W.Said();
+            // The time office's holidays are listed ticked; only those still ticked are inserted.
+            Ui.Exec("DELETE FROM sptodb.holiday WHERE holidaydate IN ('2009-01-26', '2009-08-15')");
+            Ui.Exec("INSERT INTO sptodb.holiday (holidaydate) VALUES ('2009-01-26'), ('2009-08-15')");
+            W.Press(f, "btnImport");
+            DataGridView dates = Ui.Get<DataGridView>(f, "dgvHolidayDetail");
+            Assert.Equal(true, dates.Rows[0].Cells[0].FormattedValue);
+            Ui.Select(dates, "Holidaydate", new DateTime(2009, 8, 15));
+            W.Tick(dates.CurrentRow.Cells[0]);
+            W.Press(f, "btnInsert");
+            Ui.Exec("DELETE FROM sptodb.holiday WHERE holidaydate IN ('2009-01-26', '2009-08-15')");
+            W.Rows(1, "holidaydetail WHERE holidaygroupid=1 AND hdate='2009-01-26'");
+            W.Rows(0, "holidaydetail WHERE holidaygroupid=1 AND hdate='2009-08-15'");
+            W.Said(" These Holidays will be added in Selected HolidayGroup. Are you sure?");
             W.Press(f, "btnNext");
 
             // Access groups: one named "Staff", allowed into the second area on the Office schedule.
@@ -233,6 +255,30 @@ namespace Soltator.CentralStation.Tests
             W.Press(f, "btnFinish");
             W.Said("Configuration Done Successfully. Exit Quick Configuration?");
             Assert.True(f.IsDisposed);
+
+            // Add to Existing Configuration: an E400 for a new CIFO door takes the next free
+            // controller id, 3, and leaves controllers 1 and 2 as they are.
+            f = Ui.Show(new frmQuickConfiguration());
+            W.Press(f, "btnAdd2ExistingConf");
+            Ui.Get<TextBox>(f, "txtNumberOfDoor").Text = "3";
+            W.Press(f, "btnOK");
+            Ui.Get<DataGridView>(f, "dgvDoorDetails").Rows[2].Cells[2].Value = "CIFO";
+            W.Press(f, "btnNext");
+            DataGridView makes = Ui.Get<DataGridView>(f, "dgvControllerList");
+            makes.Focus();
+            Application.DoEvents();
+            W.Row(makes, "name", "HID-E400").Cells[0].Value = "1";
+            W.Press(f, "btnRIOk");
+            DataGridView controllers = Ui.Get<DataGridView>(f, "dgvControllerreaderInterface");
+            controllers.Rows[2].Cells[3].Value = "00:00:03";
+            controllers.Rows[2].Cells[8].Value = "Door3";
+            W.Press(f, "btnDoorSave");
+            W.Said("Door, Controller, Reader and ReaderInterface Configurations saved successfully.");
+            Assert.Equal("00:00:01", controllers.Rows[0].Cells[3].Value);
+            W.Rows(1, "controller WHERE controllerid=3 AND controllermakeid=3 AND serialnumber='00:00:03'");
+            W.Rows(1, "readerinterface WHERE controllerid=3");
+            W.Rows(1, "reader AS r JOIN door AS d ON d.doorid=r.doorid WHERE d.name='Door3' AND r.controllerid=3");
+            f.Close();
         }
 
         [Fact]
@@ -260,6 +306,15 @@ namespace Soltator.CentralStation.Tests
             DataGridView pairs = Ui.Get<DataGridView>(f, "dgvDoorReaderCombination");
             Assert.Equal(1, pairs.Rows.Count);
             Assert.Equal("Door1", pairs.Rows[0].Cells[0].Value);
+
+            // The prefill controller address is checked as the host address is.
+            TextBox octet = Ui.Get<TextBox>(f, "txtDefaultIPAddress4");
+            octet.Focus();
+            octet.Text = "300";
+            Ui.Get<TextBox>(f, "txtDefaultPortNumber").Focus();
+            Application.DoEvents();
+            W.Said("Please check the value you have entered. It should be in range 0-255");
+            octet.Text = "5";
 
             // A V1000 needs V100 reader interfaces; a controller needs a serial number HH:HH:HH.
             DataGridView makes = Ui.Get<DataGridView>(f, "dgvControllerList");

@@ -77,10 +77,10 @@ namespace Soltator.CentralStation
                         dgvControllerreaderInterface.Rows.Add();
                         if (j < tempvalue)
                         {
-                            // This groups V100 rows 32 per V1000 controller id. For example, j =
-                            // 0..31 gives id 1, j = 32..63 gives id 2, and j = 64 gives id 3.
-                            lastIndex = 1 + (j / 32);
-                            dgvControllerreaderInterface.Rows[tempInterface].Cells[0].Value = lastIndex;
+                            // This groups V100 rows 32 per V1000 controller id, numbered on from
+                            // the grid's last id. For example, on an empty grid j = 0..31 gives id
+                            // 1, j = 32..63 gives id 2, and j = 64 gives id 3.
+                            dgvControllerreaderInterface.Rows[tempInterface].Cells[0].Value = lastIndex + 1 + (j / 32);
                             // The first 32 rows use j itself as the interface number. After that,
                             // tempReaderMake counts 0..31 again for each following V1000. For
                             // example, j = 32 gives 0, j = 63 gives 31 and j = 64 gives 0.
@@ -111,9 +111,9 @@ namespace Soltator.CentralStation
                     }
 
                     // V2000, ER40 and E400 ids follow on after the V1000 ids, in that order. For
-                    // example, with 2 V1000, 1 V2000 and 2 ER40, the V2000 gets id 3 and the ER40s
-                    // get 4 and 5.
-                    lastIndex = NoOfV1000;
+                    // example, on an empty grid with 2 V1000, 1 V2000 and 2 ER40, the V2000 gets
+                    // id 3 and the ER40s get 4 and 5.
+                    lastIndex = lastIndex + NoOfV1000;
                     try
                     {
                         for (int j = 0; j < NoOfV2000; j++)

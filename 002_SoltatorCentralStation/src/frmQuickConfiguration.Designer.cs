@@ -811,6 +811,8 @@ namespace Soltator.CentralStation
             this.txtDefaultIPAddress3.Size = new System.Drawing.Size(30, 20);
             this.txtDefaultIPAddress3.TabIndex = 2;
             this.txtDefaultIPAddress3.Text = "0";
+            this.txtDefaultIPAddress3.Leave += new System.EventHandler(this.txtDefaultIPAddress3_Leave);
+            this.txtDefaultIPAddress3.KeyUp += new System.Windows.Forms.KeyEventHandler(this.txtDefaultIPAddress3_KeyUp);
             // 
             // txtDefaultIPAddress2
             // 
@@ -819,6 +821,8 @@ namespace Soltator.CentralStation
             this.txtDefaultIPAddress2.Size = new System.Drawing.Size(30, 20);
             this.txtDefaultIPAddress2.TabIndex = 1;
             this.txtDefaultIPAddress2.Text = "168";
+            this.txtDefaultIPAddress2.Leave += new System.EventHandler(this.txtDefaultIPAddress2_Leave);
+            this.txtDefaultIPAddress2.KeyUp += new System.Windows.Forms.KeyEventHandler(this.txtDefaultIPAddress2_KeyUp);
             // 
             // txtDefaultIPAddress1
             // 
@@ -827,6 +831,8 @@ namespace Soltator.CentralStation
             this.txtDefaultIPAddress1.Size = new System.Drawing.Size(30, 20);
             this.txtDefaultIPAddress1.TabIndex = 0;
             this.txtDefaultIPAddress1.Text = "192";
+            this.txtDefaultIPAddress1.Leave += new System.EventHandler(this.txtDefaultIPAddress1_Leave);
+            this.txtDefaultIPAddress1.KeyUp += new System.Windows.Forms.KeyEventHandler(this.txtDefaultIPAddress1_KeyUp);
             // 
             // txtDefaultPortNumber
             // 
@@ -882,6 +888,8 @@ namespace Soltator.CentralStation
             this.txtDefaultIPAddress4.Size = new System.Drawing.Size(30, 20);
             this.txtDefaultIPAddress4.TabIndex = 27;
             this.txtDefaultIPAddress4.Text = "5";
+            this.txtDefaultIPAddress4.Leave += new System.EventHandler(this.txtDefaultIPAddress4_Leave);
+            this.txtDefaultIPAddress4.KeyUp += new System.Windows.Forms.KeyEventHandler(this.txtDefaultIPAddress4_KeyUp);
             // 
             // label13
             // 
@@ -1851,7 +1859,6 @@ namespace Soltator.CentralStation
             // 
             // groupBox15
             // 
-            this.groupBox15.Controls.Add(this.Picker);
             this.groupBox15.Controls.Add(this.dgvWorkScheduleMatrix);
             this.groupBox15.Location = new System.Drawing.Point(9, 45);
             this.groupBox15.Name = "groupBox15";
@@ -1885,6 +1892,7 @@ namespace Soltator.CentralStation
             this.Thursday,
             this.Friday,
             this.Saturday});
+            this.dgvWorkScheduleMatrix.Controls.Add(this.Picker);
             this.dgvWorkScheduleMatrix.Location = new System.Drawing.Point(6, 18);
             this.dgvWorkScheduleMatrix.Name = "dgvWorkScheduleMatrix";
             this.dgvWorkScheduleMatrix.RowHeadersWidth = 20;

@@ -420,9 +420,6 @@ namespace Soltator.CentralStation
 
             this.dtpHSFromTime.CustomFormat = "HH:mm";
             this.dtpHSToTime.CustomFormat = "HH:mm";
-            // The picker is a child of the matrix grid, so the cell rectangle from
-            // GetCellDisplayRectangle is in the same coordinates as the picker's Location.
-            this.dgvWorkScheduleMatrix.Controls.Add(Picker);
         }
 
         private void btnHScancl_Click(object sender, EventArgs e)
@@ -439,7 +436,8 @@ namespace Soltator.CentralStation
             if (this.dgvWorkScheduleMatrix.Focused)
             {
                 // Columns 0 and 1 hold From and To times. The picker is laid over them instead of
-                // using the cell's own editor.
+                // using the cell's own editor. It is a child of the matrix grid, so the cell
+                // rectangle is in the same coordinates as its Location.
                 if (this.dgvWorkScheduleMatrix.CurrentCell.ColumnIndex == 0 || this.dgvWorkScheduleMatrix.CurrentCell.ColumnIndex == 1)
                 {
                     Picker.Location = this.dgvWorkScheduleMatrix.GetCellDisplayRectangle(e.ColumnIndex, e.RowIndex, false).Location;
@@ -576,7 +574,8 @@ namespace Soltator.CentralStation
                 dgvHolidayList.Enabled=false;
 
                 // The check column goes in at index 0, so the holiday date sits in cell 1, as
-                // Insert reads it. Every row starts ticked with the text "true".
+                // Insert reads it. Every row starts ticked. A bool, since Mono shows a check box
+                // cell ticked only for a bool value.
                 cswQuickConfiguration.AddCheckBoxColumn(dgvHolidayDetail);
                 cswQuickConfiguration.init1();
                 // Dot joins the database name and the table name.
@@ -584,7 +583,7 @@ namespace Soltator.CentralStation
 
                 foreach (DataGridViewRow dr in dgvHolidayDetail.Rows)
                 {
-                    dr.Cells[0].Value = "true";    
+                    dr.Cells[0].Value = true;
                 }
                 
             }
@@ -596,9 +595,8 @@ namespace Soltator.CentralStation
             {
                 foreach (DataGridViewRow dr in dgvHolidayDetail.Rows)
                 {
-                    // A ticked checkbox may hold the pre-set "true" or a "True" from a click, so
-                    // both are accepted. A null cell throws, and the catch returns before import
-                    // mode is ended.
+                    // Pre-set and clicked ticks hold a bool, whose text is "True". A null cell
+                    // throws, and the catch returns before import mode is ended.
                     if (dr.Cells[0].Value.ToString() == "true" || dr.Cells[0].Value.ToString() == "True")
                     {
                         // Dates go to the holiday group selected in the list. With none selected,
