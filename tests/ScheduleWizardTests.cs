@@ -169,9 +169,10 @@ namespace Soltator.CentralStation.Tests
             DataGridView unassociated = Ui.Get<DataGridView>(f, "dgvUnAssociatedDoors");
             unassociated.CurrentCell = W.Row(unassociated, "name", "Door1").Cells[0];
             W.Press(f, "btnDoorSelectRight");
+            W.Tick(W.Row(Ui.Get<DataGridView>(f, "dgvAssociatedDoor"), "name", "Door1").Cells["columnIsIn"]);
             W.Press(f, "btnAreaDoorSave");
             W.Said("Doors added to Area with Areaid " + first.Cells[0].Value + ".");
-            W.Rows(1, "areadoor AS ad JOIN area AS a ON a.areaid=ad.areaid JOIN door AS d ON d.doorid=ad.doorid WHERE a.name='" + area1 + "' AND d.name='Door1'");
+            W.Rows(1, "areadoor AS ad JOIN area AS a ON a.areaid=ad.areaid JOIN door AS d ON d.doorid=ad.doorid WHERE a.name='" + area1 + "' AND d.name='Door1' AND ad.doorinout='In'");
             W.Press(f, "btnNext");
             return f;
         }
