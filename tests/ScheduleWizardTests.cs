@@ -193,10 +193,12 @@ namespace Soltator.CentralStation.Tests
             Ui.Select(schedules, "scheduleid", office);
 
             // Workday matrix, before the Holiday Schedule box is used: 08:00-17:00 on Monday and
-            // Friday, each time chosen on the picker laid over its cell.
+            // Friday, each time chosen on the picker laid over its cell, Save pressed from the picker.
             W.Press(f, "btnWSNew");
             DataGridView matrix = Ui.Get<DataGridView>(f, "dgvWorkScheduleMatrix");
             DateTimePicker picker = Ui.Get<DateTimePicker>(f, "Picker");
+            W.Tick(matrix.Rows[0].Cells["Monday"]);
+            W.Tick(matrix.Rows[0].Cells["Friday"]);
             for (int i = 0; i < 2; i++)
             {
                 matrix.Focus();
@@ -205,9 +207,6 @@ namespace Soltator.CentralStation.Tests
                 picker.Focus();
                 picker.Value = DateTime.Today.AddHours(i == 0 ? 8 : 17);
             }
-            matrix.Focus();
-            W.Tick(matrix.Rows[0].Cells["Monday"]);
-            W.Tick(matrix.Rows[0].Cells["Friday"]);
             W.Press(f, "btnWSSave");
             W.Rows(2, "workdayschedule WHERE scheduleid=" + office + " AND fromtime=28800 AND totime=61200 AND workday IN ('Monday', 'Friday')");
 

@@ -433,7 +433,9 @@ namespace Soltator.CentralStation
 
         private void dgvWSDetails_CellBeginEdit(object sender, DataGridViewCellCancelEventArgs e)
         {
-            if (this.dgvWorkScheduleMatrix.Focused)
+            // A click makes the grid the active control first; under Mono its focus may only
+            // come after this event.
+            if (this.ActiveControl == this.dgvWorkScheduleMatrix)
             {
                 // Columns 0 and 1 hold From and To times. The picker is laid over them instead of
                 // using the cell's own editor. It is a child of the matrix grid, so the cell
@@ -463,7 +465,9 @@ namespace Soltator.CentralStation
 
         private void dgvWSDetails_CellEndEdit(object sender, DataGridViewCellEventArgs e)
         {
-            if (this.dgvWorkScheduleMatrix.Focused)
+            // The picker may still hold the focus here (Mono ends the edit before moving it), and
+            // Mono commits the editor's own text over the picked time, so it is written again.
+            if (this.dgvWorkScheduleMatrix.ContainsFocus)
             {
                 if (this.dgvWorkScheduleMatrix.CurrentCell.ColumnIndex == 0 || this.dgvWorkScheduleMatrix.CurrentCell.ColumnIndex == 1)
                 {
