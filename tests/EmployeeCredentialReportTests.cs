@@ -186,6 +186,23 @@ namespace Soltator.CentralStation.Tests
         }
 
         [Fact]
+        public void CredentialsWithNoCardFormatGetCardSetZero()
+        {
+            Card(904, "00000388", 32, 0);
+            frmEmployee f = OpenEmployee(900);
+            Ui.Click(f, "btnCredentialNew");
+            Ui.Select(Ui.Get<DataGridView>(f, "dgvUnassignedCredentials"), "cardnumber", "00000388");
+            Ui.Click(f, "btnSend2Text");
+            Ui.Click(f, "btnSetDefaultValues");
+            Ui.Click(f, "btnCredentialAdd");
+            Ui.Select(Ui.Get<DataGridView>(f, "dgvCredentialList"), "credentialid", "900");
+            Ui.Click(f, "btnCredentialEdit");
+            Ui.Click(f, "btnCredentialSave");
+            Assert.Empty(Ui.Messages);
+            Assert.Equal(2L, Count("SELECT COUNT(*) FROM credential WHERE credentialid IN (900, 904) AND employeeid=900 AND cardsetid=0"));
+        }
+
+        [Fact]
         public void DeleteCredentialUnassignsIt()
         {
             Card(906, "0000038A", 32, 900);

@@ -1730,8 +1730,11 @@ namespace Soltator.CentralStation
                 // row.
                 credential.EmployeeId = int.Parse(txtEmployeeId.Text);
                 // A combo with nothing selected has a null SelectedValue, which throws here and is
-                // reported.
-                credential.CardSetId = int.Parse(cmbCardSet.SelectedValue.ToString());
+                // reported. With no card format the card set stays the 0 set above.
+                if (!chkNoFormat.Checked)
+                {
+                    credential.CardSetId = int.Parse(cmbCardSet.SelectedValue.ToString());
+                }
                 credential.CredentialTypeId = int.Parse(cmbCredentialType.SelectedValue.ToString());
                              
             }
