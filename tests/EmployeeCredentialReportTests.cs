@@ -293,6 +293,20 @@ namespace Soltator.CentralStation.Tests
         }
 
         [Fact]
+        public void ImportKeepsDatesUpTo2036()
+        {
+            frmEmployee export = Ui.Show(new frmEmployee());
+            Ui.Click(export, "btnEmployeeNew");
+            Shown(delegate { Ui.Click(export, "btnCreateExcelSheet"); });
+            export.Close();
+            File.AppendAllText(Template, "904\tI9 Eve\tI9 Dept\tE904\t2030/01/02\t2036/06/30\r\n");
+            frmEmployee f = Ui.Show(new frmEmployee());
+            Ui.Click(f, "btnEmployeeNew");
+            Shown(delegate { Ui.Click(f, "AddExcelSheet"); });
+            Assert.Equal(1L, Count("SELECT COUNT(*) FROM sptodb.employee WHERE employeeid=904 AND joiningdate='2030-01-02' AND leavingdate='2036-06-30'"));
+        }
+
+        [Fact]
         public void BadCardNumbersAndBitCountsAreRefused()
         {
             Card(904, "00000388", 32, 0);

@@ -2418,7 +2418,7 @@ namespace Soltator.CentralStation
                         try
                         {
                             col++;
-                            DateTime maxDate = new DateTime(2024, 12, 31);
+                            DateTime maxDate = new DateTime(2036, 12, 31);
                             DateTime minDate = new DateTime(1970, 01, 01);
                             // Text is the displayed string, parsed with the current culture. A
                             // date outside the window is replaced by a fixed default without a
@@ -2446,7 +2446,7 @@ namespace Soltator.CentralStation
                         try
                         {
                             col++;
-                            DateTime maxDate = new DateTime(2024, 12, 31);
+                            DateTime maxDate = new DateTime(2036, 12, 31);
                             DateTime minDate = new DateTime(2000, 01, 01);
                             // Same rule as for joining, except that an out-of-window date is
                             // replaced by the window's upper bound.
@@ -2457,14 +2457,14 @@ namespace Soltator.CentralStation
                             }
                             else
                             {
-                                employee.LeavingDate = new DateTime(2024, 12, 31);
+                                employee.LeavingDate = new DateTime(2036, 12, 31);
                             }
                         }
                         catch
                         {
                             //Setting comment if found any invalid value in leaving date.
                             ((Microsoft.Office.Interop.Excel.Range)Worksheet.Cells[irow, 6]).AddComment("Pleasew check if LeavingDate is less than 2036/12/31.");
-                            employee.LeavingDate = new DateTime(2024, 12, 31);
+                            employee.LeavingDate = new DateTime(2036, 12, 31);
                         }
 
 
