@@ -526,6 +526,24 @@ namespace Soltator.CentralStation.Tests
             }
 
             [Fact]
+            public void ReportsAFailedMemberSaveAndKeepsTheTicks()
+            {
+                using (frmAccessGroup f = Open(870))
+                {
+                    DataGridView people = Ui.Get<DataGridView>(f, "dgvEmployee");
+                    Ui.Click(f, "btnEmployeeEdit");
+                    Tick(people, 861, true);
+                    // No access group row selected: the save cannot tell which group.
+                    Ui.Get<DataGridView>(f, "dgvAccessGroup").ClearSelection();
+                    Ui.Click(f, "btnEmployeeSave");
+                    Assert.Single(Ui.Messages);
+                    Assert.Equal("860", Members(870));
+                    Assert.True(people.Columns[0].Visible);
+                    Assert.True(Ui.Get<Button>(f, "btnEmployeeSave").Enabled);
+                }
+            }
+
+            [Fact]
             public void RefreshDropsUnsavedMemberChanges()
             {
                 using (frmAccessGroup f = Open(870))

@@ -311,8 +311,12 @@ namespace Soltator.CentralStation
                 }
                 ShowEmployee();
             }
-            catch
+            catch (Exception exc)
             {
+                // The ticks stay, shown, and Save stays open so the user can retry or cancel.
+                dgvEmployee.Columns[0].Visible = true;
+                MessageBox.Show(exc.Message);
+                return;
             }
             // Clears every filter grid and filter checkbox so the next Add starts without leftover
             // filters. Unchecking each checkbox also raises EmployeeFilterCheckedChanged.
