@@ -497,6 +497,21 @@ namespace Soltator.CentralStation.Tests
             }
 
             [Fact]
+            public void CancelEndsAnAreaScheduleEdit()
+            {
+                using (frmAccessGroup f = Open(870))
+                {
+                    Pick(Ui.Get<DataGridView>(f, "dgvAreaSchedule"), "areaid", 860);
+                    Ui.Click(f, "btnASEdit");
+                    Ui.Call(f, "btnASCancel_Click");
+                    Assert.True(Ui.Get<Button>(f, "btnASEdit").Enabled);
+                    Assert.False(Ui.Get<Button>(f, "btnASSave").Enabled);
+                    Assert.True(Ui.Get<Button>(f, "btnASAdd").Enabled);
+                    Assert.True(Ui.Get<ComboBox>(f, "cmbArea").Enabled && Ui.Get<ComboBox>(f, "cmbSchedule").Enabled);
+                }
+            }
+
+            [Fact]
             public void RefusesARepeatedAreaSchedule()
             {
                 using (frmAccessGroup f = Open(870))

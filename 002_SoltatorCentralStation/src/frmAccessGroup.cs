@@ -430,10 +430,12 @@ namespace Soltator.CentralStation
         //------------- Area Schedule Cancel click --------------------------
         private void btnASCancel_Click(object sender, EventArgs e)
         {
-            btnASAdd.Enabled = false;
+            btnASAdd.Enabled = true;
+            btnASEdit.Enabled = true;
+            btnASSave.Enabled = false;
             btnASDelete.Enabled = true;
-            cmbArea.Enabled = false;
-            cmbSchedule.Enabled = false;
+            cmbArea.Enabled = true;
+            cmbSchedule.Enabled = true;
         }
 
         //------------- Area Schedule Refresh click -------------------------
