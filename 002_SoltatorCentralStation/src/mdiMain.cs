@@ -197,7 +197,7 @@ namespace Soltator.CentralStation
             catch (System.ComponentModel.Win32Exception ex)
             {
                 // Process.Start reports a missing file or denied access through Win32Exception.
-                // Only these two native codes get a message here.
+                // These two native codes get their own message, any other the bare one.
                 if (ex.NativeErrorCode == ERROR_FILE_NOT_FOUND)
                 {
 
@@ -207,6 +207,10 @@ namespace Soltator.CentralStation
                 else if (ex.NativeErrorCode == ERROR_ACCESS_DENIED)
                 {
                     MessageBox.Show(ex.Message + ". You do not have permission to print this file.");
+                }
+                else
+                {
+                    MessageBox.Show(ex.Message);
                 }
 
             }
@@ -239,6 +243,10 @@ namespace Soltator.CentralStation
                 else if (ex.NativeErrorCode == ERROR_ACCESS_DENIED)
                 {
                     MessageBox.Show(ex.Message + ". You do not have permission to print this file.");
+                }
+                else
+                {
+                    MessageBox.Show(ex.Message);
                 }
 
             }
