@@ -653,6 +653,27 @@ namespace Soltator.CentralStation.Tests
                     Assert.Empty(Ui.Messages);
                 }
             }
+
+            [Fact]
+            public void ShowsNoOtherRegionsAreasWhenALoadFails()
+            {
+                Ui.Exec("INSERT INTO area (areaid, name, regionid) VALUES (882, 'T882', 1)");
+                using (FrmRegion f = Ui.Show(new FrmRegion()))
+                {
+                    DataGridView regions = Ui.Get<DataGridView>(f, "dgvRegionList");
+                    // Loading the unassigned areas of region 881 fails once, as on a database error.
+                    bool fail = true;
+                    Ui.Get<DataGridView>(f, "dgvUnAssociatedArea").RowsAdded += delegate
+                    {
+                        if (fail && Convert.ToString(regions.SelectedRows[0].Cells[0].Value) == "881") { fail = false; throw new Exception("load failed"); }
+                    };
+                    Pick(regions, "clmRegion", 881);
+                    Assert.False(fail);
+                    Assert.False(Listed(Ui.Get<DataGridView>(f, "dgvAssociatedArea"), "assoceatedareaid", 882));
+                    Ui.Click(f, "btnRegionSave");
+                    Assert.Equal("1", Q("SELECT regionid FROM area WHERE areaid=882"));
+                }
+            }
         }
 
         public class GeneralConfigurationForm : IDisposable

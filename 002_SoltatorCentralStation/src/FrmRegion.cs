@@ -215,9 +215,10 @@ namespace Soltator.CentralStation
 				}
 				catch
 				{
-					// If reading the id or filling any grid throws, the area grids are reloaded
-					// for region id 1 and the operator grid is left as it was.
-					this.fillAssociatedAreas(1);
+					// If reading the id or filling any grid throws, the associated grid is
+					// emptied, so no other region's areas are shown or saved for this one, the
+					// unassigned areas are reloaded and the operator grid is left as it was.
+					this.dgvAssociatedArea.Rows.Clear();
 					this.fillUnAssociatedAreas();
 				}
 			}
