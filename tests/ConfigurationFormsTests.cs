@@ -258,6 +258,19 @@ namespace Soltator.CentralStation.Tests
                     Assert.Equal("T851", Ui.Get<TextBox>(f, "txtAreaName").Text);
                 }
             }
+
+            [Fact]
+            public void KeepsTheAreaIdLockedForEditAfterACancelledNew()
+            {
+                using (frmArea f = Ui.Show(new frmArea()))
+                {
+                    Ui.Click(f, "btnAreaNew");
+                    Ui.Click(f, "btnAreaCancel");
+                    Pick(Ui.Get<DataGridView>(f, "dgvArea"), "areaid", 851);
+                    Ui.Click(f, "btnAreaEdit");
+                    Assert.False(Ui.Get<TextBox>(f, "txtAreaID").Enabled);
+                }
+            }
         }
 
         public class HolidayGroupForm : IDisposable

@@ -434,6 +434,7 @@ namespace Soltator.CentralStation
         private void btnAreaCancel_Click(object sender, EventArgs e)
         {
             resetArea();
+            txtAreaID.Enabled = false;
             btnAreaNew.Enabled = true;
             btnAreaEdit.Enabled = true;
             btnAreaAdd.Enabled = false;
