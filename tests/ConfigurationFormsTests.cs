@@ -740,6 +740,34 @@ namespace Soltator.CentralStation.Tests
             }
 
             [Fact]
+            public void MovesNothingWithoutASelection()
+            {
+                Ui.Exec("INSERT INTO door (doorid, name) VALUES (892, 'T892 Door')");
+                using (frmGeneralConfiguration f = Ui.Show(new frmGeneralConfiguration()))
+                {
+                    DataGridView entry = Ui.Get<DataGridView>(f, "dgvEntryDoors");
+                    DataGridView exit = Ui.Get<DataGridView>(f, "dgvExitDoors");
+                    DataGridView both = Ui.Get<DataGridView>(f, "dgvEntryExitDoor");
+                    Pick(entry, "doorid", 890);
+                    Ui.Click(f, "btnExitIn");
+                    Pick(entry, "doorid", 891);
+                    Ui.Click(f, "btnEntrExitIn");
+                    int[] rows = { entry.Rows.Count, exit.Rows.Count, both.Rows.Count };
+                    entry.ClearSelection();
+                    exit.ClearSelection();
+                    both.ClearSelection();
+                    Ui.Click(f, "btnExitIn");
+                    Ui.Click(f, "btnEntrExitIn");
+                    Ui.Click(f, "btnExitOut");
+                    Ui.Click(f, "btnEntryExitOut");
+                    Assert.Equal(rows, new int[] { entry.Rows.Count, exit.Rows.Count, both.Rows.Count });
+                    Ui.Click(f, "btnDoorsSave");
+                    Assert.True(InList(Config("InDoorIds"), "892") && InList(Config("OutDoorIds"), "890") && InList(Config("InOutDoorIds"), "891"));
+                    Assert.Empty(Ui.Messages);
+                }
+            }
+
+            [Fact]
             public void SavesTheEmergencyInput()
             {
                 using (frmGeneralConfiguration f = Ui.Show(new frmGeneralConfiguration()))

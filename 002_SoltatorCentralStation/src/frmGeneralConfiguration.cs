@@ -55,12 +55,12 @@ namespace Soltator.CentralStation
 
         /// <summary>
         /// Moves the selected entry door to the exit list. The values are copied before the source
-        /// row is removed, since the selection is gone afterwards. With nothing selected,
-        /// SelectedRows[0] throws and the message is shown.
+        /// row is removed, since the selection is gone afterwards. With nothing selected, nothing
+        /// is moved.
         /// </summary>
         private void btnExitIn_Click(object sender, EventArgs e)
         {
-            if (dgvEntryDoors.Rows.Count > 0)
+            if (dgvEntryDoors.SelectedRows.Count > 0)
             {
                 try
                 {
@@ -81,7 +81,7 @@ namespace Soltator.CentralStation
         /// </summary>
         private void btnExitOut_Click(object sender, EventArgs e)
         {
-            if (dgvExitDoors.Rows.Count > 0)
+            if (dgvExitDoors.SelectedRows.Count > 0)
             {
                 try
                 {
@@ -103,7 +103,7 @@ namespace Soltator.CentralStation
         /// </summary>
         private void btnEntrExitIn_Click(object sender, EventArgs e)
         {
-            if (dgvEntryDoors.Rows.Count > 0)
+            if (dgvEntryDoors.SelectedRows.Count > 0)
             {
                 try
                 {
@@ -124,7 +124,7 @@ namespace Soltator.CentralStation
         /// </summary>
         private void btnEntryExitOut_Click(object sender, EventArgs e)
         {
-            if (dgvEntryExitDoor.Rows.Count > 0)
+            if (dgvEntryExitDoor.SelectedRows.Count > 0)
             {
                 try
                 {
