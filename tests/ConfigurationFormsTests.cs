@@ -687,6 +687,25 @@ namespace Soltator.CentralStation.Tests
                     Assert.Equal("1", Q("SELECT regionid FROM area WHERE areaid=882"));
                 }
             }
+
+            [Fact]
+            public void LoadsAndRefreshesWithNoRegions()
+            {
+                string kept = Q("SELECT group_concat(regionid, ',', quote(name) SEPARATOR '),(') FROM region WHERE regionid <> 0");
+                Ui.Exec("DELETE FROM region WHERE regionid <> 0");
+                try
+                {
+                    using (FrmRegion f = Ui.Show(new FrmRegion()))
+                    {
+                        Ui.Click(f, "btnRegionRefresh");
+                        Assert.Equal(0, Ui.Get<DataGridView>(f, "dgvRegionList").Rows.Count);
+                    }
+                }
+                finally
+                {
+                    if (kept != null) Ui.Exec("INSERT INTO region (regionid, name) VALUES (" + kept + ")");
+                }
+            }
         }
 
         public class GeneralConfigurationForm : IDisposable

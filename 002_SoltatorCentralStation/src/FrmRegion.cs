@@ -58,9 +58,12 @@ namespace Soltator.CentralStation
 			{
 				dataGridViewRow.Cells[0].ReadOnly = true;
 			}
-			// Selects the first row, overriding fillRegions, which selects the second row whenever
-			// there are two or more.
-			this.dgvRegionList.Rows[0].Selected = true;
+			// Selects the first row, if any, overriding fillRegions, which selects the second row
+			// whenever there are two or more.
+			if (this.dgvRegionList.Rows.Count > 0)
+			{
+				this.dgvRegionList.Rows[0].Selected = true;
+			}
 		}
 		public void fillRegions()
 		{
@@ -270,8 +273,12 @@ namespace Soltator.CentralStation
 		private void btnRegionRefresh_Click(object sender, EventArgs e)
 		{
 			this.fillRegions();
-			// Selects the first row, as on load, rather than the second row chosen by fillRegions.
-			this.dgvRegionList.Rows[0].Selected = true;
+			// Selects the first row, if any, as on load, rather than the second row chosen by
+			// fillRegions.
+			if (this.dgvRegionList.Rows.Count > 0)
+			{
+				this.dgvRegionList.Rows[0].Selected = true;
+			}
 		}
 		private void btnEmployeeEdit_Click(object sender, EventArgs e)
 		{
