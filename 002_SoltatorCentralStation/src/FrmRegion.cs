@@ -181,6 +181,7 @@ namespace Soltator.CentralStation
 			catch
 			{
 				MessageBox.Show("Please select valid Region to add.");
+				return;
 			}
 			try
 			{
@@ -229,7 +230,7 @@ namespace Soltator.CentralStation
 		private void btnRegionSelectLeft_Click(object sender, EventArgs e)
 		{
 			// Moves the selected area between grids on screen only. Nothing is stored until Save.
-			if (this.dgvAssociatedArea.Rows.Count != 0)
+			if (this.dgvAssociatedArea.SelectedRows.Count != 0)
 			{
 				try
 				{
@@ -248,7 +249,7 @@ namespace Soltator.CentralStation
 		}
 		private void btnRegionSelectRight_Click(object sender, EventArgs e)
 		{
-			if (this.dgvUnAssociatedArea.Rows.Count != 0)
+			if (this.dgvUnAssociatedArea.SelectedRows.Count != 0)
 			{
 				try
 				{
