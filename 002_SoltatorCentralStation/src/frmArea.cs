@@ -661,17 +661,21 @@ namespace Soltator.CentralStation
       
         /// <summary>
         /// Wired to both SelectedIndexChanged and TextChanged, and keyed on the display text
-        /// "CICO". Setting cmbAntipassbackTypeID below fires that combo's handler first, which can
-        /// enable the timeout. The timeout is then disabled again here, so under CICO it stays
-        /// disabled. Any other behaviour zeroes the antipassback fields and sets the timeout to
-        /// "0", so ValidArea stores 0 for all three.
+        /// "CICO". Only a user's choice of CICO (the combo has the focus) sets
+        /// cmbAntipassbackTypeID to 2; loading an area keeps its stored type. Setting it fires that
+        /// combo's handler first, which can enable the timeout. The timeout is then disabled again
+        /// here, so under CICO it stays disabled. Any other behaviour zeroes the antipassback
+        /// fields and sets the timeout to "0", so ValidArea stores 0 for all three.
         /// </summary>
         private void cmbBehaviourTypeID_SelectedIndexChanged(object sender, EventArgs e)
         {
             if (cmbBehaviourTypeID.Text == "CICO")
             {
                 cmbAntipassbackTypeID.Enabled = true;
-                cmbAntipassbackTypeID.SelectedValue = 2;
+                if (cmbBehaviourTypeID.Focused)
+                {
+                    cmbAntipassbackTypeID.SelectedValue = 2;
+                }
                 txtAntipassbackTimeout.Enabled = false;
             }
             else
