@@ -258,6 +258,19 @@ namespace Soltator.CentralStation.Tests
                     Assert.Equal("T851", Ui.Get<TextBox>(f, "txtAreaName").Text);
                 }
             }
+
+            [Fact]
+            public void KeepsTheAreaIdLockedForEditAfterACancelledNew()
+            {
+                using (frmArea f = Ui.Show(new frmArea()))
+                {
+                    Ui.Click(f, "btnAreaNew");
+                    Ui.Click(f, "btnAreaCancel");
+                    Pick(Ui.Get<DataGridView>(f, "dgvArea"), "areaid", 851);
+                    Ui.Click(f, "btnAreaEdit");
+                    Assert.False(Ui.Get<TextBox>(f, "txtAreaID").Enabled);
+                }
+            }
         }
 
         public class HolidayGroupForm : IDisposable
@@ -686,6 +699,46 @@ namespace Soltator.CentralStation.Tests
                     Assert.Empty(Ui.Messages);
                 }
             }
+
+            [Fact]
+            public void ShowsNoOtherRegionsAreasWhenALoadFails()
+            {
+                Ui.Exec("INSERT INTO area (areaid, name, regionid) VALUES (882, 'T882', 1)");
+                using (FrmRegion f = Ui.Show(new FrmRegion()))
+                {
+                    DataGridView regions = Ui.Get<DataGridView>(f, "dgvRegionList");
+                    // Loading the unassigned areas of region 881 fails once, as on a database error.
+                    bool fail = true;
+                    Ui.Get<DataGridView>(f, "dgvUnAssociatedArea").RowsAdded += delegate
+                    {
+                        if (fail && Convert.ToString(regions.SelectedRows[0].Cells[0].Value) == "881") { fail = false; throw new Exception("load failed"); }
+                    };
+                    Pick(regions, "clmRegion", 881);
+                    Assert.False(fail);
+                    Assert.False(Listed(Ui.Get<DataGridView>(f, "dgvAssociatedArea"), "assoceatedareaid", 882));
+                    Ui.Click(f, "btnRegionSave");
+                    Assert.Equal("1", Q("SELECT regionid FROM area WHERE areaid=882"));
+                }
+            }
+
+            [Fact]
+            public void LoadsAndRefreshesWithNoRegions()
+            {
+                string kept = Q("SELECT group_concat(regionid, ',', quote(name) SEPARATOR '),(') FROM region WHERE regionid <> 0");
+                Ui.Exec("DELETE FROM region WHERE regionid <> 0");
+                try
+                {
+                    using (FrmRegion f = Ui.Show(new FrmRegion()))
+                    {
+                        Ui.Click(f, "btnRegionRefresh");
+                        Assert.Equal(0, Ui.Get<DataGridView>(f, "dgvRegionList").Rows.Count);
+                    }
+                }
+                finally
+                {
+                    if (kept != null) Ui.Exec("INSERT INTO region (regionid, name) VALUES (" + kept + ")");
+                }
+            }
         }
 
         public class GeneralConfigurationForm : IDisposable
@@ -734,6 +787,34 @@ namespace Soltator.CentralStation.Tests
                     Ui.Click(f, "btnDoorsSave");
                     Assert.True(InList(Config("InDoorIds"), "890") && InList(Config("InDoorIds"), "891"));
                     Assert.False(InList(Config("OutDoorIds"), "890") || InList(Config("InOutDoorIds"), "891"));
+                    Assert.Empty(Ui.Messages);
+                }
+            }
+
+            [Fact]
+            public void MovesNothingWithoutASelection()
+            {
+                Ui.Exec("INSERT INTO door (doorid, name) VALUES (892, 'T892 Door')");
+                using (frmGeneralConfiguration f = Ui.Show(new frmGeneralConfiguration()))
+                {
+                    DataGridView entry = Ui.Get<DataGridView>(f, "dgvEntryDoors");
+                    DataGridView exit = Ui.Get<DataGridView>(f, "dgvExitDoors");
+                    DataGridView both = Ui.Get<DataGridView>(f, "dgvEntryExitDoor");
+                    Pick(entry, "doorid", 890);
+                    Ui.Click(f, "btnExitIn");
+                    Pick(entry, "doorid", 891);
+                    Ui.Click(f, "btnEntrExitIn");
+                    int[] rows = { entry.Rows.Count, exit.Rows.Count, both.Rows.Count };
+                    entry.ClearSelection();
+                    exit.ClearSelection();
+                    both.ClearSelection();
+                    Ui.Click(f, "btnExitIn");
+                    Ui.Click(f, "btnEntrExitIn");
+                    Ui.Click(f, "btnExitOut");
+                    Ui.Click(f, "btnEntryExitOut");
+                    Assert.Equal(rows, new int[] { entry.Rows.Count, exit.Rows.Count, both.Rows.Count });
+                    Ui.Click(f, "btnDoorsSave");
+                    Assert.True(InList(Config("InDoorIds"), "892") && InList(Config("OutDoorIds"), "890") && InList(Config("InOutDoorIds"), "891"));
                     Assert.Empty(Ui.Messages);
                 }
             }

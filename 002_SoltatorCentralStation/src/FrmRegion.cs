@@ -58,9 +58,12 @@ namespace Soltator.CentralStation
 			{
 				dataGridViewRow.Cells[0].ReadOnly = true;
 			}
-			// Selects the first row, overriding fillRegions, which selects the second row whenever
-			// there are two or more.
-			this.dgvRegionList.Rows[0].Selected = true;
+			// Selects the first row, if any, overriding fillRegions, which selects the second row
+			// whenever there are two or more.
+			if (this.dgvRegionList.Rows.Count > 0)
+			{
+				this.dgvRegionList.Rows[0].Selected = true;
+			}
 		}
 		public void fillRegions()
 		{
@@ -178,6 +181,7 @@ namespace Soltator.CentralStation
 			catch
 			{
 				MessageBox.Show("Please select valid Region to add.");
+				return;
 			}
 			try
 			{
@@ -215,9 +219,10 @@ namespace Soltator.CentralStation
 				}
 				catch
 				{
-					// If reading the id or filling any grid throws, the area grids are reloaded
-					// for region id 1 and the operator grid is left as it was.
-					this.fillAssociatedAreas(1);
+					// If reading the id or filling any grid throws, the associated grid is
+					// emptied, so no other region's areas are shown or saved for this one, the
+					// unassigned areas are reloaded and the operator grid is left as it was.
+					this.dgvAssociatedArea.Rows.Clear();
 					this.fillUnAssociatedAreas();
 				}
 			}
@@ -225,7 +230,7 @@ namespace Soltator.CentralStation
 		private void btnRegionSelectLeft_Click(object sender, EventArgs e)
 		{
 			// Moves the selected area between grids on screen only. Nothing is stored until Save.
-			if (this.dgvAssociatedArea.Rows.Count != 0)
+			if (this.dgvAssociatedArea.SelectedRows.Count != 0)
 			{
 				try
 				{
@@ -244,7 +249,7 @@ namespace Soltator.CentralStation
 		}
 		private void btnRegionSelectRight_Click(object sender, EventArgs e)
 		{
-			if (this.dgvUnAssociatedArea.Rows.Count != 0)
+			if (this.dgvUnAssociatedArea.SelectedRows.Count != 0)
 			{
 				try
 				{
@@ -269,8 +274,12 @@ namespace Soltator.CentralStation
 		private void btnRegionRefresh_Click(object sender, EventArgs e)
 		{
 			this.fillRegions();
-			// Selects the first row, as on load, rather than the second row chosen by fillRegions.
-			this.dgvRegionList.Rows[0].Selected = true;
+			// Selects the first row, if any, as on load, rather than the second row chosen by
+			// fillRegions.
+			if (this.dgvRegionList.Rows.Count > 0)
+			{
+				this.dgvRegionList.Rows[0].Selected = true;
+			}
 		}
 		private void btnEmployeeEdit_Click(object sender, EventArgs e)
 		{
