@@ -48,6 +48,7 @@ namespace Soltator.CentralStation
             {
                 credetialdetail.Add(csDR1[0].ToString());
             }
+            csDR1.Close();
             // The result is padded with "0" up to eight entries, so callers can always index eight
             // access group slots. More than eight rows are kept as they are and not trimmed.
             while (credetialdetail.Count < 8)
@@ -89,8 +90,8 @@ namespace Soltator.CentralStation
         }
 
         /// <summary>
-        /// The method returns as soon as the first row is read. Note that the reader is left open
-        /// on both paths.
+        /// The method returns as soon as the first row is read. The reader is closed on both
+        /// paths.
         /// </summary>
         public bool IsAccessGroupAssociate(Controller c, int iag)
         {
@@ -100,8 +101,10 @@ namespace Soltator.CentralStation
             csDR1 = csCom.ExecuteReader();
             while (csDR1.Read())
             {
+                csDR1.Close();
                 return true;
             }
+            csDR1.Close();
             return false;
         }
         
@@ -118,6 +121,7 @@ namespace Soltator.CentralStation
             {
                 macaddress = csDR1[0].ToString();
             }
+            csDR1.Close();
 
             return macaddress;
         }

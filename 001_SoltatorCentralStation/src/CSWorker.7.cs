@@ -106,6 +106,7 @@ namespace Soltator.CentralStation
                 catch { }
 
             }
+            csDR.Close();
         }
         /// <summary>
         /// Returns an empty string when the message id has no row, and the caller then inserts ''
@@ -123,6 +124,7 @@ namespace Soltator.CentralStation
                 // fixed, culture-independent format.
                 messagetime = Convert.ToDateTime(csDR1[0].ToString()).ToString("yyyy-MM-dd HH:mm:ss");
             }
+            csDR1.Close();
             return messagetime;
         }
 

@@ -108,6 +108,7 @@ namespace Soltator.CentralStation
             {
                 Departments.Add(csDR[0].ToString());
             }
+            csDR.Close();
             return Departments;
         }
 
@@ -243,6 +244,7 @@ namespace Soltator.CentralStation
             {
                 OL.Add(Convert.ToInt32(csDR["operatorid"]));
             }
+            csDR.Close();
             return OL;
         }
 
@@ -789,6 +791,7 @@ namespace Soltator.CentralStation
                 if (csDR["name"] != DBNull.Value) D.Name = csDR["name"].ToString();
                 DoorsList.Add(D);
             }
+            csDR.Close();
             return DoorsList;
         }
 
@@ -809,6 +812,7 @@ namespace Soltator.CentralStation
                     if (csDR["name"] != DBNull.Value) D.Name = csDR["name"].ToString();
                     DoorsList.Add(D);
                 }
+                csDR.Close();
             }
             return DoorsList;
         }
