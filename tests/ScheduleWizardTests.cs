@@ -252,6 +252,13 @@ namespace Soltator.CentralStation.Tests
             W.Press(f, "btnASSave");
             W.Said("Are you sure you want to save these Area Schedule combinations. \nOnce saved, you can not Edit combinations from QuickConfiguration.", " Area Schedule Configurations Saved.");
             W.Rows(1, "accessgroupdetail AS d JOIN accessgroup AS g ON g.accessgroupid=d.accessgroupid JOIN area AS a ON a.areaid=d.areaid WHERE g.name='Staff' AND a.name='" + area2 + "' AND d.scheduleid=" + office);
+            // Saving the same combination again fails at the insert; the user is told.
+            W.Press(f, "btnASNew");
+            areaSchedules.Rows[0].Cells[0].Value = "Staff";
+            areaSchedules.Rows[0].Cells[1].Value = area2;
+            areaSchedules.Rows[0].Cells[2].Value = "Office";
+            W.Press(f, "btnASSave");
+            W.Said("Are you sure you want to save these Area Schedule combinations. \nOnce saved, you can not Edit combinations from QuickConfiguration.", " Please enter valid Area,Access Group,Schedule.");
             W.Press(f, "btnFinish");
             W.Said("Configuration Done Successfully. Exit Quick Configuration?");
             Assert.True(f.IsDisposed);

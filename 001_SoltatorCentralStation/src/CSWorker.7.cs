@@ -881,7 +881,8 @@ namespace Soltator.CentralStation
             }
             catch (Exception ex)
             {
-                // A rollback that succeeds shows no message here, unlike the other save methods.
+                // The error is passed on to the caller, which shows its own message. Only a failed
+                // rollback is reported here.
                 try
                 {
                     odbcT.Rollback();
@@ -890,7 +891,7 @@ namespace Soltator.CentralStation
                 {
                     MessageBox.Show("Error while transaction rollback as \n" + ex.Message);
                 }
-
+                throw;
             }
         }
 
