@@ -183,6 +183,30 @@ namespace Soltator.CentralStation.Tests
         }
 
         [Fact]
+        public void AlarmLookupTakesTheNewestMessageOfItsOwnEvent()
+        {
+            // Event 910 is cleared on interface 1 and on controller 301 itself; later, interface 11
+            // raises 910 and the controller raises 911 in its message 9104.
+            Clean();
+            string mac = "00:06:8E:" + Mac301;
+            Ui.Exec("INSERT IGNORE INTO event (taskcode, eventcode, name) VALUES (4, 20, 'Alarm')");
+            Ui.Exec("INSERT INTO message (messageid, cmessageid, messagetypeid, classcode, taskcode, eventcode, priority, messagetime, macaddress, message) VALUES "
+                + "(3000301, 1, 19, 2, 4, 20, 1, '2010-03-15 14:00:00', '" + mac + "', '1;19;2;4;20;1;14:00:00 Mon 03/15/2010;" + mac + ";1;0;910;0'),"
+                + "(3000302, 2, 19, 2, 4, 20, 1, '2010-03-15 14:05:00', '" + mac + "', '2;19;2;4;20;1;14:05:00 Mon 03/15/2010;" + mac + ";11;0;910;1'),"
+                + "(3000303, 3, 20, 2, 4, 20, 1, '2010-03-15 14:00:00', '" + mac + "', '3;20;2;4;20;1;14:00:00 Mon 03/15/2010;" + mac + ";910;0'),"
+                + "(3000304, 9104, 20, 2, 4, 20, 1, '2010-03-15 14:05:00', '" + mac + "', '9104;20;2;4;20;1;14:05:00 Mon 03/15/2010;" + mac + ";911;1')");
+            CSWorker csw = new CSWorker();
+            csw.init();
+            ReaderInetrface ri = new ReaderInetrface();
+            ri.ReaderInterfaceID = 1;
+            ri.cMacAddress = mac;
+            Assert.Equal(3000301, csw.getInterfaceAlarmMsg(ri, 910, 0).messageid);
+            Controller c = new Controller();
+            c.MacAddress = mac;
+            Assert.Equal(3000303, csw.getLocalAlarmMsg(c, 910).messageid);
+        }
+
+        [Fact]
         public void EmergencyOpensAndRevokeClosesTheDoors()
         {
             Data(1, 0);

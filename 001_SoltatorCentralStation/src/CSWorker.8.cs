@@ -617,11 +617,11 @@ namespace Soltator.CentralStation
 
         public AlarmMesaage getInterfaceAlarmMsg(ReaderInetrface ri, int EventNo, int ReaderAddress)
         {
-            // The LIKE pattern matches "interface;address;event" anywhere in the message, so event
-            // 1 also matches a message whose text continues with 12. Only the newest matching row
-            // is read.
-            string strsql = "select message, priority,messagetime,messageid from message where messagetypeid = 19 and taskcode = 4 and message like '%" + ri.ReaderInterfaceID + ";" + ReaderAddress + ";" + EventNo + "%' and macaddress = ? order by messagetime desc limit 1";
+            // Fields 8 to 10 of the message ("interface;address;event") must equal these values
+            // exactly. Only the newest matching row is read.
+            string strsql = "select message, priority,messagetime,messageid from message where messagetypeid = 19 and taskcode = 4 and substring_index(substring_index(message, ';', 11), ';', -3) = ? and macaddress = ? order by messagetime desc limit 1";
             csCom = new OdbcCommand(strsql, csCon);
+            csCom.Parameters.AddWithValue("@message", ri.ReaderInterfaceID + ";" + ReaderAddress + ";" + EventNo);
             csCom.Parameters.AddWithValue("@macaddress", "" + ri.cMacAddress);
             csDR = csCom.ExecuteReader();
             AlarmMesaage ReaderTimeEvent = new AlarmMesaage();
@@ -663,14 +663,14 @@ namespace Soltator.CentralStation
 
         public AlarmMesaage getLocalAlarmMsg(Controller c, int EventNo)
         {
-            // The event number is matched anywhere in the message text, so event 2 also matches 12
-            // or 20. Only the newest row with message type 20 for this controller's MAC address is
-            // used.
+            // Field 8 of the message, the event number, must equal EventNo exactly. Only the newest
+            // row with message type 20 for this controller's MAC address is used.
             string strsql = "select message, priority,messagetime,messageid from message where " +
-                "messagetypeid = 20 and taskcode = 4 and message like " +
-                "'%" + EventNo + "%' and macaddress = ? " +
+                "messagetypeid = 20 and taskcode = 4 and substring_index(substring_index(message, ';', 9), ';', -1) = ? " +
+                "and macaddress = ? " +
                 "order by messagetime desc limit 1";
             csCom = new OdbcCommand(strsql, csCon);
+            csCom.Parameters.AddWithValue("@message", "" + EventNo);
             csCom.Parameters.AddWithValue("@macaddress", "" + c.MacAddress);
             csDR = csCom.ExecuteReader();
             AlarmMesaage ReaderTimeEvent = new AlarmMesaage();
