@@ -709,10 +709,8 @@ namespace Soltator.CentralStation
             // getReaders parses back.
             string query = "INSERT INTO reader (accessmethod,controllerid,doorid,doorside,elevator,hostlookup,readerid,readerinterfaceid,readermakeid,readerside,readertypeid,serialno) VALUES(" + reader.AccessMethod + ", " + reader.ControllerId + ", " + reader.DoorId + ", '" + reader.DoorSide + "', " + reader.Elevator + ", " + reader.HostLookUp + ", " + reader.ReaderId + ", " + reader.ReaderInterfaceId + ", " + reader.ReaderMakeId + ",'" + reader.ReaderSide + "'," + reader.ReaderTypeId + ",?)";
             csCom = new OdbcCommand(query, csCon);
-            // The stored serial always gets a leading space, for example "AB12" is saved as "
-            // AB12". A null serial is saved as " ". getReaders reads the value back with that
-            // space.
-            csCom.Parameters.AddWithValue("?", " " + reader.SerialNumber);
+            // A null serial is saved as an empty string.
+            csCom.Parameters.AddWithValue("?", "" + reader.SerialNumber);
             csCom.ExecuteNonQuery();
             DeProvisionControllers();
         }

@@ -484,6 +484,7 @@ namespace Soltator.CentralStation
                     catch (Exception ex)
                     {
                         MessageBox.Show(ex.Message);
+                        if (csCon1 != null) csCon1.Close();
                     }
                 }
 
