@@ -106,6 +106,7 @@ namespace Soltator.CentralStation
                 catch { }
 
             }
+            csDR.Close();
         }
         /// <summary>
         /// Returns an empty string when the message id has no row, and the caller then inserts ''
@@ -123,6 +124,7 @@ namespace Soltator.CentralStation
                 // fixed, culture-independent format.
                 messagetime = Convert.ToDateTime(csDR1[0].ToString()).ToString("yyyy-MM-dd HH:mm:ss");
             }
+            csDR1.Close();
             return messagetime;
         }
 
@@ -879,7 +881,8 @@ namespace Soltator.CentralStation
             }
             catch (Exception ex)
             {
-                // A rollback that succeeds shows no message here, unlike the other save methods.
+                // The error is passed on to the caller, which shows its own message. Only a failed
+                // rollback is reported here.
                 try
                 {
                     odbcT.Rollback();
@@ -888,7 +891,7 @@ namespace Soltator.CentralStation
                 {
                     MessageBox.Show("Error while transaction rollback as \n" + ex.Message);
                 }
-
+                throw;
             }
         }
 
