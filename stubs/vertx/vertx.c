@@ -2,8 +2,8 @@
  * Stand-in for the door controllers' native library VertX.DLL, which HIDWorker.cs calls through
  * [DllImport("VertX.DLL")]. No device is contacted and no network connection is opened: calls
  * answer success (0) and record what the program sent in files, so a run can be checked. Errors
- * only for a missing file (GetFile -10017, SendFile -10007), an empty alarm queue (-10009) or an
- * out-buffer too small for the answer (-10006).
+ * only for a missing file (GetFile -10017, SendFile -10007), an empty alarm queue (-10009), an
+ * out-buffer too small for the answer (-10006) or a call named in <ctl>/fail (-10005).
  * Written from the way HIDWorker.cs calls the library (0 = success; other codes as in
  * HIDWorker.error2str). Build: gcc -shared -fPIC -o libVertX.DLL.so stubs/vertx/vertx.c
  * (Mono finds libVertX.DLL.so beside the exe for DllImport("VertX.DLL")).
@@ -23,6 +23,9 @@
  *                             unread lines of all valid controllers; GetNextAlarm hands them out in
  *                             order (controllers in SetValidControllers order).
  *   <ctl>/alarms.read         how many alarm lines have been handed out (delete it to replay)
+ *   <ctl>/fail                put here by hand: names of calls (AddModCardRecord2,
+ *                             CmdOutputFunction3), one per line, that answer -10005 for this
+ *                             controller and record nothing
  * Valid controllers are kept in memory; all of them count as connected.
  *
  * Alarm line format, as CSWorker.splitMessage reads it (fields separated by ';'):
@@ -49,6 +52,7 @@
 #define S(x) ((x) ? (x) : "")
 #define ERR_PARAM (-10002)
 #define ERR_ARRAY_SIZE (-10006)
+#define ERR_COMM (-10005)
 #define ERR_HOST_FILE (-10007)
 #define ERR_QUEUE_EMPTY (-10009)
 #define ERR_CONTROLLER_FILE (-10017)
@@ -138,6 +142,26 @@ static void ctllog(const char *mac, const char *file, const char *fmt, ...)
     va_start(ap, fmt);
     vappend(path, fmt, ap);
     va_end(ap);
+}
+
+/* ERR_COMM when name is a line of root/<mac>/fail, else 0. */
+static int fails(const char *name, const char *mac)
+{
+    char dir[4096], path[4200], line[256];
+    int rc = 0;
+    FILE *f;
+    ctldir(mac, dir, sizeof dir);
+    snprintf(path, sizeof path, "%s/fail", dir);
+    f = fopen(path, "r");
+    if (!f)
+        return 0;
+    while (!rc && fgets(line, sizeof line, f)) {
+        line[strcspn(line, "\r\n")] = 0;
+        if (strcmp(line, name) == 0)
+            rc = ERR_COMM;
+    }
+    fclose(f);
+    return rc;
 }
 
 /* root/<mac>/<remote path without leading '/'>; its parent folders are created. */
@@ -323,6 +347,7 @@ int AddModCardRecord2(const char *macAddr, int cardSetID, int noFormat, const ch
     int inElevGroup, int outElevGroup, int pinExempt)
 {
     char rec[2048];
+    int rc;
     snprintf(rec, sizeof rec, "card=%s cardSetID=%d noFormat=%d pin=\"%s\" accessType=%d uniqueID=%u "
         "groups=%d,%d,%d,%d,%d,%d,%d,%d extendedAccess=%d passbackExempt=%d pinCmds=%d "
         "start=%s %s end=%s %s escortID=%u inElevGroup=%d outElevGroup=%d pinExempt=%d",
@@ -331,6 +356,8 @@ int AddModCardRecord2(const char *macAddr, int cardSetID, int noFormat, const ch
         accessGroup8, extendedAccess, passbackExempt, pinCmds, S(startDate), S(startTime),
         S(EndDate), S(EndTime), escortID, inElevGroup, outElevGroup, pinExempt);
     logcall("AddModCardRecord2", "macAddr=\"%s\" %s", S(macAddr), rec);
+    if ((rc = fails("AddModCardRecord2", macAddr)) != 0)
+        return ret("AddModCardRecord2", rc);
     ctllog(macAddr, "cards.log", "ADD %s", rec);
     return 0;
 }
@@ -433,8 +460,11 @@ int GetNextAlarm(char *arr, int arrSize)
 
 int CmdOutputFunction3(const char *macAddr, int target, int functionCode, int state)
 {
+    int rc;
     logcall("CmdOutputFunction3", "macAddr=\"%s\" target=%d functionCode=%d state=%d",
         S(macAddr), target, functionCode, state);
+    if ((rc = fails("CmdOutputFunction3", macAddr)) != 0)
+        return ret("CmdOutputFunction3", rc);
     ctllog(macAddr, "commands.log", "OUTPUT target=%d functionCode=%d state=%d",
         target, functionCode, state);
     return 0;
