@@ -183,6 +183,21 @@ namespace Soltator.CentralStation.Tests
         }
 
         [Fact]
+        public void PollingDoesNotStampAControllerWhoseCardAddFailed()
+        {
+            Data(0, 0);
+            Directory.CreateDirectory(Path.Combine(stub, Mac302));
+            File.WriteAllText(Path.Combine(stub, Mac302 + "/fail"), "AddModCardRecord2\n");
+            using (frmConfiguration form = Open())
+            {
+                Wait(delegate { return Stub(Mac302, "cards.log").Contains("UNDELETE card=002DC80A"); }, 15);
+                Ui.Get<CheckBox>(form, "chkAuto").Checked = false;
+                Assert.Contains("UNDELETE card=002DC80A", Stub(Mac302, "cards.log"));
+                Assert.True(Convert.ToDateTime(Ui.Scalar("SELECT lastupdated FROM controller WHERE controllerid = 302")) < DateTime.Now.AddMinutes(-30));
+            }
+        }
+
+        [Fact]
         public void EmergencyOpensAndRevokeClosesTheDoors()
         {
             Data(1, 0);

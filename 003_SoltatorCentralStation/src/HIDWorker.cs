@@ -440,6 +440,8 @@ namespace Soltator.CentralStation
                             cr.ExtendedAccess, cr.PassBackExempt, 0,
                             cr.employee.JoiningDate.ToString("yyyy\\/MM\\/dd"), cr.employee.JoiningDate.ToString("HH:mm:ss"),
                             cr.employee.LeavingDate.ToString("yyyy\\/MM\\/dd"), cr.employee.LeavingDate.ToString("HH:mm:ss"), 0, 0, 0, 0);
+                if (lrno != 0)
+                    returnVal = lrno;
 
                 if (debuglevel == 5)
                 {
