@@ -158,6 +158,25 @@ namespace Soltator.CentralStation.Tests
         }
 
         [Fact]
+        public void UpdateGoesOnWhenTheInternalIdCannotBeFetched()
+        {
+            Data(1, 0);
+            // A file where the controller's /mnt/flash folder belongs makes GetFile fail.
+            Directory.CreateDirectory(Path.Combine(stub, Mac301 + "/mnt"));
+            File.WriteAllText(Path.Combine(stub, Mac301 + "/mnt/flash"), "");
+            File.Delete("InternalID");
+            using (frmConfiguration form = Open())
+            {
+                Row(form, 301).Cells["Select"].Value = true;
+                Ui.Get<CheckBox>(form, "chkInitialProvisioning").Checked = true;
+                Ui.Click(form, "btnUpdateController");
+                Assert.Single(Ui.Messages);
+                Assert.Contains("\n 301 301 1 0 2", Stub(Mac301, "mnt/data/config/Readers"));
+                Assert.Contains("REBOOT target=99", Stub(Mac301, "commands.log"));
+            }
+        }
+
+        [Fact]
         public void PollingStoresAlarmsAndPushesChangedCredentials()
         {
             Data(0, 0);

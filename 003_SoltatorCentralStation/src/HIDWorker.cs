@@ -756,9 +756,10 @@ namespace Soltator.CentralStation
                     if (returnVal)
                         returnVal = false;
             }
-            ProcessInternalId(ControllerId);
+            if (lrno == 0)
+                ProcessInternalId(ControllerId);
 
-            if (debugleval == 5)
+            if (lrno == 0 && debugleval == 5)
             {
                 loginfo("\r\nEntered SetInitialConfigurations\r\n", ref t);
                 lrno = SendFile(MacAddress, "/mnt/flash/InternalID", "ProcessedInternalID");
@@ -770,7 +771,7 @@ namespace Soltator.CentralStation
 
                 loginfo("Exiting InitialConfigurations\r\n", ref t);
             }
-            else if (debugleval == 1)
+            else if (lrno == 0 && debugleval == 1)
             {
                 lrno = SendFile(MacAddress, "/mnt/flash/InternalID", "ProcessedInternalID");
                 if (lrno != 0)
