@@ -236,6 +236,22 @@ namespace Soltator.CentralStation.Tests
         }
 
         [Fact]
+        public void RevokeReportsADoorThatDidNotClose()
+        {
+            Data(1, 0);
+            using (frmConfiguration form = Open())
+            {
+                Ui.Click(form, "btnEmergency");
+                File.WriteAllText(Path.Combine(stub, Mac302 + "/fail"), "CmdOutputFunction3\n");
+                Ui.Click(form, "btnRevokeEmergency");
+                string log = Ui.Get<TextBox>(form, "txtCommLog").Text;
+                Assert.Contains("ReaderInterface 1 of Controller " + Mac301 + " is closed successfully.", log);
+                Assert.DoesNotContain("ReaderInterface 0 of Controller " + Mac302 + " is closed successfully.", log);
+                Assert.Contains("Tried to close Door of(controller " + Mac302 + ",ReaderInterface 0)", log);
+            }
+        }
+
+        [Fact]
         public void SyncTimeSetsTheClockOfTheSelectedControllers()
         {
             Data(1, 0);

@@ -1318,16 +1318,25 @@ namespace Soltator.CentralStation
                      if (ri.ReaderInterfaceMakeID == 1 || ri.ReaderInterfaceMakeID == 2)
                      {
                          returnVal = CmdOutputFunction3(ri.SerialNumber, ri.ReaderInterfaceID, 0, 0);
-                         loginfo("\r\nDoor attached to ReaderInterface " + ri.ReaderInterfaceID + " of Controller " + ri.SerialNumber + " is closed successfully.\r\n", ref t);
+                         if (returnVal == 0)
+                             loginfo("\r\nDoor attached to ReaderInterface " + ri.ReaderInterfaceID + " of Controller " + ri.SerialNumber + " is closed successfully.\r\n", ref t);
+                         else
+                             loginfo("\nTried to close Door of(controller " + ri.SerialNumber + ",ReaderInterface " + ri.ReaderInterfaceID + "); which returned " + error2str(returnVal) + "\r", ref t);
 
                          returnVal = CmdOutputFunction3(ri.SerialNumber, ri.ReaderInterfaceID, 16, 0);
-                         loginfo("\r\nDoor attached to ReaderInterface " + ri.ReaderInterfaceID + " of Controller " + ri.SerialNumber + " is closed successfully.\r\n", ref t);
+                         if (returnVal == 0)
+                             loginfo("\r\nDoor attached to ReaderInterface " + ri.ReaderInterfaceID + " of Controller " + ri.SerialNumber + " is closed successfully.\r\n", ref t);
+                         else
+                             loginfo("\nTried to close Door of(controller " + ri.SerialNumber + ",ReaderInterface " + ri.ReaderInterfaceID + "); which returned " + error2str(returnVal) + "\r", ref t);
 
                      }
                      else if (ri.ReaderInterfaceMakeID == 3 || ri.ReaderInterfaceMakeID == 4)
                      {
                          returnVal = CmdOutputFunction3(ri.SerialNumber, ri.ReaderInterfaceID, 0, 0);
-                         loginfo("\r\nDoor attached to ReaderInterface " + ri.ReaderInterfaceID + " of Controller " + ri.SerialNumber + " is closed successfully.\r\n", ref t);
+                         if (returnVal == 0)
+                             loginfo("\r\nDoor attached to ReaderInterface " + ri.ReaderInterfaceID + " of Controller " + ri.SerialNumber + " is closed successfully.\r\n", ref t);
+                         else
+                             loginfo("\nTried to close Door of(controller " + ri.SerialNumber + ",ReaderInterface " + ri.ReaderInterfaceID + "); which returned " + error2str(returnVal) + "\r", ref t);
                      }
                  }
 
