@@ -121,7 +121,7 @@ namespace Soltator.CentralStation
 
             // Initialize hw with the port to use.
             // This is controlled by the central server interface.
-            if (CmdArgs.GetLength(0) > 2)
+            if (CmdArgs.GetLength(0) > 1)
             {
                 // int.Parse throws here on a non-numeric port, which stops the form load.
                 sPortNo = int.Parse(CmdArgs[1]);
