@@ -923,6 +923,7 @@ on c.controllermakeid = cm.controllermakeid WHERE controllerid in (" + Controlle
             {
             }
             int retVal = 0;
+            bool bErrors = false;
 
             hw.CheckConnectedControllers(ref txtCommLog);
             string ConnectedControllerIDs = hw.ConnectedControllers;
@@ -970,6 +971,7 @@ on c.controllermakeid = cm.controllermakeid WHERE controllerid in (" + Controlle
                             }
                             else
                             {
+                                bErrors = true;
                                 hw.loginfo("\r\nprovideCredentials(),returned:" + retVal + " which means: " + hw.error2str(retVal) + "\r\n", ref txtCommLog);
                                 
                                 // Read frame error
@@ -994,16 +996,18 @@ on c.controllermakeid = cm.controllermakeid WHERE controllerid in (" + Controlle
                     }
                     if (!Found)
                     {
+                        bErrors = true;
                         hw.loginfo("\r\nController " + c.MacAddress + " skipped.\r\n", ref txtCommLog);
                     }
                 }
                 catch (Exception ex)
                 {
+                    bErrors = true;
                     MessageBox.Show(ex.Message);
                 }
             }
             // Update last updated only when there are no errors.
-            if (retVal == 0)
+            if (retVal == 0 && !bErrors)
             {
                 cswData.setLastUpdated(DateTime.Now);
             }
