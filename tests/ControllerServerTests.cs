@@ -158,6 +158,25 @@ namespace Soltator.CentralStation.Tests
         }
 
         [Fact]
+        public void UpdateGoesOnWhenTheInternalIdCannotBeFetched()
+        {
+            Data(1, 0);
+            // A file where the controller's /mnt/flash folder belongs makes GetFile fail.
+            Directory.CreateDirectory(Path.Combine(stub, Mac301 + "/mnt"));
+            File.WriteAllText(Path.Combine(stub, Mac301 + "/mnt/flash"), "");
+            File.Delete("InternalID");
+            using (frmConfiguration form = Open())
+            {
+                Row(form, 301).Cells["Select"].Value = true;
+                Ui.Get<CheckBox>(form, "chkInitialProvisioning").Checked = true;
+                Ui.Click(form, "btnUpdateController");
+                Assert.Single(Ui.Messages);
+                Assert.Contains("\n 301 301 1 0 2", Stub(Mac301, "mnt/data/config/Readers"));
+                Assert.Contains("REBOOT target=99", Stub(Mac301, "commands.log"));
+            }
+        }
+
+        [Fact]
         public void PollingStoresAlarmsAndPushesChangedCredentials()
         {
             Data(0, 0);
@@ -207,6 +226,21 @@ namespace Soltator.CentralStation.Tests
         }
 
         [Fact]
+        public void PollingDoesNotStampAControllerWhoseCardAddFailed()
+        {
+            Data(0, 0);
+            Directory.CreateDirectory(Path.Combine(stub, Mac302));
+            File.WriteAllText(Path.Combine(stub, Mac302 + "/fail"), "AddModCardRecord2\n");
+            using (frmConfiguration form = Open())
+            {
+                Wait(delegate { return Stub(Mac302, "cards.log").Contains("UNDELETE card=002DC80A"); }, 15);
+                Ui.Get<CheckBox>(form, "chkAuto").Checked = false;
+                Assert.Contains("UNDELETE card=002DC80A", Stub(Mac302, "cards.log"));
+                Assert.True(Convert.ToDateTime(Ui.Scalar("SELECT lastupdated FROM controller WHERE controllerid = 302")) < DateTime.Now.AddMinutes(-30));
+            }
+        }
+
+        [Fact]
         public void EmergencyOpensAndRevokeClosesTheDoors()
         {
             Data(1, 0);
@@ -222,6 +256,22 @@ namespace Soltator.CentralStation.Tests
                 Assert.Contains("OUTPUT target=1 functionCode=16 state=0", Stub(Mac301, "commands.log"));
                 Assert.Contains("OUTPUT target=0 functionCode=0 state=0", Stub(Mac302, "commands.log"));
                 Assert.Equal("Revoked", Ui.Scalar("SELECT spvalue FROM config WHERE spparameter = 'Emergency'"));
+            }
+        }
+
+        [Fact]
+        public void RevokeReportsADoorThatDidNotClose()
+        {
+            Data(1, 0);
+            using (frmConfiguration form = Open())
+            {
+                Ui.Click(form, "btnEmergency");
+                File.WriteAllText(Path.Combine(stub, Mac302 + "/fail"), "CmdOutputFunction3\n");
+                Ui.Click(form, "btnRevokeEmergency");
+                string log = Ui.Get<TextBox>(form, "txtCommLog").Text;
+                Assert.Contains("ReaderInterface 1 of Controller " + Mac301 + " is closed successfully.", log);
+                Assert.DoesNotContain("ReaderInterface 0 of Controller " + Mac302 + " is closed successfully.", log);
+                Assert.Contains("Tried to close Door of(controller " + Mac302 + ",ReaderInterface 0)", log);
             }
         }
 

@@ -440,6 +440,8 @@ namespace Soltator.CentralStation
                             cr.ExtendedAccess, cr.PassBackExempt, 0,
                             cr.employee.JoiningDate.ToString("yyyy\\/MM\\/dd"), cr.employee.JoiningDate.ToString("HH:mm:ss"),
                             cr.employee.LeavingDate.ToString("yyyy\\/MM\\/dd"), cr.employee.LeavingDate.ToString("HH:mm:ss"), 0, 0, 0, 0);
+                if (lrno != 0)
+                    returnVal = lrno;
 
                 if (debuglevel == 5)
                 {
@@ -754,9 +756,10 @@ namespace Soltator.CentralStation
                     if (returnVal)
                         returnVal = false;
             }
-            ProcessInternalId(ControllerId);
+            if (lrno == 0)
+                ProcessInternalId(ControllerId);
 
-            if (debugleval == 5)
+            if (lrno == 0 && debugleval == 5)
             {
                 loginfo("\r\nEntered SetInitialConfigurations\r\n", ref t);
                 lrno = SendFile(MacAddress, "/mnt/flash/InternalID", "ProcessedInternalID");
@@ -768,7 +771,7 @@ namespace Soltator.CentralStation
 
                 loginfo("Exiting InitialConfigurations\r\n", ref t);
             }
-            else if (debugleval == 1)
+            else if (lrno == 0 && debugleval == 1)
             {
                 lrno = SendFile(MacAddress, "/mnt/flash/InternalID", "ProcessedInternalID");
                 if (lrno != 0)
@@ -1315,16 +1318,25 @@ namespace Soltator.CentralStation
                      if (ri.ReaderInterfaceMakeID == 1 || ri.ReaderInterfaceMakeID == 2)
                      {
                          returnVal = CmdOutputFunction3(ri.SerialNumber, ri.ReaderInterfaceID, 0, 0);
-                         loginfo("\r\nDoor attached to ReaderInterface " + ri.ReaderInterfaceID + " of Controller " + ri.SerialNumber + " is closed successfully.\r\n", ref t);
+                         if (returnVal == 0)
+                             loginfo("\r\nDoor attached to ReaderInterface " + ri.ReaderInterfaceID + " of Controller " + ri.SerialNumber + " is closed successfully.\r\n", ref t);
+                         else
+                             loginfo("\nTried to close Door of(controller " + ri.SerialNumber + ",ReaderInterface " + ri.ReaderInterfaceID + "); which returned " + error2str(returnVal) + "\r", ref t);
 
                          returnVal = CmdOutputFunction3(ri.SerialNumber, ri.ReaderInterfaceID, 16, 0);
-                         loginfo("\r\nDoor attached to ReaderInterface " + ri.ReaderInterfaceID + " of Controller " + ri.SerialNumber + " is closed successfully.\r\n", ref t);
+                         if (returnVal == 0)
+                             loginfo("\r\nDoor attached to ReaderInterface " + ri.ReaderInterfaceID + " of Controller " + ri.SerialNumber + " is closed successfully.\r\n", ref t);
+                         else
+                             loginfo("\nTried to close Door of(controller " + ri.SerialNumber + ",ReaderInterface " + ri.ReaderInterfaceID + "); which returned " + error2str(returnVal) + "\r", ref t);
 
                      }
                      else if (ri.ReaderInterfaceMakeID == 3 || ri.ReaderInterfaceMakeID == 4)
                      {
                          returnVal = CmdOutputFunction3(ri.SerialNumber, ri.ReaderInterfaceID, 0, 0);
-                         loginfo("\r\nDoor attached to ReaderInterface " + ri.ReaderInterfaceID + " of Controller " + ri.SerialNumber + " is closed successfully.\r\n", ref t);
+                         if (returnVal == 0)
+                             loginfo("\r\nDoor attached to ReaderInterface " + ri.ReaderInterfaceID + " of Controller " + ri.SerialNumber + " is closed successfully.\r\n", ref t);
+                         else
+                             loginfo("\nTried to close Door of(controller " + ri.SerialNumber + ",ReaderInterface " + ri.ReaderInterfaceID + "); which returned " + error2str(returnVal) + "\r", ref t);
                      }
                  }
 
