@@ -1,3 +1,4 @@
+using System.Collections;
 using Xunit;
 
 namespace Soltator.CentralStation.Tests
@@ -25,6 +26,23 @@ namespace Soltator.CentralStation.Tests
             csw.getCredentials(true);
             Assert.Equal("1E8481", csw.getCredential(2000001).CardNumber);
             Ui.Exec("DELETE FROM credential WHERE credentialid=2000001");
+        }
+
+        [Fact]
+        public void UpdateAreaDoorChangesOnlyTheLinkOfItsDoorSide()
+        {
+            Ui.Exec("DELETE FROM areadoor WHERE doorid=2000001");
+            Ui.Exec("INSERT INTO areadoor (areaid, doorid, doorinout, doorno) VALUES (2000001, 2000001, 'In', 1), (2000002, 2000001, 'Out', 2)");
+            CSWorker csw = new CSWorker();
+            csw.init();
+            AreaDoor ad = new AreaDoor();
+            ad.AreaID = 2000003;
+            ad.DoorID = 2000001;
+            ad.InOut = AreaDoor.enInOut.In;
+            ad.DoorNumber = 3;
+            csw.updateAreaDoor(ad);
+            Assert.Equal("2000003 3 2000002 2", Ui.Scalar("SELECT GROUP_CONCAT(areaid, ' ', doorno ORDER BY doorinout SEPARATOR ' ') FROM areadoor WHERE doorid=2000001"));
+            Ui.Exec("DELETE FROM areadoor WHERE doorid=2000001");
         }
     }
 }

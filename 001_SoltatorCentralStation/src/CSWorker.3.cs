@@ -387,10 +387,12 @@ namespace Soltator.CentralStation
         /// <param name="areadoor">The AreaDoor object which contains the AreaDoor to update.</param>
         public void updateAreaDoor(AreaDoor areadoor)
         {
-            // The WHERE clause uses DoorId only, so every areadoor row for the door is updated, in
-            // every area.
-            string command = "UPDATE areadoor SET  AreaId=" + areadoor.AreaID + ", doorno='" + areadoor.DoorNumber + "', DoorInout=" + areadoor.InOut + " WHERE DoorId=" + areadoor.DoorID + "";
+            // A door has one areadoor row per side, so the row is found by DoorId and DoorInout;
+            // the door's link on its other side, to another area, is left as it is.
+            string command = "UPDATE areadoor SET  AreaId=" + areadoor.AreaID + ", doorno='" + areadoor.DoorNumber + "', DoorInout=? WHERE DoorId=" + areadoor.DoorID + " AND DoorInout=?";
             csCom = new OdbcCommand(command, csCon);
+            csCom.Parameters.AddWithValue("@doorinout", "" + areadoor.InOut);
+            csCom.Parameters.AddWithValue("@doorinout2", "" + areadoor.InOut);
             csCom.ExecuteNonQuery();
             DeProvisionControllers();
         }
