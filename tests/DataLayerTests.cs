@@ -44,5 +44,24 @@ namespace Soltator.CentralStation.Tests
             Assert.Equal("2000003 3 2000002 2", Ui.Scalar("SELECT GROUP_CONCAT(areaid, ' ', doorno ORDER BY doorinout SEPARATOR ' ') FROM areadoor WHERE doorid=2000001"));
             Ui.Exec("DELETE FROM areadoor WHERE doorid=2000001");
         }
+
+        [Fact]
+        public void SchedulesFileEndsStopTimesOf24HoursOrMoreAt23_59_59()
+        {
+            // A whole-day row from 08:30 as the schedule form stores it: 30600 to 30600 + 86340.
+            Ui.Exec("INSERT INTO schedule VALUES (2000001, 'T whole day', NOW())");
+            Ui.Exec("INSERT INTO workdayschedule VALUES (2000001, 'Monday', 0, 30600, 116940)");
+            Ui.Exec("INSERT INTO holidaygroup VALUES (2000001, NOW())");
+            Ui.Exec("INSERT INTO holidayschedule VALUES (0, 2000001, 2000001, 30600, 116940)");
+            CSWorker csw = new CSWorker();
+            csw.init();
+            ArrayList work = csw.getWorkSchedule();
+            ArrayList holiday = csw.getHolidaySchedule();
+            foreach (string t in new string[] { "workdayschedule", "holidayschedule", "schedule" })
+                Ui.Exec("DELETE FROM " + t + " WHERE scheduleid=2000001");
+            Ui.Exec("DELETE FROM holidaygroup WHERE holidaygroupid=2000001");
+            Assert.Contains("i 2000001 1 0 8 30 0 23 59 59", work.ToArray());
+            Assert.Contains("h 2000001 2000001 0 8 30 0 23 59 59", holiday.ToArray());
+        }
     }
 }

@@ -773,13 +773,14 @@ namespace Soltator.CentralStation
             while (csDR.Read())
             {
                 // Same seconds-to-H M S split as the workday intervals, for example 3661 becomes 1
-                // 1 1. The day field here is the holiday group, not a weekday.
+                // 1 1, and a stop of 24 hours or more also ends at 23 59 59. The day field here is
+                // the holiday group, not a weekday.
                 int from = int.Parse(csDR[3].ToString());
                 int from1 = from / 3600;
                 int from2 = (from % 3600) / 60;
                 int from3 = (from % 3600) % 60;
 
-                int to = int.Parse(csDR[4].ToString());
+                int to = Math.Min(int.Parse(csDR[4].ToString()), 86399);
                 int to1 = to / 3600;
                 int to2 = (to % 3600) / 60;
                 int to3 = (to % 3600) % 60;
@@ -814,8 +815,8 @@ namespace Soltator.CentralStation
                 int to1 = to / 3600;
                 int to2;
                 // The stop time is split the same way only while it is below 24 hours. At 86400
-                // seconds or more it is instead built from the start fields, so a start of 0 0 0
-                // gives a stop of 11 59 59, and a start of 8 0 0 gives 19 59 59.
+                // seconds or more it is the end of the day, 23 59 59, the latest stop the file
+                // takes.
                 int to3;
                 if (to1 < 24)
                 {   to2 = (to % 3600) / 60;
@@ -823,9 +824,9 @@ namespace Soltator.CentralStation
                 }
                 else
                 {
-                    to1 = from1 + 11;
-                    to2 = from2 + 59;
-                    to3 = from3 + 59;
+                    to1 = 23;
+                    to2 = 59;
+                    to3 = 59;
                 }
 
                 string Name = csDR[1].ToString();
