@@ -63,5 +63,19 @@ namespace Soltator.CentralStation.Tests
             Assert.Contains("i 2000001 1 0 8 30 0 23 59 59", work.ToArray());
             Assert.Contains("h 2000001 2000001 0 8 30 0 23 59 59", holiday.ToArray());
         }
+
+        [Fact]
+        public void The24HourScheduleRowsThatFailToGoInAreRolledBackAndShown()
+        {
+            // Schedule 1's rows ship with the schema, so inserting them again fails.
+            Ui.Start();
+            Ui.Exec("INSERT IGNORE INTO workdayschedule VALUES (1, 'Sunday', 0, 0, 86399)");
+            CSWorker csw = new CSWorker();
+            csw.init();
+            csw.add24hrWorkdaySchedule();
+            Assert.Contains(Ui.Messages, m => m.StartsWith("Transaction rolled back as"));
+            // No transaction is left pending: the next command on the connection runs.
+            csw.IsAccessGroupPresent(1);
+        }
     }
 }

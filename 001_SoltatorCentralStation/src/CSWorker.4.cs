@@ -403,8 +403,18 @@ namespace Soltator.CentralStation
                 }
                 transaction.Commit();
             }
-            catch (System.Exception)
+            catch (System.Exception e)
             {
+                try
+                {
+                    transaction.Rollback();
+
+                    MessageBox.Show("Transaction rolled back as \n" + e.Message);
+                }
+                catch
+                {
+                    MessageBox.Show("Error while transaction rollback as \n" + e.Message);
+                }
             }
             DeProvisionControllers();
         }
