@@ -846,6 +846,28 @@ namespace Soltator.CentralStation
                               " AND mc.credentialid in " +
                               "(" + string.Join(",", (string[])Cre.ToArray(typeof(string)))+ ") order by ed.Departmentid, e.employeeid";
                 }
+                else
+                {
+                    strsql3 = "select mc.employeeid, e.name as Employee, ed.name as Dept " +
+                              " , a.name as Area, d.name as Door, r.doorside as DoorSide" +
+                              " , m.messagetime , event.Name as EventType " +
+                              " from messagecard as mc" +
+                              " join message as m on m.messageid = mc.messageid" +
+                              " join event on m.eventcode = event.eventcode and m.taskcode = event.taskcode" +
+                              " join reader as r on r.controllerid = mc.controllerid and r.readerinterfaceid = mc.readerinterfaceid" +
+                              " and r.readerside = mc.readerside" +
+                              " join door as d on r.doorid = d.doorid" +
+                              " join areadoor as ad on  (r.doorid=ad.doorid AND r.doorside=ad.doorinout)" +
+                              " JOIN area AS a ON a.areaid=ad.areaid" +
+                              " join sptodb" + cswReport.Dot + "employee AS e ON e.employeeid = mc.employeeid" +
+                              " JOIN sptodb" + cswReport.Dot + "department AS ed ON (e.departmentid = ed.departmentid)" +
+                              " where m.messagetime = (select max(m1.messagetime)" +
+                              " from messagecard as mc1 join message as m1 on m1.messageid = mc1.messageid" +
+                              " where mc1.employeeid = mc.employeeid )" +
+
+                              " AND mc.credentialid in " +
+                              "(" + string.Join(",", (string[])Cre.ToArray(typeof(string)))+ ") order by ed.Departmentid, e.employeeid";
+                }
                 cswReport.FillDataQ(dgvAccessReport, strsql3);
                 if (dgvAccessReport.Rows.Count == 0)
                 {
