@@ -348,7 +348,7 @@ namespace Soltator.CentralStation {
         public void AddController(Controller controller) {
             string strsql = "INSERT INTO controller (ControllerId, ControllerMakeId, HostIPAddress, HostName, IPAddress, MacAddress, SerialNumber,portno,lastupdated,EmergencyAlarm) "
                 + " VALUES ( " + controller.ControllerId + ", " + controller.ControllerMakeId + ", ?, ?, ?, ?, ?, " + controller.PortNo + ", '" + DateTime.Now.ToString("yyyy-MM-dd") + "', "
-                + controller.EmergancyAlarm + " )";
+                + "? )";
 
             csCom = new OdbcCommand(strsql, csCon);
             csCom.Parameters.AddWithValue("@HostIPAddress", controller.HostIPAddress + "");
@@ -356,6 +356,7 @@ namespace Soltator.CentralStation {
             csCom.Parameters.AddWithValue("@IPAddress", controller.IPAddress + "");
             csCom.Parameters.AddWithValue("@MacAddress", controller.MacAddress + "");
             csCom.Parameters.AddWithValue("@SerialNumber", controller.SerialNumber + "");
+            csCom.Parameters.AddWithValue("@EmergencyAlarm", controller.EmergancyAlarm);
             csCom.ExecuteNonQuery();
 
             uint initProv = getControllerStatusFrmDB(Convert.ToUInt32(controller.ControllerId));
@@ -366,7 +367,7 @@ namespace Soltator.CentralStation {
         public void upadatecontroller(Controller controller) {
             string strsql = "UPDATE controller "
                 + " SET ControllerMakeId=" + controller.ControllerMakeId + " , HostIPAddress=?, HostName=?, IPAddress=?"
-                + ", MacAddress=?, SerialNumber=?, PortNo=" + controller.PortNo + ", EmergencyAlarm=" + controller.EmergancyAlarm
+                + ", MacAddress=?, SerialNumber=?, PortNo=" + controller.PortNo + ", EmergencyAlarm=?"
                 + " WHERE ControllerId=" + controller.ControllerId;
 
 
@@ -376,6 +377,7 @@ namespace Soltator.CentralStation {
             csCom.Parameters.AddWithValue("@IPAddress", controller.IPAddress + "");
             csCom.Parameters.AddWithValue("@MacAddress", controller.MacAddress + "");
             csCom.Parameters.AddWithValue("@SerialNumber", controller.SerialNumber + "");
+            csCom.Parameters.AddWithValue("@EmergencyAlarm", controller.EmergancyAlarm);
             csCom.ExecuteNonQuery();
 
             uint initProv = getControllerStatusFrmDB(Convert.ToUInt32(controller.ControllerId));
