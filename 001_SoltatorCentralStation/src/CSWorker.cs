@@ -453,8 +453,11 @@ namespace Soltator.CentralStation {
             csCom.Parameters.AddWithValue("@credentialid", (credid + "").Trim());
             csDR = csCom.ExecuteReader();
             while (csDR.Read()) {
-                return csDR["employeeid"] + "";
+                string employeeid = csDR["employeeid"] + "";
+                csDR.Close();
+                return employeeid;
             }
+            csDR.Close();
             return "0";
         }
 
@@ -574,6 +577,7 @@ namespace Soltator.CentralStation {
             while (csDR.Read()) {
                 clb.Items.Add(csDR[0]);
             }
+            csDR.Close();
         }
 
         public void FillCombo(ComboBox cmb, string display) {
@@ -712,6 +716,7 @@ namespace Soltator.CentralStation {
                     }
                 }
             }
+            csDR.Close();
         }
 
 
@@ -754,6 +759,7 @@ namespace Soltator.CentralStation {
                 }
                 
             }
+            csDR.Close();
             if (AList.Count == 0) {
                 AList.Add("-");
             }
