@@ -241,6 +241,7 @@ namespace Soltator.CentralStation {
                     csDR.Close();
                 }
             } catch (Exception) {
+                csDR.Close();
             }
 
             #endregion
@@ -260,6 +261,7 @@ namespace Soltator.CentralStation {
                     csDR.Close();
                 }
             } catch (Exception) {
+                csDR.Close();
             }
 
             #endregion
@@ -279,6 +281,7 @@ namespace Soltator.CentralStation {
                     csDR.Close();
                 }
             } catch (Exception) {
+                csDR.Close();
             }
 
             #endregion
