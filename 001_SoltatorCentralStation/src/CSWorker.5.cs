@@ -288,6 +288,7 @@ namespace Soltator.CentralStation
 
                 }
             }
+            csDR.Close();
 
             DeProvisionControllers();
 
@@ -397,10 +398,12 @@ namespace Soltator.CentralStation
                 // with no row also gives 0.
                 if (csDR1[0].ToString() == "Left")
                 {
+                    csDR1.Close();
                     return 0;
                 }
                 else
                 {
+                    csDR1.Close();
                     return 1;
                 }
 
@@ -601,6 +604,7 @@ namespace Soltator.CentralStation
                 ar.Add("0");
                 
             }
+            csDR.Close();
 
             return ar;
         }
