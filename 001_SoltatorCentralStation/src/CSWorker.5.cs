@@ -670,6 +670,7 @@ namespace Soltator.CentralStation
                 ar.Add("\n");
 
             }
+            csDR.Close();
             return ar;
 
         }
@@ -728,6 +729,7 @@ namespace Soltator.CentralStation
                 ar.Add(csDR[0].ToString() + " "+ csDR[1].ToString() + " " + csDR[2].ToString() + " " + csDR[3].ToString() );
                 ar.Add("\n");
             }
+            csDR.Close();
 
             return ar;
 
@@ -760,6 +762,7 @@ namespace Soltator.CentralStation
                 csDR1.Close();
                 
             }
+            csDR.Close();
 
             
             return ar;
@@ -795,6 +798,7 @@ namespace Soltator.CentralStation
                     );
     
             }
+            csDR.Close();
             return ar;
         }
 
@@ -883,6 +887,7 @@ namespace Soltator.CentralStation
                     );
                 
             }
+            csDR.Close();
             return ar;
         }
 
@@ -923,6 +928,7 @@ namespace Soltator.CentralStation
             {
                 ar.Add(getCredentialExt(Convert.ToUInt32(csDR2["credentialid"])));
             }
+            csDR2.Close();
             return ar;
         }
 
@@ -980,6 +986,7 @@ namespace Soltator.CentralStation
             {
                 ar.Add(getCredentialExt(Convert.ToUInt32(csDR2["credentialid"])));
             }
+            csDR2.Close();
             return ar;
         }
 
@@ -1002,6 +1009,7 @@ namespace Soltator.CentralStation
                 // throws.
                 ar.Add((int)csDR2["accessgroupid"]);
             }
+            csDR2.Close();
             return ar;
         }
 
