@@ -288,6 +288,7 @@ namespace Soltator.CentralStation
 
                 }
             }
+            csDR.Close();
 
             DeProvisionControllers();
 
@@ -397,10 +398,12 @@ namespace Soltator.CentralStation
                 // with no row also gives 0.
                 if (csDR1[0].ToString() == "Left")
                 {
+                    csDR1.Close();
                     return 0;
                 }
                 else
                 {
+                    csDR1.Close();
                     return 1;
                 }
 
@@ -601,6 +604,7 @@ namespace Soltator.CentralStation
                 ar.Add("0");
                 
             }
+            csDR.Close();
 
             return ar;
         }
@@ -666,6 +670,7 @@ namespace Soltator.CentralStation
                 ar.Add("\n");
 
             }
+            csDR.Close();
             return ar;
 
         }
@@ -724,6 +729,7 @@ namespace Soltator.CentralStation
                 ar.Add(csDR[0].ToString() + " "+ csDR[1].ToString() + " " + csDR[2].ToString() + " " + csDR[3].ToString() );
                 ar.Add("\n");
             }
+            csDR.Close();
 
             return ar;
 
@@ -756,6 +762,7 @@ namespace Soltator.CentralStation
                 csDR1.Close();
                 
             }
+            csDR.Close();
 
             
             return ar;
@@ -773,13 +780,14 @@ namespace Soltator.CentralStation
             while (csDR.Read())
             {
                 // Same seconds-to-H M S split as the workday intervals, for example 3661 becomes 1
-                // 1 1. The day field here is the holiday group, not a weekday.
+                // 1 1, and a stop of 24 hours or more also ends at 23 59 59. The day field here is
+                // the holiday group, not a weekday.
                 int from = int.Parse(csDR[3].ToString());
                 int from1 = from / 3600;
                 int from2 = (from % 3600) / 60;
                 int from3 = (from % 3600) % 60;
 
-                int to = int.Parse(csDR[4].ToString());
+                int to = Math.Min(int.Parse(csDR[4].ToString()), 86399);
                 int to1 = to / 3600;
                 int to2 = (to % 3600) / 60;
                 int to3 = (to % 3600) % 60;
@@ -790,6 +798,7 @@ namespace Soltator.CentralStation
                     );
     
             }
+            csDR.Close();
             return ar;
         }
 
@@ -814,8 +823,8 @@ namespace Soltator.CentralStation
                 int to1 = to / 3600;
                 int to2;
                 // The stop time is split the same way only while it is below 24 hours. At 86400
-                // seconds or more it is instead built from the start fields, so a start of 0 0 0
-                // gives a stop of 11 59 59, and a start of 8 0 0 gives 19 59 59.
+                // seconds or more it is the end of the day, 23 59 59, the latest stop the file
+                // takes.
                 int to3;
                 if (to1 < 24)
                 {   to2 = (to % 3600) / 60;
@@ -823,9 +832,9 @@ namespace Soltator.CentralStation
                 }
                 else
                 {
-                    to1 = from1 + 11;
-                    to2 = from2 + 59;
-                    to3 = from3 + 59;
+                    to1 = 23;
+                    to2 = 59;
+                    to3 = 59;
                 }
 
                 string Name = csDR[1].ToString();
@@ -878,6 +887,7 @@ namespace Soltator.CentralStation
                     );
                 
             }
+            csDR.Close();
             return ar;
         }
 
@@ -918,6 +928,7 @@ namespace Soltator.CentralStation
             {
                 ar.Add(getCredentialExt(Convert.ToUInt32(csDR2["credentialid"])));
             }
+            csDR2.Close();
             return ar;
         }
 
@@ -975,6 +986,7 @@ namespace Soltator.CentralStation
             {
                 ar.Add(getCredentialExt(Convert.ToUInt32(csDR2["credentialid"])));
             }
+            csDR2.Close();
             return ar;
         }
 
@@ -997,6 +1009,7 @@ namespace Soltator.CentralStation
                 // throws.
                 ar.Add((int)csDR2["accessgroupid"]);
             }
+            csDR2.Close();
             return ar;
         }
 

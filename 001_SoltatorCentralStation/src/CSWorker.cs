@@ -241,6 +241,7 @@ namespace Soltator.CentralStation {
                     csDR.Close();
                 }
             } catch (Exception) {
+                csDR.Close();
             }
 
             #endregion
@@ -260,6 +261,7 @@ namespace Soltator.CentralStation {
                     csDR.Close();
                 }
             } catch (Exception) {
+                csDR.Close();
             }
 
             #endregion
@@ -279,6 +281,7 @@ namespace Soltator.CentralStation {
                     csDR.Close();
                 }
             } catch (Exception) {
+                csDR.Close();
             }
 
             #endregion
@@ -348,7 +351,7 @@ namespace Soltator.CentralStation {
         public void AddController(Controller controller) {
             string strsql = "INSERT INTO controller (ControllerId, ControllerMakeId, HostIPAddress, HostName, IPAddress, MacAddress, SerialNumber,portno,lastupdated,EmergencyAlarm) "
                 + " VALUES ( " + controller.ControllerId + ", " + controller.ControllerMakeId + ", ?, ?, ?, ?, ?, " + controller.PortNo + ", '" + DateTime.Now.ToString("yyyy-MM-dd") + "', "
-                + controller.EmergancyAlarm + " )";
+                + "? )";
 
             csCom = new OdbcCommand(strsql, csCon);
             csCom.Parameters.AddWithValue("@HostIPAddress", controller.HostIPAddress + "");
@@ -356,6 +359,7 @@ namespace Soltator.CentralStation {
             csCom.Parameters.AddWithValue("@IPAddress", controller.IPAddress + "");
             csCom.Parameters.AddWithValue("@MacAddress", controller.MacAddress + "");
             csCom.Parameters.AddWithValue("@SerialNumber", controller.SerialNumber + "");
+            csCom.Parameters.AddWithValue("@EmergencyAlarm", controller.EmergancyAlarm);
             csCom.ExecuteNonQuery();
 
             uint initProv = getControllerStatusFrmDB(Convert.ToUInt32(controller.ControllerId));
@@ -366,7 +370,7 @@ namespace Soltator.CentralStation {
         public void upadatecontroller(Controller controller) {
             string strsql = "UPDATE controller "
                 + " SET ControllerMakeId=" + controller.ControllerMakeId + " , HostIPAddress=?, HostName=?, IPAddress=?"
-                + ", MacAddress=?, SerialNumber=?, PortNo=" + controller.PortNo + ", EmergencyAlarm=" + controller.EmergancyAlarm
+                + ", MacAddress=?, SerialNumber=?, PortNo=" + controller.PortNo + ", EmergencyAlarm=?"
                 + " WHERE ControllerId=" + controller.ControllerId;
 
 
@@ -376,6 +380,7 @@ namespace Soltator.CentralStation {
             csCom.Parameters.AddWithValue("@IPAddress", controller.IPAddress + "");
             csCom.Parameters.AddWithValue("@MacAddress", controller.MacAddress + "");
             csCom.Parameters.AddWithValue("@SerialNumber", controller.SerialNumber + "");
+            csCom.Parameters.AddWithValue("@EmergencyAlarm", controller.EmergancyAlarm);
             csCom.ExecuteNonQuery();
 
             uint initProv = getControllerStatusFrmDB(Convert.ToUInt32(controller.ControllerId));
@@ -451,8 +456,11 @@ namespace Soltator.CentralStation {
             csCom.Parameters.AddWithValue("@credentialid", (credid + "").Trim());
             csDR = csCom.ExecuteReader();
             while (csDR.Read()) {
-                return csDR["employeeid"] + "";
+                string employeeid = csDR["employeeid"] + "";
+                csDR.Close();
+                return employeeid;
             }
+            csDR.Close();
             return "0";
         }
 
@@ -572,6 +580,7 @@ namespace Soltator.CentralStation {
             while (csDR.Read()) {
                 clb.Items.Add(csDR[0]);
             }
+            csDR.Close();
         }
 
         public void FillCombo(ComboBox cmb, string display) {
@@ -710,6 +719,7 @@ namespace Soltator.CentralStation {
                     }
                 }
             }
+            csDR.Close();
         }
 
 
@@ -752,6 +762,7 @@ namespace Soltator.CentralStation {
                 }
                 
             }
+            csDR.Close();
             if (AList.Count == 0) {
                 AList.Add("-");
             }
