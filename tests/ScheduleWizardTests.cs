@@ -337,6 +337,60 @@ namespace Soltator.CentralStation.Tests
         }
 
         [Fact]
+        public void Wizard_Rules_NegativeCountsAndIncompleteRows()
+        {
+            frmQuickConfiguration f = Ui.Show(new frmQuickConfiguration());
+            W.Press(f, "btnStart");
+            Ui.Messages.Clear();
+
+            // A negative number of doors empties the door list and leaves Next disabled.
+            Ui.Get<TextBox>(f, "txtNumberOfDoor").Text = "-1";
+            W.Press(f, "btnOK");
+            Assert.Equal(0, Ui.Get<DataGridView>(f, "dgvDoorDetails").Rows.Count);
+            Assert.False(Ui.Get<Button>(f, "btnNext").Enabled);
+            Ui.Get<TextBox>(f, "txtNumberOfDoor").Text = "2";
+            W.Press(f, "btnOK");
+            W.Press(f, "btnNext");
+
+            // A controller row without an IP address is refused and nothing is saved.
+            DataGridView makes = Ui.Get<DataGridView>(f, "dgvControllerList");
+            makes.Focus();
+            Application.DoEvents();
+            W.Row(makes, "name", "HID-V2000").Cells[0].Value = "2";
+            W.Octets(f, "txtHostIPAddress", "127.0.0.1");
+            W.Octets(f, "txtDefaultIPAddress", "127.0.0.2");
+            Ui.Get<TextBox>(f, "txtDefaultPortNumber").Text = "4070";
+            W.Press(f, "btnRIOk");
+            DataGridView controllers = Ui.Get<DataGridView>(f, "dgvControllerreaderInterface");
+            controllers.Rows[0].Cells[3].Value = "00:00:01";
+            controllers.Rows[0].Cells[4].Value = null;
+            controllers.Rows[0].Cells[7].Value = "Door1";
+            controllers.Rows[1].Cells[3].Value = "00:00:02";
+            controllers.Rows[1].Cells[4].Value = "127.0.0.3";
+            controllers.Rows[1].Cells[7].Value = "Door2";
+            W.Press(f, "btnDoorSave");
+            W.Said("Please enter valid combintion if IP Address and Port Number for each controller.");
+            W.Rows(0, "door");
+            W.Rows(0, "controller");
+            controllers.EditingControl.Text = "127.0.0.2";
+            W.Press(f, "btnDoorSave");
+            W.Said("Door, Controller, Reader and ReaderInterface Configurations saved successfully.");
+            W.Rows(1, "controller WHERE controllerid=1 AND ipaddress='127.0.0.2'");
+            W.Press(f, "btnNext");
+
+            // A negative number of areas empties the area list; saving doors then, with no area
+            // selected, is refused and Next stays disabled.
+            Ui.Get<TextBox>(f, "txtNoOfArea").Text = "-100";
+            W.Press(f, "btnSetDefault");
+            W.Press(f, "btnAreaOk");
+            Assert.Equal(0, Ui.Get<DataGridView>(f, "dgvArea").Rows.Count);
+            W.Press(f, "btnAreaDoorSave");
+            Assert.Single(Ui.Messages);
+            Assert.False(Ui.Get<Button>(f, "btnNext").Enabled);
+            f.Close();
+        }
+
+        [Fact]
         public void Wizard_Rules_DefaultScheduleAndWeekdayLimit()
         {
             string area1, area2;

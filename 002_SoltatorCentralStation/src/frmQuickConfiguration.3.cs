@@ -60,7 +60,7 @@ namespace Soltator.CentralStation
                 // grid.
                 if (noOfArea < 0)
                 {
-                    while (dgvArea.Rows.Count > NoOfArea)
+                    while (dgvArea.Rows.Count > NoOfArea && dgvArea.Rows.Count > 0)
                     {
                         dgvArea.Rows.RemoveAt(dgvArea.Rows.Count - 1);
                     }
@@ -173,12 +173,13 @@ namespace Soltator.CentralStation
                 }
                 catch
                 {
-                    // A null cell ends up here. The message is shown and editing starts, but the
-                    // loop does not return, so the door check below still runs for this row.
+                    // A null cell ends up here. The message is shown, editing starts and the save
+                    // stops there.
                     MessageBox.Show("Please enter valid combintion if IP Address and Port Number for each controller.");
                     dgvControllerreaderInterface.CurrentCell =
                         dgr.Cells[4];
                     dgvControllerreaderInterface.BeginEdit(true);
+                    return;
                 }
                 // A dash in all three door columns (7 to 9) means the controller has no door. Cell
                 // values that are null throw here, outside any try.
@@ -363,9 +364,9 @@ namespace Soltator.CentralStation
             catch (Exception ex)
             {
                 MessageBox.Show(ex.Message);
+                return;
             }
-            // This runs even when the save failed, and it throws unhandled if no area is selected.
-            // Next is enabled whatever the save result.
+            // This runs only when the save succeeded, so an area is selected.
             loadDoors(int.Parse(dgvArea.SelectedRows[0].Cells[0].Value.ToString()));
             btnNext.Enabled = true;
             // The schedule ids loaded here are later matched by string to block quick edits to

@@ -462,7 +462,7 @@ namespace Soltator.CentralStation
             }
             if (addOrRemoveCount < 0)
             {
-                while (dgvDoorDetails.Rows.Count > NoOfDoors)
+                while (dgvDoorDetails.Rows.Count > NoOfDoors && dgvDoorDetails.Rows.Count > 0)
                 {
                     this.dgvDoorDetails.Rows.RemoveAt(dgvDoorDetails.Rows.Count - 1);
                 }
