@@ -282,6 +282,54 @@ namespace Soltator.CentralStation.Tests
         }
 
         [Fact]
+        public void Wizard_Rules_HolidayDatesAndTimes()
+        {
+            string area1, area2;
+            frmQuickConfiguration f = ToScheduleStep(out area1, out area2);
+            W.Press(f, "btnScheduleNew");
+            DataGridView schedules = Ui.Get<DataGridView>(f, "dgvScheduleList");
+            schedules.EditingControl.Text = "Holidays";
+            W.Press(f, "btnScheduleAdd");
+            Ui.Select(schedules, "ScheduleName", "Holidays");
+            string sid = Ui.Scalar("SELECT scheduleid FROM schedule WHERE name='Holidays'").ToString();
+
+            // A holiday date after 2009 can be picked.
+            W.Press(f, "btnAdd");
+            Ui.Get<DateTimePicker>(f, "dtpHolidayGroup").Value = new DateTime(2030, 12, 25);
+            W.Press(f, "btnAddDate");
+            W.Rows(1, "holidaydetail WHERE holidaygroupid=1 AND hdate='2030-12-25'");
+
+            // An import cancelled gives the holiday group list back.
+            W.Press(f, "btnImport");
+            W.Press(f, "btnCanceldate");
+            Assert.True(Ui.Get<DataGridView>(f, "dgvHolidayList").Enabled);
+            W.Said(" These Holidays will be added in Selected HolidayGroup. Are you sure?");
+
+            // Equal From and To times run to the end of that day, 23:59.
+            W.Press(f, "btnHSNew");
+            Ui.Get<TextBox>(f, "txtHSId").Text = "1";
+            Ui.Get<DateTimePicker>(f, "dtpHSFromTime").Value = DateTime.Today.AddHours(12);
+            Ui.Get<DateTimePicker>(f, "dtpHSToTime").Value = DateTime.Today.AddHours(12);
+            W.Press(f, "btnHSSave");
+            W.Rows(1, "holidayschedule WHERE scheduleid=" + sid + " AND fromtime=43200 AND totime=86340");
+
+            // After a delete the list shows the holiday times of the schedule then selected (the
+            // schedule list is reloaded, as on Refresh), not the whole table.
+            W.Press(f, "btnHSNew");
+            Ui.Get<TextBox>(f, "txtHSId").Text = "2";
+            Ui.Get<DateTimePicker>(f, "dtpHSFromTime").Value = DateTime.Today.AddHours(8);
+            Ui.Get<DateTimePicker>(f, "dtpHSToTime").Value = DateTime.Today.AddHours(10);
+            W.Press(f, "btnHSSave");
+            DataGridView times = Ui.Get<DataGridView>(f, "dgvHolidayScheduleList");
+            Ui.Select(times, "HolidayScheduleId", "2");
+            W.Press(f, "btnHSDelete");
+            W.Rows(0, "holidayschedule WHERE holidayscheduleid=2");
+            W.Rows(times.Rows.Count, "holidayschedule WHERE holidaygroupid=1 AND scheduleid=" + schedules.SelectedRows[0].Cells["scheduleid"].Value);
+            W.Said();
+            f.Close();
+        }
+
+        [Fact]
         public void Wizard_Rules_DoorsAndControllers()
         {
             frmQuickConfiguration f = Ui.Show(new frmQuickConfiguration());

@@ -606,7 +606,7 @@ namespace Soltator.CentralStation
             try
             {
                 // With no holiday group selected, the parse throws and the outer catch returns
-                // true, so callers go on with whatever holidaydetail already holds.
+                // false, so callers do not go on with whatever holidaydetail already holds.
                 holidaydetail.HolidayGroupId = int.Parse(dgvHolidayList.SelectedRows[0].Cells[0].Value.ToString());
                 try
                 {
@@ -621,7 +621,7 @@ namespace Soltator.CentralStation
             catch
             {
                 MessageBox.Show("Add HolidayGroups First.");
-                return true;
+                return false;
             }
             return true;
         }

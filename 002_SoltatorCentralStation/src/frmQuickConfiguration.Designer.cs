@@ -1508,7 +1508,7 @@ namespace Soltator.CentralStation
             // 
             this.dtpHolidayGroup.Format = System.Windows.Forms.DateTimePickerFormat.Short;
             this.dtpHolidayGroup.Location = new System.Drawing.Point(80, 20);
-            this.dtpHolidayGroup.MaxDate = new System.DateTime(2009, 12, 31, 0, 0, 0, 0);
+            this.dtpHolidayGroup.MaxDate = new System.DateTime(2034, 12, 31, 0, 0, 0, 0);
             this.dtpHolidayGroup.MinDate = new System.DateTime(2000, 1, 1, 0, 0, 0, 0);
             this.dtpHolidayGroup.Name = "dtpHolidayGroup";
             this.dtpHolidayGroup.Size = new System.Drawing.Size(84, 20);

@@ -35,9 +35,9 @@ namespace Soltator.CentralStation
                 hsSchedule.FromTime = cswQuickConfiguration.convertTime2Int(dtpHSFromTime.Value.ToString("HH:mm"));
                 // Stored times are seconds since midnight, as the list query reads them back with
                 // sec_to_time / dateadd(s, ...). Equal From and To times are taken as a span to
-                // the end of the day. 82800 + 3540 = 86340 s is 23:59, so From = To = 00:00 stores
+                // the end of the day. 82800 + 3540 = 86340 s is 23:59, so equal times store
                 // ToTime 86340.
-                hsSchedule.ToTime = cswQuickConfiguration.convertTime2Int(dtpHSToTime.Value.ToString("HH:mm")) + 82800 + 3540;
+                hsSchedule.ToTime = 82800 + 3540;
             }
             else if (dtpHSToTime.Value < dtpHSFromTime.Value)
             {
@@ -70,9 +70,16 @@ namespace Soltator.CentralStation
                 txtHSScheduleid.Focus();
                 return false;
             }
-            // Unlike the two ids above, a non-numeric group id is not caught here and throws to
-            // the caller.
-            hsSchedule.HolidayGroupId = Int32.Parse(txtHSHolidayGroupId.Text.ToString());
+            try
+            {
+                hsSchedule.HolidayGroupId = Int32.Parse(txtHSHolidayGroupId.Text.ToString());
+            }
+            catch
+            {
+                MessageBox.Show("Please enter Valid Holiday Group Id.");
+                txtHSHolidayGroupId.Focus();
+                return false;
+            }
             return true;
         }
 
@@ -246,7 +253,7 @@ namespace Soltator.CentralStation
 
                     this.initializeComponents();
                     this.fillSchedules();
-                    cswQuickConfiguration.FillData(dgvHolidayScheduleList, "holidayschedule");
+                    this.showHolidaySchedule();
                 }
                 catch (Exception er)
                 {
@@ -629,6 +636,7 @@ namespace Soltator.CentralStation
 
         private void btnCanceldate_Click(object sender, EventArgs e)
         {
+            dgvHolidayList.Enabled = true;
             dgvHolidayDetail.Columns.RemoveAt(0);
             btnAddDate.Enabled = true;
             btnDeleteDate.Enabled = true;
