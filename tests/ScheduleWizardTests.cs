@@ -330,6 +330,45 @@ namespace Soltator.CentralStation.Tests
         }
 
         [Fact]
+        public void Wizard_Rules_AreaScheduleRows()
+        {
+            string area1, area2;
+            frmQuickConfiguration f = ToScheduleStep(out area1, out area2);
+            W.Press(f, "btnNext");
+            Ui.Get<TextBox>(f, "txtAccessGroups").Text = "1";
+            W.Press(f, "btnAccessGroup");
+            Ui.Get<DataGridView>(f, "dgvAccessGroupList").Rows[0].Cells[1].Value = "Staff";
+            W.Press(f, "btnSaveAGConfiguration");
+            W.Said("AccessGroup Configuration Saved.");
+            string allDay = Ui.Scalar("SELECT name FROM schedule WHERE scheduleid=1").ToString();
+            W.Press(f, "btnASNew");
+            W.Press(f, "btnASNew");
+            DataGridView areaSchedules = Ui.Get<DataGridView>(f, "dgvAreaSchedule");
+            areaSchedules.Rows[0].Cells[0].Value = "Staff";
+            areaSchedules.Rows[0].Cells[1].Value = area2;
+            areaSchedules.Rows[0].Cells[2].Value = allDay;
+
+            // Leaving the box and coming back keeps the rows entered.
+            Ui.Get<Button>(f, "btnFinish").Focus();
+            Application.DoEvents();
+            areaSchedules.Focus();
+            Application.DoEvents();
+            Assert.Equal(2, areaSchedules.Rows.Count);
+            Assert.Equal("Staff", areaSchedules.Rows[0].Cells[0].Value);
+
+            // A row left incomplete stops the save.
+            W.Press(f, "btnASSave");
+            W.Said("Are you sure you want to save these Area Schedule combinations. \nOnce saved, you can not Edit combinations from QuickConfiguration.", "Please Enter proper values for AccessGroup, Area,Schedule.");
+            W.Rows(0, "accessgroupdetail AS d JOIN accessgroup AS g ON g.accessgroupid=d.accessgroupid WHERE g.name='Staff'");
+            areaSchedules.Rows[1].Cells[0].Value = "Staff";
+            areaSchedules.Rows[1].Cells[1].Value = area1;
+            areaSchedules.Rows[1].Cells[2].Value = allDay;
+            W.Press(f, "btnASSave");
+            W.Rows(2, "accessgroupdetail AS d JOIN accessgroup AS g ON g.accessgroupid=d.accessgroupid WHERE g.name='Staff' AND d.scheduleid=1");
+            f.Close();
+        }
+
+        [Fact]
         public void Wizard_Rules_DoorsAndControllers()
         {
             frmQuickConfiguration f = Ui.Show(new frmQuickConfiguration());

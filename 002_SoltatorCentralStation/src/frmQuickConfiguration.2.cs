@@ -672,14 +672,14 @@ namespace Soltator.CentralStation
         private void groupAccessGroupDetails_Enter(object sender, System.EventArgs e)
         {
             if (focusMovedWithin(groupAccessGroupDetails)) return;
-            // The columns are always rebuilt on entry, so the Area and Schedule lists match the
-            // current tables.
+            // The columns are rebuilt on entry while no rows are entered, so the Area and Schedule
+            // lists match the current tables; clearing them would also drop entered rows.
             if (dgvAreaSchedule.ColumnCount == 0)
             {
                 cswQuickConfiguration.addComboxColumns("SELECT name FROM area", "Area", 0, "name", dgvAreaSchedule);
                 cswQuickConfiguration.addComboxColumns("SELECT name FROM schedule", "Schedule", 1, "name", dgvAreaSchedule);
             }
-            else
+            else if (dgvAreaSchedule.Rows.Count == 0)
             {
                 // Clearing first avoids a second pair of combo columns being added next to the old
                 // ones.

@@ -428,9 +428,8 @@ namespace Soltator.CentralStation
         private void btnASNew_Click(object sender, EventArgs e)
         {
             dgvAreaSchedule.Rows.Add();
-            // Rows.Add appends at the end, but it is Rows[0] that is made editable. The new row is
-            // that row only when the grid was empty.
-            dgvAreaSchedule.Rows[0].ReadOnly = false;
+            // Rows.Add appends at the end, so the last row is the new one made editable.
+            dgvAreaSchedule.Rows[dgvAreaSchedule.Rows.Count - 1].ReadOnly = false;
             dgvAreaSchedule.Enabled = true;
             btnASSave.Enabled = true;
         }
@@ -452,16 +451,16 @@ namespace Soltator.CentralStation
                 }
                 catch
                 {
-                    // When reading a row fails, the message shows but checking goes on, using the
-                    // values left from the previous row.
+                    // When reading a row fails, the message shows and the check fails.
                     MessageBox.Show("Please Enter proper values for AccessGroup, Area,Schedule.");
+                    return false;
                 }
 
                 #endregion
                 foreach (DataGridViewRow dgRow in dgvAreaSchedule.Rows)
                 {
-                    // Cells that are null throw here, and nothing in this method catches that.
-                    if ((dgRow.Index != dgr.Index) && (dgRow.Cells[0].Value.ToString() == accessGroup) && (dgRow.Cells[1].Value.ToString() == area) && (schedule == dgRow.Cells[2].Value.ToString()))
+                    // Null cells read as empty text here; their own row fails the check above.
+                    if ((dgRow.Index != dgr.Index) && (Convert.ToString(dgRow.Cells[0].Value) == accessGroup) && (Convert.ToString(dgRow.Cells[1].Value) == area) && (schedule == Convert.ToString(dgRow.Cells[2].Value)))
                     {
                         MessageBox.Show(" Can not repeat combination of AccessGroup,Area,Schedule.");
                         dgRow.Selected = true;
@@ -487,8 +486,9 @@ namespace Soltator.CentralStation
                     catch
                     {
                         MessageBox.Show(" Please enter valid Area,Access Group,Schedule.");
+                        return;
                     }
-                    // Both default grids are reloaded even if the update failed, and both editing
+                    // Both default grids are reloaded once the update is through, and both editing
                     // grids are cleared.
                     cswQuickConfiguration.FillDataQ(dgvDefalultAreaSchedule, "SELECT DISTINCT ag.name AS AccessGroupName ,a.name AS AreaName,s.name AS ScheduleName FROM accessgroupdetail AS ad JOIN accessgroup AS ag ON ag.accessgroupid=ad.accessgroupid JOIN area AS a ON a.areaid=ad.areaid JOIN schedule AS s ON s.scheduleid=ad.scheduleid");
                     cswQuickConfiguration.FillDataQ(dgvDefaultAccessGroups, "SELECT accessgroupid,name FROm AccessGroup");
