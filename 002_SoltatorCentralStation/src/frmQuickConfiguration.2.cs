@@ -74,9 +74,9 @@ namespace Soltator.CentralStation
                     for (int j = 0; j < NoOfV100; j++)
                     {
 
-                        dgvControllerreaderInterface.Rows.Add();
                         if (j < tempvalue)
                         {
+                            dgvControllerreaderInterface.Rows.Add();
                             // This groups V100 rows 32 per V1000 controller id, numbered on from
                             // the grid's last id. For example, on an empty grid j = 0..31 gives id
                             // 1, j = 32..63 gives id 2, and j = 64 gives id 3.
