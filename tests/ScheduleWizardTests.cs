@@ -289,6 +289,93 @@ namespace Soltator.CentralStation.Tests
         }
 
         [Fact]
+        public void Wizard_Rules_HolidayDatesAndTimes()
+        {
+            string area1, area2;
+            frmQuickConfiguration f = ToScheduleStep(out area1, out area2);
+            W.Press(f, "btnScheduleNew");
+            DataGridView schedules = Ui.Get<DataGridView>(f, "dgvScheduleList");
+            schedules.EditingControl.Text = "Holidays";
+            W.Press(f, "btnScheduleAdd");
+            Ui.Select(schedules, "ScheduleName", "Holidays");
+            string sid = Ui.Scalar("SELECT scheduleid FROM schedule WHERE name='Holidays'").ToString();
+
+            // A holiday date after 2009 can be picked.
+            W.Press(f, "btnAdd");
+            Ui.Get<DateTimePicker>(f, "dtpHolidayGroup").Value = new DateTime(2030, 12, 25);
+            W.Press(f, "btnAddDate");
+            W.Rows(1, "holidaydetail WHERE holidaygroupid=1 AND hdate='2030-12-25'");
+
+            // An import cancelled gives the holiday group list back.
+            W.Press(f, "btnImport");
+            W.Press(f, "btnCanceldate");
+            Assert.True(Ui.Get<DataGridView>(f, "dgvHolidayList").Enabled);
+            W.Said(" These Holidays will be added in Selected HolidayGroup. Are you sure?");
+
+            // Equal From and To times run to the end of that day, 23:59.
+            W.Press(f, "btnHSNew");
+            Ui.Get<TextBox>(f, "txtHSId").Text = "1";
+            Ui.Get<DateTimePicker>(f, "dtpHSFromTime").Value = DateTime.Today.AddHours(12);
+            Ui.Get<DateTimePicker>(f, "dtpHSToTime").Value = DateTime.Today.AddHours(12);
+            W.Press(f, "btnHSSave");
+            W.Rows(1, "holidayschedule WHERE scheduleid=" + sid + " AND fromtime=43200 AND totime=86340");
+
+            // After a delete the list shows the holiday times of the schedule then selected (the
+            // schedule list is reloaded, as on Refresh), not the whole table.
+            W.Press(f, "btnHSNew");
+            Ui.Get<TextBox>(f, "txtHSId").Text = "2";
+            Ui.Get<DateTimePicker>(f, "dtpHSFromTime").Value = DateTime.Today.AddHours(8);
+            Ui.Get<DateTimePicker>(f, "dtpHSToTime").Value = DateTime.Today.AddHours(10);
+            W.Press(f, "btnHSSave");
+            DataGridView times = Ui.Get<DataGridView>(f, "dgvHolidayScheduleList");
+            Ui.Select(times, "HolidayScheduleId", "2");
+            W.Press(f, "btnHSDelete");
+            W.Rows(0, "holidayschedule WHERE holidayscheduleid=2");
+            W.Rows(times.Rows.Count, "holidayschedule WHERE holidaygroupid=1 AND scheduleid=" + schedules.SelectedRows[0].Cells["scheduleid"].Value);
+            W.Said();
+            f.Close();
+        }
+
+        [Fact]
+        public void Wizard_Rules_AreaScheduleRows()
+        {
+            string area1, area2;
+            frmQuickConfiguration f = ToScheduleStep(out area1, out area2);
+            W.Press(f, "btnNext");
+            Ui.Get<TextBox>(f, "txtAccessGroups").Text = "1";
+            W.Press(f, "btnAccessGroup");
+            Ui.Get<DataGridView>(f, "dgvAccessGroupList").Rows[0].Cells[1].Value = "Staff";
+            W.Press(f, "btnSaveAGConfiguration");
+            W.Said("AccessGroup Configuration Saved.");
+            string allDay = Ui.Scalar("SELECT name FROM schedule WHERE scheduleid=1").ToString();
+            W.Press(f, "btnASNew");
+            W.Press(f, "btnASNew");
+            DataGridView areaSchedules = Ui.Get<DataGridView>(f, "dgvAreaSchedule");
+            areaSchedules.Rows[0].Cells[0].Value = "Staff";
+            areaSchedules.Rows[0].Cells[1].Value = area2;
+            areaSchedules.Rows[0].Cells[2].Value = allDay;
+
+            // Leaving the box and coming back keeps the rows entered.
+            Ui.Get<Button>(f, "btnFinish").Focus();
+            Application.DoEvents();
+            areaSchedules.Focus();
+            Application.DoEvents();
+            Assert.Equal(2, areaSchedules.Rows.Count);
+            Assert.Equal("Staff", areaSchedules.Rows[0].Cells[0].Value);
+
+            // A row left incomplete stops the save.
+            W.Press(f, "btnASSave");
+            W.Said("Are you sure you want to save these Area Schedule combinations. \nOnce saved, you can not Edit combinations from QuickConfiguration.", "Please Enter proper values for AccessGroup, Area,Schedule.");
+            W.Rows(0, "accessgroupdetail AS d JOIN accessgroup AS g ON g.accessgroupid=d.accessgroupid WHERE g.name='Staff'");
+            areaSchedules.Rows[1].Cells[0].Value = "Staff";
+            areaSchedules.Rows[1].Cells[1].Value = area1;
+            areaSchedules.Rows[1].Cells[2].Value = allDay;
+            W.Press(f, "btnASSave");
+            W.Rows(2, "accessgroupdetail AS d JOIN accessgroup AS g ON g.accessgroupid=d.accessgroupid WHERE g.name='Staff' AND d.scheduleid=1");
+            f.Close();
+        }
+
+        [Fact]
         public void Wizard_Rules_DoorsAndControllers()
         {
             frmQuickConfiguration f = Ui.Show(new frmQuickConfiguration());
@@ -340,6 +427,60 @@ namespace Soltator.CentralStation.Tests
             W.Press(f, "btnDoorSave");
             W.Said("Invalid Serial Number: It should be in Mac Address format HH:HH:HH");
             W.Rows(0, "controller");
+            f.Close();
+        }
+
+        [Fact]
+        public void Wizard_Rules_NegativeCountsAndIncompleteRows()
+        {
+            frmQuickConfiguration f = Ui.Show(new frmQuickConfiguration());
+            W.Press(f, "btnStart");
+            Ui.Messages.Clear();
+
+            // A negative number of doors empties the door list and leaves Next disabled.
+            Ui.Get<TextBox>(f, "txtNumberOfDoor").Text = "-1";
+            W.Press(f, "btnOK");
+            Assert.Equal(0, Ui.Get<DataGridView>(f, "dgvDoorDetails").Rows.Count);
+            Assert.False(Ui.Get<Button>(f, "btnNext").Enabled);
+            Ui.Get<TextBox>(f, "txtNumberOfDoor").Text = "2";
+            W.Press(f, "btnOK");
+            W.Press(f, "btnNext");
+
+            // A controller row without an IP address is refused and nothing is saved.
+            DataGridView makes = Ui.Get<DataGridView>(f, "dgvControllerList");
+            makes.Focus();
+            Application.DoEvents();
+            W.Row(makes, "name", "HID-V2000").Cells[0].Value = "2";
+            W.Octets(f, "txtHostIPAddress", "127.0.0.1");
+            W.Octets(f, "txtDefaultIPAddress", "127.0.0.2");
+            Ui.Get<TextBox>(f, "txtDefaultPortNumber").Text = "4070";
+            W.Press(f, "btnRIOk");
+            DataGridView controllers = Ui.Get<DataGridView>(f, "dgvControllerreaderInterface");
+            controllers.Rows[0].Cells[3].Value = "00:00:01";
+            controllers.Rows[0].Cells[4].Value = null;
+            controllers.Rows[0].Cells[7].Value = "Door1";
+            controllers.Rows[1].Cells[3].Value = "00:00:02";
+            controllers.Rows[1].Cells[4].Value = "127.0.0.3";
+            controllers.Rows[1].Cells[7].Value = "Door2";
+            W.Press(f, "btnDoorSave");
+            W.Said("Please enter valid combintion if IP Address and Port Number for each controller.");
+            W.Rows(0, "door");
+            W.Rows(0, "controller");
+            controllers.EditingControl.Text = "127.0.0.2";
+            W.Press(f, "btnDoorSave");
+            W.Said("Door, Controller, Reader and ReaderInterface Configurations saved successfully.");
+            W.Rows(1, "controller WHERE controllerid=1 AND ipaddress='127.0.0.2'");
+            W.Press(f, "btnNext");
+
+            // A negative number of areas empties the area list; saving doors then, with no area
+            // selected, is refused and Next stays disabled.
+            Ui.Get<TextBox>(f, "txtNoOfArea").Text = "-100";
+            W.Press(f, "btnSetDefault");
+            W.Press(f, "btnAreaOk");
+            Assert.Equal(0, Ui.Get<DataGridView>(f, "dgvArea").Rows.Count);
+            W.Press(f, "btnAreaDoorSave");
+            Assert.Single(Ui.Messages);
+            Assert.False(Ui.Get<Button>(f, "btnNext").Enabled);
             f.Close();
         }
 

@@ -60,7 +60,7 @@ namespace Soltator.CentralStation
                 // grid.
                 if (noOfArea < 0)
                 {
-                    while (dgvArea.Rows.Count > NoOfArea)
+                    while (dgvArea.Rows.Count > NoOfArea && dgvArea.Rows.Count > 0)
                     {
                         dgvArea.Rows.RemoveAt(dgvArea.Rows.Count - 1);
                     }
@@ -173,12 +173,13 @@ namespace Soltator.CentralStation
                 }
                 catch
                 {
-                    // A null cell ends up here. The message is shown and editing starts, but the
-                    // loop does not return, so the door check below still runs for this row.
+                    // A null cell ends up here. The message is shown, editing starts and the save
+                    // stops there.
                     MessageBox.Show("Please enter valid combintion if IP Address and Port Number for each controller.");
                     dgvControllerreaderInterface.CurrentCell =
                         dgr.Cells[4];
                     dgvControllerreaderInterface.BeginEdit(true);
+                    return;
                 }
                 // A dash in all three door columns (7 to 9) means the controller has no door. Cell
                 // values that are null throw here, outside any try.
@@ -363,9 +364,9 @@ namespace Soltator.CentralStation
             catch (Exception ex)
             {
                 MessageBox.Show(ex.Message);
+                return;
             }
-            // This runs even when the save failed, and it throws unhandled if no area is selected.
-            // Next is enabled whatever the save result.
+            // This runs only when the save succeeded, so an area is selected.
             loadDoors(int.Parse(dgvArea.SelectedRows[0].Cells[0].Value.ToString()));
             btnNext.Enabled = true;
             // The schedule ids loaded here are later matched by string to block quick edits to
@@ -427,9 +428,8 @@ namespace Soltator.CentralStation
         private void btnASNew_Click(object sender, EventArgs e)
         {
             dgvAreaSchedule.Rows.Add();
-            // Rows.Add appends at the end, but it is Rows[0] that is made editable. The new row is
-            // that row only when the grid was empty.
-            dgvAreaSchedule.Rows[0].ReadOnly = false;
+            // Rows.Add appends at the end, so the last row is the new one made editable.
+            dgvAreaSchedule.Rows[dgvAreaSchedule.Rows.Count - 1].ReadOnly = false;
             dgvAreaSchedule.Enabled = true;
             btnASSave.Enabled = true;
         }
@@ -451,16 +451,16 @@ namespace Soltator.CentralStation
                 }
                 catch
                 {
-                    // When reading a row fails, the message shows but checking goes on, using the
-                    // values left from the previous row.
+                    // When reading a row fails, the message shows and the check fails.
                     MessageBox.Show("Please Enter proper values for AccessGroup, Area,Schedule.");
+                    return false;
                 }
 
                 #endregion
                 foreach (DataGridViewRow dgRow in dgvAreaSchedule.Rows)
                 {
-                    // Cells that are null throw here, and nothing in this method catches that.
-                    if ((dgRow.Index != dgr.Index) && (dgRow.Cells[0].Value.ToString() == accessGroup) && (dgRow.Cells[1].Value.ToString() == area) && (schedule == dgRow.Cells[2].Value.ToString()))
+                    // Null cells read as empty text here; their own row fails the check above.
+                    if ((dgRow.Index != dgr.Index) && (Convert.ToString(dgRow.Cells[0].Value) == accessGroup) && (Convert.ToString(dgRow.Cells[1].Value) == area) && (schedule == Convert.ToString(dgRow.Cells[2].Value)))
                     {
                         MessageBox.Show(" Can not repeat combination of AccessGroup,Area,Schedule.");
                         dgRow.Selected = true;
@@ -486,8 +486,9 @@ namespace Soltator.CentralStation
                     catch
                     {
                         MessageBox.Show(" Please enter valid Area,Access Group,Schedule.");
+                        return;
                     }
-                    // Both default grids are reloaded even if the update failed, and both editing
+                    // Both default grids are reloaded once the update is through, and both editing
                     // grids are cleared.
                     cswQuickConfiguration.FillDataQ(dgvDefalultAreaSchedule, "SELECT DISTINCT ag.name AS AccessGroupName ,a.name AS AreaName,s.name AS ScheduleName FROM accessgroupdetail AS ad JOIN accessgroup AS ag ON ag.accessgroupid=ad.accessgroupid JOIN area AS a ON a.areaid=ad.areaid JOIN schedule AS s ON s.scheduleid=ad.scheduleid");
                     cswQuickConfiguration.FillDataQ(dgvDefaultAccessGroups, "SELECT accessgroupid,name FROm AccessGroup");
@@ -605,7 +606,7 @@ namespace Soltator.CentralStation
             try
             {
                 // With no holiday group selected, the parse throws and the outer catch returns
-                // true, so callers go on with whatever holidaydetail already holds.
+                // false, so callers do not go on with whatever holidaydetail already holds.
                 holidaydetail.HolidayGroupId = int.Parse(dgvHolidayList.SelectedRows[0].Cells[0].Value.ToString());
                 try
                 {
@@ -620,7 +621,7 @@ namespace Soltator.CentralStation
             catch
             {
                 MessageBox.Show("Add HolidayGroups First.");
-                return true;
+                return false;
             }
             return true;
         }
