@@ -93,10 +93,10 @@ namespace Soltator.CentralStation.Tests
             W.Said("FromTime should be less than ToTime.");
             W.Rows(0, "holidayschedule WHERE scheduleid=600");
 
-            // Equal times mean the whole day from there: 23:59 is added to the To time.
+            // Equal times mean from there to the end of the day: the To time is 23:59.
             Ui.Get<DateTimePicker>(f, "dtpHSToTime").Value = DateTime.Today.AddHours(12);
             Ui.Click(f, "btnHSSave");
-            W.Rows(1, "holidayschedule WHERE scheduleid=600 AND fromtime=43200 AND totime=129540");
+            W.Rows(1, "holidayschedule WHERE scheduleid=600 AND fromtime=43200 AND totime=86340");
             f.Close();
         }
     }

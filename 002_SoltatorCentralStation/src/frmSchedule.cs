@@ -196,10 +196,11 @@ namespace Soltator.CentralStation
             hs.HolidayGroupId = selectedHolidayGroupId();
             hs.FromTime = cswSchedule.convertTime2Int(dtpHSFromTime.Value.ToString("HH:mm"));
             hs.ToTime = cswSchedule.convertTime2Int(dtpHSToTime.Value.ToString("HH:mm"));
-            // Same rule as the quick configuration: equal times mean the whole day from there.
+            // Same rule as the quick configuration: equal times mean from there to the end of the
+            // day, 23:59.
             if (hs.ToTime == hs.FromTime)
             {
-                hs.ToTime = hs.ToTime + 82800 + 3540;
+                hs.ToTime = 82800 + 3540;
             }
             else if (hs.ToTime < hs.FromTime)
             {
