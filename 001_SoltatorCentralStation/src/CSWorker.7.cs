@@ -102,6 +102,7 @@ namespace Soltator.CentralStation
                         + locationid + " ,'" + messagetime + "', " + timeeventtype + ", 4)";
                     csCom1 = new OdbcCommand(strSql, csCon1);
                     csCom1.ExecuteNonQuery();
+                    csCon1.Close();
                 }
                 catch { }
 
@@ -291,17 +292,16 @@ namespace Soltator.CentralStation
                     // reject them.
                     if ((int.Parse(dgrw.Cells[0].Value.ToString()) != temp) && !ExistingControllers.Contains(dgrw.Cells[0].Value.ToString()))
                     {
-                        // The emergency alarm bool is concatenated as True or False, and the host
-                        // name is always '0'.
+                        // The emergency alarm bool is a parameter, and the host name is always '0'.
                         strSql = "INSERT INTO controller (controllerid,controllermakeid,hostipaddress,hostname,ipaddress,macaddress,serialnumber, "
                         + "portno,lastupdated,emergencyalarm) VALUES("
                         + "?, " + makeid + ", ?, '" + 0 + "', ?, ?, ?, ?,'" + DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss")
-                        + "'," + emergencyalarm + ")";
+                        + "',?)";
                         // The MAC address is built from a fixed prefix plus the grid value; for
                         // example, grid text 12:34:56 gives 00:06:8E:12:34:56. The same text is
                         // also stored as the serial number.
                         createCommand(strSql, dgrw.Cells[0].Value, HostIP, dgrw.Cells[4].Value.ToString(),
-                            "00:06:8E:" + dgrw.Cells[3].Value.ToString(), dgrw.Cells[3].Value.ToString(), dgrw.Cells[5].Value.ToString()).ExecuteNonQuery();
+                            "00:06:8E:" + dgrw.Cells[3].Value.ToString(), dgrw.Cells[3].Value.ToString(), dgrw.Cells[5].Value.ToString(), emergencyalarm).ExecuteNonQuery();
                         temp = int.Parse(dgrw.Cells[0].Value.ToString());
                     }
                 }

@@ -348,7 +348,9 @@ namespace Soltator.CentralStation
 
         private void btnAreaDoorRefresh_Click(object sender, EventArgs e)
         {
-            loadDoors(int.Parse(dgvArea.SelectedRows[0].Cells[0].Value.ToString()));
+            // With no area selected there is nothing to reload.
+            if (dgvArea.SelectedRows.Count > 0)
+                loadDoors(int.Parse(dgvArea.SelectedRows[0].Cells[0].Value.ToString()));
         }
 
         private void btnAreaDoorSave_Click(object sender, EventArgs e)
