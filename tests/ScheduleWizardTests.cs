@@ -259,6 +259,7 @@ namespace Soltator.CentralStation.Tests
             areaSchedules.Rows[0].Cells[2].Value = "Office";
             W.Press(f, "btnASSave");
             W.Said("Are you sure you want to save these Area Schedule combinations. \nOnce saved, you can not Edit combinations from QuickConfiguration.", " Please enter valid Area,Access Group,Schedule.");
+            Assert.Equal("Staff", areaSchedules.Rows[0].Cells[0].Value);
             W.Press(f, "btnFinish");
             W.Said("Configuration Done Successfully. Exit Quick Configuration?");
             Assert.True(f.IsDisposed);
