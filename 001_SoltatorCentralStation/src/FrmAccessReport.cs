@@ -821,33 +821,12 @@ namespace Soltator.CentralStation
                     return;
                 }
                 string strsql3 = "";
-                if (cswReport.Dot == ".")
                 {
+                    // The query uses no dialect-specific functions, so one text serves both;
+                    // Dot names the sptodb tables.
                     // For each employee, keeps the message whose time equals that employee's
                     // latest message time. Several messages at that same time all appear. The date
                     // range and area selection are not applied here.
-                    strsql3 = "select mc.employeeid, e.name as Employee, ed.name as Dept " +
-                              " , a.name as Area, d.name as Door, r.doorside as DoorSide" +
-                              " , m.messagetime , event.Name as EventType " +
-                              " from messagecard as mc" +
-                              " join message as m on m.messageid = mc.messageid" +
-                              " join event on m.eventcode = event.eventcode and m.taskcode = event.taskcode" +
-                              " join reader as r on r.controllerid = mc.controllerid and r.readerinterfaceid = mc.readerinterfaceid" +
-                              " and r.readerside = mc.readerside" +
-                              " join door as d on r.doorid = d.doorid" +
-                              " join areadoor as ad on  (r.doorid=ad.doorid AND r.doorside=ad.doorinout)" +
-                              " JOIN area AS a ON a.areaid=ad.areaid" +
-                              " join sptodb.employee AS e ON e.employeeid = mc.employeeid" +
-                              " JOIN sptodb.department AS ed ON (e.departmentid = ed.departmentid)" +
-                              " where m.messagetime = (select max(m1.messagetime)" +
-                              " from messagecard as mc1 join message as m1 on m1.messageid = mc1.messageid" +
-                              " where mc1.employeeid = mc.employeeid )" +
-
-                              " AND mc.credentialid in " +
-                              "(" + string.Join(",", (string[])Cre.ToArray(typeof(string)))+ ") order by ed.Departmentid, e.employeeid";
-                }
-                else
-                {
                     strsql3 = "select mc.employeeid, e.name as Employee, ed.name as Dept " +
                               " , a.name as Area, d.name as Door, r.doorside as DoorSide" +
                               " , m.messagetime , event.Name as EventType " +
