@@ -92,6 +92,14 @@ Driver=$DRIVER
 EOF
 fi
 
+# Calls on a connection are serialised by the driver manager: under Mono the finalizer thread
+# frees the statements of dropped commands while the program runs others on the same
+# connection, which this driver does not guard against. unixODBC takes the Threading level of
+# a DSN that names the driver by its path from the [ODBC] section.
+awk '/^\[/ { skip = ($0 == "[ODBC]") } !skip' /etc/odbcinst.ini > /etc/odbcinst.ini.tmp
+printf '[ODBC]\nThreading=3\n' >> /etc/odbcinst.ini.tmp
+mv /etc/odbcinst.ini.tmp /etc/odbcinst.ini
+
 touch /etc/odbc.ini
 awk '/^\[/ { skip = ($0 == "[dsnspcsdb]" || $0 == "[dsnsptodb]") } !skip' /etc/odbc.ini > /etc/odbc.ini.tmp
 for db in spcsdb sptodb; do
