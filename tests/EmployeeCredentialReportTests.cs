@@ -101,6 +101,14 @@ namespace Soltator.CentralStation.Tests
             return f;
         }
 
+        /// <summary>New credential, the unassigned card picked and sent to the text boxes.</summary>
+        static void NewCredentialFromCard(frmEmployee f, string cardNumber)
+        {
+            Ui.Click(f, "btnCredentialNew");
+            Ui.Select(Ui.Get<DataGridView>(f, "dgvUnassignedCredentials"), "cardnumber", cardNumber);
+            Ui.Click(f, "btnSend2Text");
+        }
+
         // ---------- frmEmployee ----------
 
         [Fact]
@@ -145,9 +153,7 @@ namespace Soltator.CentralStation.Tests
             frmEmployee f = OpenEmployee(900);
             foreach (string card in new string[] { "00000385", "0200070C", "000000070E" })
             {
-                Ui.Click(f, "btnCredentialNew");
-                Ui.Select(Ui.Get<DataGridView>(f, "dgvUnassignedCredentials"), "cardnumber", card);
-                Ui.Click(f, "btnSend2Text");
+                NewCredentialFromCard(f, card);
                 Ui.Click(f, "btnSetDefaultValues");
                 Ui.Click(f, "btnCredentialAdd");
             }
@@ -161,9 +167,7 @@ namespace Soltator.CentralStation.Tests
         {
             Card(904, "00000388", 32, 0);
             frmEmployee f = OpenEmployee(900);
-            Ui.Click(f, "btnCredentialNew");
-            Ui.Select(Ui.Get<DataGridView>(f, "dgvUnassignedCredentials"), "cardnumber", "00000388");
-            Ui.Click(f, "btnSend2Text");
+            NewCredentialFromCard(f, "00000388");
             Ui.Get<TextBox>(f, "txtCredentialCardNo").Text = "000003A0";
             Ui.Click(f, "btnSetDefaultValues");
             Ui.Click(f, "btnCredentialAdd");
@@ -190,9 +194,7 @@ namespace Soltator.CentralStation.Tests
         {
             Card(904, "00000388", 32, 0);
             frmEmployee f = OpenEmployee(900);
-            Ui.Click(f, "btnCredentialNew");
-            Ui.Select(Ui.Get<DataGridView>(f, "dgvUnassignedCredentials"), "cardnumber", "00000388");
-            Ui.Click(f, "btnSend2Text");
+            NewCredentialFromCard(f, "00000388");
             Ui.Click(f, "btnSetDefaultValues");
             Ui.Click(f, "btnCredentialAdd");
             Ui.Select(Ui.Get<DataGridView>(f, "dgvCredentialList"), "credentialid", "900");
@@ -311,9 +313,7 @@ namespace Soltator.CentralStation.Tests
         {
             Card(904, "00000388", 32, 0);
             frmEmployee f = OpenEmployee(900);
-            Ui.Click(f, "btnCredentialNew");
-            Ui.Select(Ui.Get<DataGridView>(f, "dgvUnassignedCredentials"), "cardnumber", "00000388");
-            Ui.Click(f, "btnSend2Text");
+            NewCredentialFromCard(f, "00000388");
             Ui.Click(f, "btnSetDefaultValues");
             TextBox card = Ui.Get<TextBox>(f, "txtCredentialCardNo");
             card.Text = "";

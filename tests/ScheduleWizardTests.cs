@@ -129,15 +129,7 @@ namespace Soltator.CentralStation.Tests
             W.Press(f, "btnNext");
 
             // Controllers: two V2000, one door each, their own serial and address.
-            DataGridView makes = Ui.Get<DataGridView>(f, "dgvControllerList");
-            makes.Focus();
-            Application.DoEvents();
-            W.Row(makes, "name", "HID-V2000").Cells[0].Value = "2";
-            W.Octets(f, "txtHostIPAddress", "127.0.0.1");
-            W.Octets(f, "txtDefaultIPAddress", "127.0.0.2");
-            Ui.Get<TextBox>(f, "txtDefaultPortNumber").Text = "4070";
-            W.Press(f, "btnRIOk");
-            DataGridView controllers = Ui.Get<DataGridView>(f, "dgvControllerreaderInterface");
+            DataGridView controllers = W.TwoV2000Controllers(f);
             Assert.Equal(2, controllers.Rows.Count);
             controllers.Rows[0].Cells[3].Value = "00:00:01";
             controllers.Rows[0].Cells[7].Value = "Door1";
@@ -448,15 +440,7 @@ namespace Soltator.CentralStation.Tests
             W.Press(f, "btnNext");
 
             // A controller row without an IP address is refused and nothing is saved.
-            DataGridView makes = Ui.Get<DataGridView>(f, "dgvControllerList");
-            makes.Focus();
-            Application.DoEvents();
-            W.Row(makes, "name", "HID-V2000").Cells[0].Value = "2";
-            W.Octets(f, "txtHostIPAddress", "127.0.0.1");
-            W.Octets(f, "txtDefaultIPAddress", "127.0.0.2");
-            Ui.Get<TextBox>(f, "txtDefaultPortNumber").Text = "4070";
-            W.Press(f, "btnRIOk");
-            DataGridView controllers = Ui.Get<DataGridView>(f, "dgvControllerreaderInterface");
+            DataGridView controllers = W.TwoV2000Controllers(f);
             controllers.Rows[0].Cells[3].Value = "00:00:01";
             controllers.Rows[0].Cells[4].Value = null;
             controllers.Rows[0].Cells[7].Value = "Door1";
@@ -528,6 +512,23 @@ namespace Soltator.CentralStation.Tests
     /// <summary>Steps shared by the tests above.</summary>
     static class W
     {
+        /// <summary>
+        /// The controller step: two V2000 controllers, host 127.0.0.1, first address 127.0.0.2,
+        /// port 4070; returns the controller grid it fills.
+        /// </summary>
+        public static DataGridView TwoV2000Controllers(Form f)
+        {
+            DataGridView makes = Ui.Get<DataGridView>(f, "dgvControllerList");
+            makes.Focus();
+            Application.DoEvents();
+            Row(makes, "name", "HID-V2000").Cells[0].Value = "2";
+            Octets(f, "txtHostIPAddress", "127.0.0.1");
+            Octets(f, "txtDefaultIPAddress", "127.0.0.2");
+            Ui.Get<TextBox>(f, "txtDefaultPortNumber").Text = "4070";
+            Press(f, "btnRIOk");
+            return Ui.Get<DataGridView>(f, "dgvControllerreaderInterface");
+        }
+
         /// <summary>Clicks a button as the mouse does: focus first, so the groups' Enter handlers run.</summary>
         public static void Press(Form f, string button)
         {
