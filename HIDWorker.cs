@@ -533,18 +533,18 @@ namespace Soltator.CentralStation
         public int getLogs(TextBox t, int dleval)
         {
             ArrayList arrList = new ArrayList();
-            int num = 0, result;
+            int unreadAlarms = 0, result;
             StringBuilder message = new StringBuilder(800);
-            lrno = NumberUnreadAlarms(ref num);
+            lrno = NumberUnreadAlarms(ref unreadAlarms);
             if (dleval == 5)
-                loginfo("\n\n No of Unread Alarms are:" + num + "\r\n", ref t);
+                loginfo("\n\n No of Unread Alarms are:" + unreadAlarms + "\r\n", ref t);
             lrno = GetValidControllers(message, 800);
             string[] arrVC = message.ToString().Split(new char[] { ',' });
             foreach (string vc in arrVC)
                 rVCs.Add(vc);
             if (lrno == 0)
             {
-                for (int i = 0; i < num; i++)
+                for (int i = 0; i < unreadAlarms; i++)
                 {
                     if (csw.csCon.State == ConnectionState.Open)
                         result = GetNextAlarm(message, 200);
@@ -943,17 +943,17 @@ namespace Soltator.CentralStation
         }
         int getAlarms(TextBox t)
         {
-            int num = 0, result;
+            int unreadAlarms = 0, result;
             StringBuilder message = new StringBuilder(800);
             result = GetValidControllers(message, 800);
             string[] arrVC = message.ToString().Split(new char[] { ',' });
             foreach (string vc in arrVC)
                 rVCs.Add(vc);
-            result = NumberUnreadAlarms(ref num);
-            loginfo("\n Received Alarms Are:" + num + "\r\n", ref t);
+            result = NumberUnreadAlarms(ref unreadAlarms);
+            loginfo("\n Received Alarms Are:" + unreadAlarms + "\r\n", ref t);
             if (result == 0)
             {
-                for (int i = 0; i < num; i++)
+                for (int i = 0; i < unreadAlarms; i++)
                 {
                     result = GetNextAlarm(message, 200);
                     loginfo("\n Next alarm is" + message + "\r\n", ref t);
