@@ -1033,7 +1033,7 @@ namespace Soltator.CentralStation
         {
             MacAddress = c.SerialNumber;
             loginfo("Trying to restart all the tasks.\r\n", ref t);
-            int task = 99;
+            int task = (int)enumTask.AllTasks;
             try
             {
                 int retVal = RestartTask(MacAddress, task);
@@ -1092,7 +1092,7 @@ namespace Soltator.CentralStation
                 return " Controller not connected";
             else if (errno == -10004)
                 return " Controller not valid";
-            else if (errno == -10005)
+            else if (errno == (int)enumRESPs.Timeout)
                 return " Bad communication with controller – communication error";
             else if (errno == -10006)
                 return " Invalid array size";
