@@ -1129,7 +1129,7 @@ namespace Soltator.CentralStation
         {
             t.Text = t.Text + tx;
 
-            t.Select((int)(t.Text.Length - 1), t.Text.Length - 1);
+            t.Select(t.Text.Length - 1, t.Text.Length - 1);
             t.AppendText("");
             t.ScrollToCaret();
             t.Focus();
