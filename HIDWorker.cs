@@ -780,7 +780,6 @@ namespace Soltator.CentralStation
                 loginfo("Controller with MacAddress" + MacAddress + " returned " + lrno + " which means: " + error2str(lrno) + " while setting ControllerId\r\n", ref t);
 
             }
-            arrList = new ArrayList();
             arrList = csw.getReaderDetails();
             if (debugleval == 5)
             {

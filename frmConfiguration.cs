@@ -107,7 +107,6 @@ namespace Soltator.CentralStation
             }
             else
             {
-                cs = new ArrayList();
                 cs = cswData.getControllers(false);
                 ControllerIds = new string[cs.Count];
 
@@ -781,7 +780,6 @@ on c.controllermakeid = cm.controllermakeid WHERE controllerid in (" + Controlle
                 uistatus = cswData.ResetBit(uistatus, CSWorker.bitInitialProvisioning);
                 cswData.updateControllerStatusDB(Convert.ToUInt32(c.ControllerId), uistatus);
 
-                bitValue = 0;
                 bitValue = cswData.GetBit(uistatus, CSWorker.bitInitialProvisioning);
                 if (bitValue == 0)
                 {
