@@ -593,10 +593,7 @@ on c.controllermakeid = cm.controllermakeid WHERE controllerid in (" + Controlle
 
             ConnectControllersCalled = true;
 
-            string Values;
-            Values = hw.ConnectedControllers;
-
-            string[] macids = Values.Split(',');
+            string[] macids = hw.ConnectedControllers.Split(',');
             foreach (DataGridViewRow dgvr in dgvControllers.Rows)
             {
                 dgvr.DefaultCellStyle.BackColor = Color.LightPink;
@@ -924,10 +921,9 @@ on c.controllermakeid = cm.controllermakeid WHERE controllerid in (" + Controlle
             bool bErrors = false;
 
             hw.CheckConnectedControllers(ref txtCommLog);
-            string ConnectedControllerIDs = hw.ConnectedControllers;
 
             string[] macids;
-            macids = ConnectedControllerIDs.Split(',');
+            macids = hw.ConnectedControllers.Split(',');
 
             // Regular
             foreach (DataGridViewRow dgvr in dgvControllers.Rows)
@@ -1152,9 +1148,7 @@ on c.controllermakeid = cm.controllermakeid WHERE controllerid in (" + Controlle
             // 24000 becomes 8000, below the limit, so the nested TextChanged does nothing.
             if (txtCommLog.Text.Length >= 24000)
             {
-                string c;
-                c = txtCommLog.Text;
-                txtCommLog.Text = c.Remove(1, 16000);
+                txtCommLog.Text = txtCommLog.Text.Remove(1, 16000);
             }
         }
         #endregion General Event handlers commonly used by every program
