@@ -134,9 +134,9 @@ namespace Soltator.CentralStation
             hw.InitializeDll(ref txtCommLog, sPortNo);
             Application.DoEvents();
 
-            string ss;
+            string query;
 
-            ss = "";
+            query = "";
             if (CmdArgs.GetLength(0) < 2)
             {
                 // ".dbo." selects the top 1, isnull and + syntax; the other branch uses limit 1,
@@ -144,7 +144,7 @@ namespace Soltator.CentralStation
                 // 'In' side, or the placeholder text.
                 if (cswData.Dot == ".dbo.")
                 {
-                    ss = @"select c.ControllerId, c.ipaddress as 'IP Address', c.portno as 'Port No', c.serialnumber as 'MAC Address', cm.name as 'Make',
+                    query = @"select c.ControllerId, c.ipaddress as 'IP Address', c.portno as 'Port No', c.serialnumber as 'MAC Address', cm.name as 'Make',
 initialprovisioning , isnull(
                                                 (select top 1 area.name +'-'+ door.name from controller as c1 
                                                 join reader on c1.controllerid = reader.controllerid 
@@ -162,7 +162,7 @@ on c.controllermakeid = cm.controllermakeid";
                 }
                 else
                 {
-                    ss = @"select c.ControllerId, c.ipaddress as 'IP Address', c.portno as 'Port No', c.serialnumber as 'MAC Address', cm.name as 'Make',
+                    query = @"select c.ControllerId, c.ipaddress as 'IP Address', c.portno as 'Port No', c.serialnumber as 'MAC Address', cm.name as 'Make',
 convert (initialprovisioning,char) AS initialprovisioning , ifnull(
                                                 (select concat(area.name, '-', door.name) from controller as c1 
                                                 join reader on c1.controllerid = reader.controllerid 
@@ -183,7 +183,7 @@ on c.controllermakeid = cm.controllermakeid";
             {
                 if (cswData.Dot == ".dbo.")
                 {
-                    ss = @"select c.ControllerId, c.ipaddress as 'IP Address', c.portno as 'Port No', c.serialnumber as 'MAC Address', cm.name as 'Make',
+                    query = @"select c.ControllerId, c.ipaddress as 'IP Address', c.portno as 'Port No', c.serialnumber as 'MAC Address', cm.name as 'Make',
 initialprovisioning , isnull(
                                                 (select top 1 area.name+ '-'+ door.name from controller as c1 
                                                 join reader on c1.controllerid = reader.controllerid 
@@ -202,7 +202,7 @@ WHERE controllerid in (" + ControllerIdsForQuery() + ")";
                 }
                 else
                 {
-                    ss = @"select c.ControllerId, c.ipaddress as 'IP Address', c.portno as 'Port No', c.serialnumber as 'MAC Address', cm.name as 'Make',
+                    query = @"select c.ControllerId, c.ipaddress as 'IP Address', c.portno as 'Port No', c.serialnumber as 'MAC Address', cm.name as 'Make',
 convert (initialprovisioning,char) AS initialprovisioning , ifnull(
                                                 (select concat(area.name, '-', door.name) from controller as c1 
                                                 join reader on c1.controllerid = reader.controllerid 
@@ -221,7 +221,7 @@ on c.controllermakeid = cm.controllermakeid WHERE controllerid in (" + Controlle
             }
 
             // In all cases show only controllers visible to this central station
-            cswData.FillDataQ(dgvControllers, ss);
+            cswData.FillDataQ(dgvControllers, query);
             cswData.resetEmergencyParam();
 
             // Show the provisioning status of the controllers
@@ -306,7 +306,7 @@ on c.controllermakeid = cm.controllermakeid WHERE controllerid in (" + Controlle
 
         private void tmrInit_Tick(object sender, EventArgs e)
         {
-            ArrayList data1 = cswData.getControllers(true);
+            ArrayList controllers = cswData.getControllers(true);
 
             // Stopped for the whole tick so the next interval counts from its end; each branch
             // restarts it through UpdateTimer.
@@ -363,7 +363,7 @@ on c.controllermakeid = cm.controllermakeid WHERE controllerid in (" + Controlle
 
                 uint retVal = 11111;
 
-                foreach (Controller c in data1)
+                foreach (Controller c in controllers)
                 {
                     // ConnectedControllers is a comma-separated string, so this is a substring
                     // test rather than an exact match.
@@ -494,7 +494,7 @@ on c.controllermakeid = cm.controllermakeid WHERE controllerid in (" + Controlle
                 }
             }
 
-            foreach (Controller c in data1)
+            foreach (Controller c in controllers)
             {
                 updateIntialProvisioningStatus(c.ControllerId);
             }
@@ -505,7 +505,7 @@ on c.controllermakeid = cm.controllermakeid WHERE controllerid in (" + Controlle
             // loop above then posts the time on later ticks and clears the bit.
             if (lastSyncTime <= DateTime.Now.AddHours(-24))
             {
-                foreach (Controller c in data1)
+                foreach (Controller c in controllers)
                 {
                     updateTimeSyncStatus(c.ControllerId);
                 }
