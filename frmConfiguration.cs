@@ -451,19 +451,19 @@ on c.controllermakeid = cm.controllermakeid WHERE controllerid in (" + Controlle
 
                 ts = DateTime.Now.Subtract(lastRegularUpdate);
 
-                int tmrTimerInterval;
+                int updateInterval;
 
                 try
                 {
-                    tmrTimerInterval = Convert.ToInt32(txtUpdateTime.Text);
+                    updateInterval = Convert.ToInt32(txtUpdateTime.Text);
                 }
                 catch
                 {
-                    tmrTimerInterval = 30;
+                    updateInterval = 30;
                 }
                 // With the default 30 s interval and 2 s ticks, credentials go out on about every
                 // 16th tick. A non-numeric interval falls back to 30.
-                if (ts.TotalSeconds > tmrTimerInterval)
+                if (ts.TotalSeconds > updateInterval)
                 {
                     DoCredentialProvisioning();
                 }
@@ -944,11 +944,11 @@ on c.controllermakeid = cm.controllermakeid WHERE controllerid in (" + Controlle
                     }
 
                     bool Found = false;
-                    foreach (string sControllerId in macids)
+                    foreach (string macid in macids)
                     {
                         // Each connected entry is tested by substring; a controller not in the
                         // list is logged as skipped.
-                        if (sControllerId.Contains(c.SerialNumber))
+                        if (macid.Contains(c.SerialNumber))
                         {
                             retVal = hw.provideCredentials(c, txtCommLog, dl);
                             // No new credentials to update
