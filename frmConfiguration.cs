@@ -690,7 +690,7 @@ on c.controllermakeid = cm.controllermakeid WHERE controllerid in (" + Controlle
 
             try
             {
-                dl = int.Parse(txtDebugLevel.Text.ToString());
+                dl = int.Parse(txtDebugLevel.Text);
             }
             catch (Exception)
             {
@@ -912,7 +912,7 @@ on c.controllermakeid = cm.controllermakeid WHERE controllerid in (" + Controlle
 
             try
             {
-                dl = int.Parse(txtDebugLevel.Text.ToString());
+                dl = int.Parse(txtDebugLevel.Text);
             }
             catch
             {
@@ -937,7 +937,7 @@ on c.controllermakeid = cm.controllermakeid WHERE controllerid in (" + Controlle
 
                     try
                     {
-                        dl = int.Parse(txtDebugLevel.Text.ToString());
+                        dl = int.Parse(txtDebugLevel.Text);
                     }
                     catch
                     {
@@ -1032,7 +1032,7 @@ on c.controllermakeid = cm.controllermakeid WHERE controllerid in (" + Controlle
 
             try
             {
-                dl = int.Parse(txtDebugLevel.Text.ToString());
+                dl = int.Parse(txtDebugLevel.Text);
             }
             catch
             {
@@ -1080,7 +1080,7 @@ on c.controllermakeid = cm.controllermakeid WHERE controllerid in (" + Controlle
 
             try
             {
-                dl = int.Parse(txtDebugLevel.Text.ToString());
+                dl = int.Parse(txtDebugLevel.Text);
             }
             catch
             {
