@@ -357,8 +357,8 @@ namespace Soltator.CentralStation
                 }
                 if ((e.RowIndex > -1) && (dgvControllerreaderInterface.Rows[e.RowIndex].Cells[e.ColumnIndex].Value != null))
                 {
-                    string readerInMakeValue = "";
-                    string readerOutMakeValue = "";
+                    string serialNumber = "";
+                    string ipAddress = "";
 
                     // Editing column 3, 4 or 5 copies the values of all three columns to every row
                     // with the same column 0 value. This keeps the rows of one controller
@@ -367,24 +367,24 @@ namespace Soltator.CentralStation
                     {
                         if (dgvControllerreaderInterface.Rows[e.RowIndex].Cells[3].Value != null)
                         {
-                            readerInMakeValue = dgvControllerreaderInterface.Rows[e.RowIndex].Cells[3].Value.ToString();
+                            serialNumber = dgvControllerreaderInterface.Rows[e.RowIndex].Cells[3].Value.ToString();
                         }
                         if (dgvControllerreaderInterface.Rows[e.RowIndex].Cells[4].Value != null)
                         {
-                            readerOutMakeValue = dgvControllerreaderInterface.Rows[e.RowIndex].Cells[4].Value.ToString();
+                            ipAddress = dgvControllerreaderInterface.Rows[e.RowIndex].Cells[4].Value.ToString();
                         }
                         // Convert.ToInt32 turns a null cell into 0. Such rows therefore group with
                         // every other row whose id is also null or 0.
-                        int readerInterfaceId = System.Convert.ToInt32(dgvControllerreaderInterface.Rows[e.RowIndex].Cells[0].Value);
-                        int controllerId = System.Convert.ToInt32(dgvControllerreaderInterface.Rows[e.RowIndex].Cells[5].Value);
+                        int controllerId = System.Convert.ToInt32(dgvControllerreaderInterface.Rows[e.RowIndex].Cells[0].Value);
+                        int portNo = System.Convert.ToInt32(dgvControllerreaderInterface.Rows[e.RowIndex].Cells[5].Value);
                         foreach (DataGridViewRow row in dgvControllerreaderInterface.Rows)
                         {
-                            if (System.Convert.ToInt32(row.Cells[0].Value) == readerInterfaceId)
+                            if (System.Convert.ToInt32(row.Cells[0].Value) == controllerId)
                             {
                                 // Set only when different: Mono raises CellValueChanged for an equal value too.
-                                if (!Equals(row.Cells[3].Value, readerInMakeValue)) row.Cells[3].Value = readerInMakeValue;
-                                if (!Equals(row.Cells[4].Value, readerOutMakeValue)) row.Cells[4].Value = readerOutMakeValue;
-                                if (!Equals(row.Cells[5].Value, controllerId)) row.Cells[5].Value = controllerId;
+                                if (!Equals(row.Cells[3].Value, serialNumber)) row.Cells[3].Value = serialNumber;
+                                if (!Equals(row.Cells[4].Value, ipAddress)) row.Cells[4].Value = ipAddress;
+                                if (!Equals(row.Cells[5].Value, portNo)) row.Cells[5].Value = portNo;
                             }
                         }
                     }
