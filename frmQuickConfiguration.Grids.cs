@@ -49,7 +49,6 @@ namespace Soltator.CentralStation
                 {
                     PortNo = int.Parse(txtDefaultPortNumber.Text);
                     string ipAddress = txtDefaultIPAddress1.Text + "." + txtDefaultIPAddress2.Text + "." + txtDefaultIPAddress3.Text + "." + txtDefaultIPAddress4.Text;
-                    string ipDHAddress = txtHostIPAddress1.Text + "." + txtHostIPAddress1.Text + "." + txtHostIPAddress1.Text + "." + txtHostIPAddress1.Text;
                     int lastIndex = 0;
                     try
                     {
@@ -70,7 +69,6 @@ namespace Soltator.CentralStation
                     // The new rows are written starting at the current end of the grid, so rows
                     // already in the grid keep their place.
                     tempInterface = dgvControllerreaderInterface.Rows.Count;
-                    int InsertedRecords = dgvControllerreaderInterface.Rows.Count;
                     for (int j = 0; j < NoOfV100; j++)
                     {
 
