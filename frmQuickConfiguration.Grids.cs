@@ -63,16 +63,16 @@ namespace Soltator.CentralStation
 
                     // Each HID-V1000 takes up to 32 HID-V100 reader interfaces. Rows are filled
                     // only while j is below NoOfV1000 * 32. For example, 2 V1000 give a cap of 64.
-                    int tempvalue = (NoOfV1000 * 32);
+                    int maxV100Rows = (NoOfV1000 * 32);
                     int tempInterface = 0;
-                    int tempReaderMake = 0;
+                    int interfaceNo = 0;
                     // The new rows are written starting at the current end of the grid, so rows
                     // already in the grid keep their place.
                     tempInterface = dgvControllerreaderInterface.Rows.Count;
                     for (int j = 0; j < NoOfV100; j++)
                     {
 
-                        if (j < tempvalue)
+                        if (j < maxV100Rows)
                         {
                             dgvControllerreaderInterface.Rows.Add();
                             // This groups V100 rows 32 per V1000 controller id, numbered on from
@@ -80,7 +80,7 @@ namespace Soltator.CentralStation
                             // 1, j = 32..63 gives id 2, and j = 64 gives id 3.
                             dgvControllerreaderInterface.Rows[tempInterface].Cells[0].Value = lastIndex + 1 + (j / 32);
                             // The first 32 rows use j itself as the interface number. After that,
-                            // tempReaderMake counts 0..31 again for each following V1000. For
+                            // interfaceNo counts 0..31 again for each following V1000. For
                             // example, j = 32 gives 0, j = 63 gives 31 and j = 64 gives 0.
                             if(j < 32)
                             {
@@ -88,13 +88,13 @@ namespace Soltator.CentralStation
                             }
                             else
                             {
-                                dgvControllerreaderInterface.Rows[tempInterface].Cells[1].Value = tempReaderMake;
-                                tempReaderMake = tempReaderMake + 1;
+                                dgvControllerreaderInterface.Rows[tempInterface].Cells[1].Value = interfaceNo;
+                                interfaceNo = interfaceNo + 1;
                                 // This wraps at 32 so the interface number stays in 0..31 within
                                 // each controller.
-                                if(tempReaderMake == 32)
+                                if(interfaceNo == 32)
                                 {
-                                    tempReaderMake = 0;
+                                    interfaceNo = 0;
                                 }
                             }
                             dgvControllerreaderInterface.Rows[tempInterface].Cells[2].Value = "HID-V1000";
