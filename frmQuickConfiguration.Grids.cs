@@ -64,11 +64,11 @@ namespace Soltator.CentralStation
                     // Each HID-V1000 takes up to 32 HID-V100 reader interfaces. Rows are filled
                     // only while j is below NoOfV1000 * 32. For example, 2 V1000 give a cap of 64.
                     int maxV100Rows = (NoOfV1000 * 32);
-                    int tempInterface = 0;
+                    int rowIndex = 0;
                     int interfaceNo = 0;
                     // The new rows are written starting at the current end of the grid, so rows
                     // already in the grid keep their place.
-                    tempInterface = dgvControllerreaderInterface.Rows.Count;
+                    rowIndex = dgvControllerreaderInterface.Rows.Count;
                     for (int j = 0; j < NoOfV100; j++)
                     {
 
@@ -78,17 +78,17 @@ namespace Soltator.CentralStation
                             // This groups V100 rows 32 per V1000 controller id, numbered on from
                             // the grid's last id. For example, on an empty grid j = 0..31 gives id
                             // 1, j = 32..63 gives id 2, and j = 64 gives id 3.
-                            dgvControllerreaderInterface.Rows[tempInterface].Cells[0].Value = lastIndex + 1 + (j / 32);
+                            dgvControllerreaderInterface.Rows[rowIndex].Cells[0].Value = lastIndex + 1 + (j / 32);
                             // The first 32 rows use j itself as the interface number. After that,
                             // interfaceNo counts 0..31 again for each following V1000. For
                             // example, j = 32 gives 0, j = 63 gives 31 and j = 64 gives 0.
                             if(j < 32)
                             {
-                                dgvControllerreaderInterface.Rows[tempInterface].Cells[1].Value = j;
+                                dgvControllerreaderInterface.Rows[rowIndex].Cells[1].Value = j;
                             }
                             else
                             {
-                                dgvControllerreaderInterface.Rows[tempInterface].Cells[1].Value = interfaceNo;
+                                dgvControllerreaderInterface.Rows[rowIndex].Cells[1].Value = interfaceNo;
                                 interfaceNo = interfaceNo + 1;
                                 // This wraps at 32 so the interface number stays in 0..31 within
                                 // each controller.
@@ -97,14 +97,14 @@ namespace Soltator.CentralStation
                                     interfaceNo = 0;
                                 }
                             }
-                            dgvControllerreaderInterface.Rows[tempInterface].Cells[2].Value = "HID-V1000";
-                            dgvControllerreaderInterface.Rows[tempInterface].Cells[4].Value = ipAddress;
-                            dgvControllerreaderInterface.Rows[tempInterface].Cells[5].Value = PortNo;
-                            dgvControllerreaderInterface.Rows[tempInterface].Cells[6].Value = "HID-V100";
-                            dgvControllerreaderInterface.Rows[tempInterface].Cells[8].Value = "-";
-                            dgvControllerreaderInterface.Rows[tempInterface].Cells[7].Value = "-";
-                            dgvControllerreaderInterface.Rows[tempInterface].Cells[9].Value = "-";
-                            tempInterface++;
+                            dgvControllerreaderInterface.Rows[rowIndex].Cells[2].Value = "HID-V1000";
+                            dgvControllerreaderInterface.Rows[rowIndex].Cells[4].Value = ipAddress;
+                            dgvControllerreaderInterface.Rows[rowIndex].Cells[5].Value = PortNo;
+                            dgvControllerreaderInterface.Rows[rowIndex].Cells[6].Value = "HID-V100";
+                            dgvControllerreaderInterface.Rows[rowIndex].Cells[8].Value = "-";
+                            dgvControllerreaderInterface.Rows[rowIndex].Cells[7].Value = "-";
+                            dgvControllerreaderInterface.Rows[rowIndex].Cells[9].Value = "-";
+                            rowIndex++;
                         }
                     }
 
@@ -119,16 +119,16 @@ namespace Soltator.CentralStation
                             // These controllers get a single row each, with interface number 0.
                             dgvControllerreaderInterface.Rows.Add(1);
                             lastIndex++;
-                            dgvControllerreaderInterface.Rows[tempInterface].Cells[0].Value = lastIndex;
-                            dgvControllerreaderInterface.Rows[tempInterface].Cells[1].Value = 0;
-                            dgvControllerreaderInterface.Rows[tempInterface].Cells[2].Value = "HID-V2000";
-                            dgvControllerreaderInterface.Rows[tempInterface].Cells[6].Value = "HID-V2000";
-                            dgvControllerreaderInterface.Rows[tempInterface].Cells[4].Value = ipAddress;
-                            dgvControllerreaderInterface.Rows[tempInterface].Cells[5].Value = PortNo;
-                            dgvControllerreaderInterface.Rows[tempInterface].Cells[7].Value = "-";
-                            dgvControllerreaderInterface.Rows[tempInterface].Cells[8].Value = "-";
-                            dgvControllerreaderInterface.Rows[tempInterface].Cells[9].Value = "-";
-                            tempInterface++;
+                            dgvControllerreaderInterface.Rows[rowIndex].Cells[0].Value = lastIndex;
+                            dgvControllerreaderInterface.Rows[rowIndex].Cells[1].Value = 0;
+                            dgvControllerreaderInterface.Rows[rowIndex].Cells[2].Value = "HID-V2000";
+                            dgvControllerreaderInterface.Rows[rowIndex].Cells[6].Value = "HID-V2000";
+                            dgvControllerreaderInterface.Rows[rowIndex].Cells[4].Value = ipAddress;
+                            dgvControllerreaderInterface.Rows[rowIndex].Cells[5].Value = PortNo;
+                            dgvControllerreaderInterface.Rows[rowIndex].Cells[7].Value = "-";
+                            dgvControllerreaderInterface.Rows[rowIndex].Cells[8].Value = "-";
+                            dgvControllerreaderInterface.Rows[rowIndex].Cells[9].Value = "-";
+                            rowIndex++;
                         }
                     }
                     catch
@@ -140,16 +140,16 @@ namespace Soltator.CentralStation
                         {
                             dgvControllerreaderInterface.Rows.Add(1);
                             lastIndex++;
-                            dgvControllerreaderInterface.Rows[tempInterface].Cells[0].Value = lastIndex;
-                            dgvControllerreaderInterface.Rows[tempInterface].Cells[1].Value = 0;
-                            dgvControllerreaderInterface.Rows[tempInterface].Cells[2].Value = "HID-ER40";
-                            dgvControllerreaderInterface.Rows[tempInterface].Cells[6].Value = "HID-ER40";
-                            dgvControllerreaderInterface.Rows[tempInterface].Cells[4].Value = ipAddress;
-                            dgvControllerreaderInterface.Rows[tempInterface].Cells[5].Value = PortNo;
-                            dgvControllerreaderInterface.Rows[tempInterface].Cells[7].Value = "-";
-                            dgvControllerreaderInterface.Rows[tempInterface].Cells[8].Value = "-";
-                            dgvControllerreaderInterface.Rows[tempInterface].Cells[9].Value = "-";
-                            tempInterface++;
+                            dgvControllerreaderInterface.Rows[rowIndex].Cells[0].Value = lastIndex;
+                            dgvControllerreaderInterface.Rows[rowIndex].Cells[1].Value = 0;
+                            dgvControllerreaderInterface.Rows[rowIndex].Cells[2].Value = "HID-ER40";
+                            dgvControllerreaderInterface.Rows[rowIndex].Cells[6].Value = "HID-ER40";
+                            dgvControllerreaderInterface.Rows[rowIndex].Cells[4].Value = ipAddress;
+                            dgvControllerreaderInterface.Rows[rowIndex].Cells[5].Value = PortNo;
+                            dgvControllerreaderInterface.Rows[rowIndex].Cells[7].Value = "-";
+                            dgvControllerreaderInterface.Rows[rowIndex].Cells[8].Value = "-";
+                            dgvControllerreaderInterface.Rows[rowIndex].Cells[9].Value = "-";
+                            rowIndex++;
                         }
                     }
                     catch
@@ -161,16 +161,16 @@ namespace Soltator.CentralStation
                         {
                             dgvControllerreaderInterface.Rows.Add(1);
                             lastIndex++;
-                            dgvControllerreaderInterface.Rows[tempInterface].Cells[0].Value = lastIndex;
-                            dgvControllerreaderInterface.Rows[tempInterface].Cells[1].Value = 0;
-                            dgvControllerreaderInterface.Rows[tempInterface].Cells[2].Value = "HID-E400";
-                            dgvControllerreaderInterface.Rows[tempInterface].Cells[6].Value = "HID-E400";
-                            dgvControllerreaderInterface.Rows[tempInterface].Cells[4].Value = ipAddress;
-                            dgvControllerreaderInterface.Rows[tempInterface].Cells[5].Value = PortNo;
-                            dgvControllerreaderInterface.Rows[tempInterface].Cells[7].Value = "-";
-                            dgvControllerreaderInterface.Rows[tempInterface].Cells[8].Value = "-";
-                            dgvControllerreaderInterface.Rows[tempInterface].Cells[9].Value = "-";
-                            tempInterface++;
+                            dgvControllerreaderInterface.Rows[rowIndex].Cells[0].Value = lastIndex;
+                            dgvControllerreaderInterface.Rows[rowIndex].Cells[1].Value = 0;
+                            dgvControllerreaderInterface.Rows[rowIndex].Cells[2].Value = "HID-E400";
+                            dgvControllerreaderInterface.Rows[rowIndex].Cells[6].Value = "HID-E400";
+                            dgvControllerreaderInterface.Rows[rowIndex].Cells[4].Value = ipAddress;
+                            dgvControllerreaderInterface.Rows[rowIndex].Cells[5].Value = PortNo;
+                            dgvControllerreaderInterface.Rows[rowIndex].Cells[7].Value = "-";
+                            dgvControllerreaderInterface.Rows[rowIndex].Cells[8].Value = "-";
+                            dgvControllerreaderInterface.Rows[rowIndex].Cells[9].Value = "-";
+                            rowIndex++;
                         }
                     }
                     catch
