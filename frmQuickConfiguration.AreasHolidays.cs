@@ -235,14 +235,14 @@ namespace Soltator.CentralStation
         {
             try
             {
-                Int32 acstatus = 0;
+                Int32 createAccessGroup = 0;
                 // The checkbox becomes a 0/1 flag for the save. This seems to be the value
                 // autoCreateAccessGroup reads back when numbering areas.
                 if (chbCreateAccessGroup4Area.Checked == true)
                 {
-                    acstatus = 1;
+                    createAccessGroup = 1;
                 }
-                cswQuickConfiguration.saveAreaConfiguration(dgvArea, acstatus);
+                cswQuickConfiguration.saveAreaConfiguration(dgvArea, createAccessGroup);
 
                 // The save needs a selected area. Without one, indexing SelectedRows throws and
                 // the message shows, and the door and access group panels stay disabled.

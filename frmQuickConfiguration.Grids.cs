@@ -703,8 +703,8 @@ namespace Soltator.CentralStation
 			}
             // A flag of 0 or 1 fixes the checkbox so the user cannot change it, and 1 also ticks
             // it. Any other value leaves the choice to the user, and the current tick is kept.
-            int iAutoCreateControllerFlag = cswQuickConfiguration.autoCreateAccessGroup();
-            if (iAutoCreateControllerFlag == 1 || iAutoCreateControllerFlag == 0)
+            int autoCreateAccessGroupFlag = cswQuickConfiguration.autoCreateAccessGroup();
+            if (autoCreateAccessGroupFlag == 1 || autoCreateAccessGroupFlag == 0)
             {
                 chbCreateAccessGroup4Area.Enabled = false;
             }
@@ -712,7 +712,7 @@ namespace Soltator.CentralStation
             {
                 chbCreateAccessGroup4Area.Enabled = true;
             }
-            if (iAutoCreateControllerFlag == 1)
+            if (autoCreateAccessGroupFlag == 1)
             {
                 chbCreateAccessGroup4Area.Checked = true;
             }
