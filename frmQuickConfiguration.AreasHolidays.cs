@@ -710,12 +710,12 @@ namespace Soltator.CentralStation
         #region Schedules
         private void btnScheduleAdd_Click(object sender, EventArgs e)
         {
-            Int32 maxid = Convert.ToInt32(dgvScheduleList.SelectedRows[0].Cells[0].Value);
-            String temp;
+            Int32 scheduleId = Convert.ToInt32(dgvScheduleList.SelectedRows[0].Cells[0].Value);
+            String scheduleName;
             // Names with an apostrophe are refused. Only the apostrophe is checked.
             if ((dgvScheduleList.SelectedRows[0].Cells[1].Value != null) && (!dgvScheduleList.SelectedRows[0].Cells[1].Value.ToString().Contains("'")))
             {
-                temp = dgvScheduleList.SelectedRows[0].Cells[1].Value.ToString();
+                scheduleName = dgvScheduleList.SelectedRows[0].Cells[1].Value.ToString();
             }
             else
             {
@@ -724,7 +724,7 @@ namespace Soltator.CentralStation
                 dgvScheduleList.BeginEdit(true);
                 return;
             }
-            cswQuickConfiguration.AddScheduleId(maxid, temp);
+            cswQuickConfiguration.AddScheduleId(scheduleId, scheduleName);
             fillSchedules();
             btnScheduleAdd.Enabled = false;
             btnScheduleNew.Enabled = true;
