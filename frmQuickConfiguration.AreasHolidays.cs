@@ -474,10 +474,10 @@ namespace Soltator.CentralStation
         }
         private void btnASSave_Click(object sender, EventArgs e)
         {
-            String temp1 = MessageBox.Show("Are you sure you want to save these Area Schedule combinations. \nOnce saved, you can not Edit combinations from QuickConfiguration.", "AreSchedule Configurations", MessageBoxButtons.YesNo).ToString();
+            String answer = MessageBox.Show("Are you sure you want to save these Area Schedule combinations. \nOnce saved, you can not Edit combinations from QuickConfiguration.", "AreSchedule Configurations", MessageBoxButtons.YesNo).ToString();
             // MessageBox results are compared through their enum name, so "yes" after ToLower
             // matches DialogResult.Yes.
-            if (temp1.ToLower() == "yes")
+            if (answer.ToLower() == "yes")
             {
                 if (validAccessGroupDetail())
                 {
@@ -841,10 +841,10 @@ namespace Soltator.CentralStation
 
         private void btnFinish_Click(object sender, EventArgs e)
         {
-            String temp1 = MessageBox.Show("Configuration Done Successfully. Exit Quick Configuration?", "", MessageBoxButtons.YesNo).ToString();
+            String answer = MessageBox.Show("Configuration Done Successfully. Exit Quick Configuration?", "", MessageBoxButtons.YesNo).ToString();
             // Here the result is compared to "Yes" as written, unlike the lowercase compare in the
             // access group save.
-            if (temp1 == "Yes")
+            if (answer == "Yes")
             {
                 // The demo employee is given access groups before the form closes.
                 cswQuickConfiguration.addAccessGroup2DemoEmployee();

@@ -576,8 +576,8 @@ namespace Soltator.CentralStation
         private void btnImport_Click(object sender, EventArgs e)
         {
             // DialogResult.Yes turns into the text "Yes".
-            string str= MessageBox.Show(" These Holidays will be added in Selected HolidayGroup. Are you sure?", "", MessageBoxButtons.YesNo).ToString();
-            if (str == "Yes")
+            string answer= MessageBox.Show(" These Holidays will be added in Selected HolidayGroup. Are you sure?", "", MessageBoxButtons.YesNo).ToString();
+            if (answer == "Yes")
             {
                 btnAddDate.Enabled = false;
                 btnDeleteDate.Enabled = false;
