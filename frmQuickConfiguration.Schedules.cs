@@ -315,21 +315,21 @@ namespace Soltator.CentralStation
         public bool validWorkdayScheduleMatrrix()
         {
             int i;
-            int c;
+            int tickCount;
             // Columns 2 to 8 are the seven weekday check columns. Each weekday may be ticked in at
             // most 6 rows.
             for (i = 2; i < 9; i++)
             {
-                c = 0;
+                tickCount = 0;
                 foreach (DataGridViewRow r in dgvWorkScheduleMatrix.Rows)
                 {
                     if (r.Cells[i].Value != null && (r.Cells[i].Value.ToString().ToLower() == "true" || r.Cells[i].Value.ToString() == "1"))
                     {
-                        c++;
+                        tickCount++;
                     }
                     // Checked inside the row loop, so the first row that pushes a day past 6 gets
                     // focus.
-                    if (c > 6)
+                    if (tickCount > 6)
                     {
                         MessageBox.Show("U can not add " + r.Cells[i].OwningColumn.Name + " more than 6 times.");
                         dgvWorkScheduleMatrix.CurrentCell = r.Cells[i];

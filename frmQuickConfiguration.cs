@@ -674,16 +674,16 @@ namespace Soltator.CentralStation
             // The alternatives have no leading zeros: "1" to "9", "10" to "99", "100" to "199",
             // "200" to "249" and "250" to "255". For example "07" and "256" both fail, while "255"
             // passes.
-            string str = "^([1-9]|[1-9][0-9]|1[0-9][0-9]|2[0-4][0-9]|25[0-5])$";
+            string pattern = "^([1-9]|[1-9][0-9]|1[0-9][0-9]|2[0-4][0-9]|25[0-5])$";
             if (min != 1)
             {
                 // This pattern differs only in the first alternative, where [0-9] also admits a
                 // lone "0". "00" still fails.
-                str = "^([0-9]|[1-9][0-9]|1[0-9][0-9]|2[0-4][0-9]|25[0-5])$";
+                pattern = "^([0-9]|[1-9][0-9]|1[0-9][0-9]|2[0-4][0-9]|25[0-5])$";
             }
             try
             {
-                if (!System.Text.RegularExpressions.Regex.IsMatch(txtbox.Text, str))
+                if (!System.Text.RegularExpressions.Regex.IsMatch(txtbox.Text, pattern))
                 {
                     if (min == 1)
                     {
