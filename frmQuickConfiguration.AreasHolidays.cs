@@ -16,11 +16,11 @@ namespace Soltator.CentralStation
 
             if (ValidArea())
             {
-                Int32 noOfArea = 0;
+                Int32 lastAreaId = 0;
                 // NoOfArea is added to the current row count, so a negative NoOfArea gives a
                 // smaller total, which leads to the removal branch below. Example: 3 rows and
                 // NoOfArea 2 give 5, so areas 4 and 5 are added.
-                noOfArea = NoOfArea + dgvArea.Rows.Count;
+                lastAreaId = NoOfArea + dgvArea.Rows.Count;
                 Int32 startingNumber = dgvArea.Rows.Count;
                 // SearchMaxPlusOne returns the next free id, so subtracting one gives the highest
                 // access group id now stored, or one less than its lowest value when the table is
@@ -32,15 +32,15 @@ namespace Soltator.CentralStation
                 if (((cswQuickConfiguration.autoCreateAccessGroup() == 1) && ((maxAGid) >= startingNumber)))
                 {
                     startingNumber = maxAGid;
-                    noOfArea = startingNumber + NoOfArea;
+                    lastAreaId = startingNumber + NoOfArea;
                 }
                 #region addAreas
-                // When noOfArea is zero, neither branch runs and the grid stays as it is.
-                if (noOfArea > 0)
+                // When lastAreaId is zero, neither branch runs and the grid stays as it is.
+                if (lastAreaId > 0)
                 {
-                    // Ids start one past startingNumber and end at noOfArea inclusive, so each new
+                    // Ids start one past startingNumber and end at lastAreaId inclusive, so each new
                     // row gets the next sequential id and a default name built from that id.
-                    for (int i = startingNumber + 1; i <= noOfArea; i++)
+                    for (int i = startingNumber + 1; i <= lastAreaId; i++)
                     {
                         dgvArea.Rows.Add();
                         dgvArea.Rows[dgvArea.Rows.Count - 1].Cells[0].Value = i;
@@ -58,7 +58,7 @@ namespace Soltator.CentralStation
                 // This branch runs only when NoOfArea is negative enough to make the sum negative.
                 // The loop then trims rows down to NoOfArea, and a negative NoOfArea empties the
                 // grid.
-                if (noOfArea < 0)
+                if (lastAreaId < 0)
                 {
                     while (dgvArea.Rows.Count > NoOfArea && dgvArea.Rows.Count > 0)
                     {
