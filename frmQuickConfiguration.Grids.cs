@@ -729,7 +729,7 @@ namespace Soltator.CentralStation
             {
                 // int.Parse throws on empty or non-numeric text and on values outside the int
                 // range. All of these are reported as invalid text.
-                NoOfArea = int.Parse(txtNoOfArea.Text.ToString());
+                NoOfArea = int.Parse(txtNoOfArea.Text);
             }
             catch
             {
@@ -739,7 +739,7 @@ namespace Soltator.CentralStation
             }
             try
             {
-                AntiPassbackTimeOut = int.Parse(txtAntipassbackTimeout.Text.ToString());
+                AntiPassbackTimeOut = int.Parse(txtAntipassbackTimeout.Text);
             }
             catch
             {

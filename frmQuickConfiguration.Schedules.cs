@@ -52,7 +52,7 @@ namespace Soltator.CentralStation
             }
             try
             {
-                hsSchedule.HolidayScheduleId = Convert.ToInt32(txtHSId.Text.ToString());
+                hsSchedule.HolidayScheduleId = Convert.ToInt32(txtHSId.Text);
             }
             catch
             {
@@ -62,7 +62,7 @@ namespace Soltator.CentralStation
             }
             try
             {
-                hsSchedule.ScheduleId = Convert.ToInt32(txtHSScheduleid.Text.ToString());
+                hsSchedule.ScheduleId = Convert.ToInt32(txtHSScheduleid.Text);
             }
             catch
             {
@@ -72,7 +72,7 @@ namespace Soltator.CentralStation
             }
             try
             {
-                hsSchedule.HolidayGroupId = Int32.Parse(txtHSHolidayGroupId.Text.ToString());
+                hsSchedule.HolidayGroupId = Int32.Parse(txtHSHolidayGroupId.Text);
             }
             catch
             {

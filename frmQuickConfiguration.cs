@@ -723,7 +723,7 @@ namespace Soltator.CentralStation
                 // Int32.Parse throws on empty, non-numeric or overflowing text. The exception
                 // message is shown and focus returns to the port box. No range check on the port
                 // is made here.
-                PortNo = Int32.Parse(txtDefaultPortNumber.Text.ToString());
+                PortNo = Int32.Parse(txtDefaultPortNumber.Text);
             }
             catch (Exception ex)
             {
