@@ -38,11 +38,11 @@ namespace Soltator.CentralStation
 
         }
 
-        private void loadDoors(System.Collections.ArrayList a,DataGridView dgv)
+        private void loadDoors(System.Collections.ArrayList doors,DataGridView dgv)
         {
             // Clearing first makes a reload replace the grid's rows rather than add to them.
             dgv.Rows.Clear();
-            foreach (Door d in a)
+            foreach (Door d in doors)
             {
                 dgv.Rows.Add();
                 // Rows.Count - 1 is the row just added, because user-added rows are disabled and
