@@ -16,11 +16,11 @@ namespace Soltator.CentralStation
 
             if (ValidArea())
             {
-                Int32 noOfArea = 0;
+                Int32 lastAreaId = 0;
                 // NoOfArea is added to the current row count, so a negative NoOfArea gives a
                 // smaller total, which leads to the removal branch below. Example: 3 rows and
                 // NoOfArea 2 give 5, so areas 4 and 5 are added.
-                noOfArea = NoOfArea + dgvArea.Rows.Count;
+                lastAreaId = NoOfArea + dgvArea.Rows.Count;
                 Int32 startingNumber = dgvArea.Rows.Count;
                 // SearchMaxPlusOne returns the next free id, so subtracting one gives the highest
                 // access group id now stored, or one less than its lowest value when the table is
@@ -32,15 +32,15 @@ namespace Soltator.CentralStation
                 if (((cswQuickConfiguration.autoCreateAccessGroup() == 1) && ((maxAGid) >= startingNumber)))
                 {
                     startingNumber = maxAGid;
-                    noOfArea = startingNumber + NoOfArea;
+                    lastAreaId = startingNumber + NoOfArea;
                 }
                 #region addAreas
-                // When noOfArea is zero, neither branch runs and the grid stays as it is.
-                if (noOfArea > 0)
+                // When lastAreaId is zero, neither branch runs and the grid stays as it is.
+                if (lastAreaId > 0)
                 {
-                    // Ids start one past startingNumber and end at noOfArea inclusive, so each new
+                    // Ids start one past startingNumber and end at lastAreaId inclusive, so each new
                     // row gets the next sequential id and a default name built from that id.
-                    for (int i = startingNumber + 1; i <= noOfArea; i++)
+                    for (int i = startingNumber + 1; i <= lastAreaId; i++)
                     {
                         dgvArea.Rows.Add();
                         dgvArea.Rows[dgvArea.Rows.Count - 1].Cells[0].Value = i;
@@ -58,7 +58,7 @@ namespace Soltator.CentralStation
                 // This branch runs only when NoOfArea is negative enough to make the sum negative.
                 // The loop then trims rows down to NoOfArea, and a negative NoOfArea empties the
                 // grid.
-                if (noOfArea < 0)
+                if (lastAreaId < 0)
                 {
                     while (dgvArea.Rows.Count > NoOfArea && dgvArea.Rows.Count > 0)
                     {
@@ -235,14 +235,14 @@ namespace Soltator.CentralStation
         {
             try
             {
-                Int32 acstatus = 0;
+                Int32 createAccessGroup = 0;
                 // The checkbox becomes a 0/1 flag for the save. This seems to be the value
                 // autoCreateAccessGroup reads back when numbering areas.
                 if (chbCreateAccessGroup4Area.Checked == true)
                 {
-                    acstatus = 1;
+                    createAccessGroup = 1;
                 }
-                cswQuickConfiguration.saveAreaConfiguration(dgvArea, acstatus);
+                cswQuickConfiguration.saveAreaConfiguration(dgvArea, createAccessGroup);
 
                 // The save needs a selected area. Without one, indexing SelectedRows throws and
                 // the message shows, and the door and access group panels stay disabled.
@@ -474,10 +474,10 @@ namespace Soltator.CentralStation
         }
         private void btnASSave_Click(object sender, EventArgs e)
         {
-            String temp1 = MessageBox.Show("Are you sure you want to save these Area Schedule combinations. \nOnce saved, you can not Edit combinations from QuickConfiguration.", "AreSchedule Configurations", MessageBoxButtons.YesNo).ToString();
+            String answer = MessageBox.Show("Are you sure you want to save these Area Schedule combinations. \nOnce saved, you can not Edit combinations from QuickConfiguration.", "AreSchedule Configurations", MessageBoxButtons.YesNo).ToString();
             // MessageBox results are compared through their enum name, so "yes" after ToLower
             // matches DialogResult.Yes.
-            if (temp1.ToLower() == "yes")
+            if (answer.ToLower() == "yes")
             {
                 if (validAccessGroupDetail())
                 {
@@ -710,12 +710,12 @@ namespace Soltator.CentralStation
         #region Schedules
         private void btnScheduleAdd_Click(object sender, EventArgs e)
         {
-            Int32 maxid = Convert.ToInt32(dgvScheduleList.SelectedRows[0].Cells[0].Value);
-            String temp;
+            Int32 scheduleId = Convert.ToInt32(dgvScheduleList.SelectedRows[0].Cells[0].Value);
+            String scheduleName;
             // Names with an apostrophe are refused. Only the apostrophe is checked.
             if ((dgvScheduleList.SelectedRows[0].Cells[1].Value != null) && (!dgvScheduleList.SelectedRows[0].Cells[1].Value.ToString().Contains("'")))
             {
-                temp = dgvScheduleList.SelectedRows[0].Cells[1].Value.ToString();
+                scheduleName = dgvScheduleList.SelectedRows[0].Cells[1].Value.ToString();
             }
             else
             {
@@ -724,7 +724,7 @@ namespace Soltator.CentralStation
                 dgvScheduleList.BeginEdit(true);
                 return;
             }
-            cswQuickConfiguration.AddScheduleId(maxid, temp);
+            cswQuickConfiguration.AddScheduleId(scheduleId, scheduleName);
             fillSchedules();
             btnScheduleAdd.Enabled = false;
             btnScheduleNew.Enabled = true;
@@ -841,10 +841,10 @@ namespace Soltator.CentralStation
 
         private void btnFinish_Click(object sender, EventArgs e)
         {
-            String temp1 = MessageBox.Show("Configuration Done Successfully. Exit Quick Configuration?", "", MessageBoxButtons.YesNo).ToString();
+            String answer = MessageBox.Show("Configuration Done Successfully. Exit Quick Configuration?", "", MessageBoxButtons.YesNo).ToString();
             // Here the result is compared to "Yes" as written, unlike the lowercase compare in the
             // access group save.
-            if (temp1 == "Yes")
+            if (answer == "Yes")
             {
                 // The demo employee is given access groups before the form closes.
                 cswQuickConfiguration.addAccessGroup2DemoEmployee();

@@ -49,7 +49,6 @@ namespace Soltator.CentralStation
                 {
                     PortNo = int.Parse(txtDefaultPortNumber.Text);
                     string ipAddress = txtDefaultIPAddress1.Text + "." + txtDefaultIPAddress2.Text + "." + txtDefaultIPAddress3.Text + "." + txtDefaultIPAddress4.Text;
-                    string ipDHAddress = txtHostIPAddress1.Text + "." + txtHostIPAddress1.Text + "." + txtHostIPAddress1.Text + "." + txtHostIPAddress1.Text;
                     int lastIndex = 0;
                     try
                     {
@@ -64,49 +63,48 @@ namespace Soltator.CentralStation
 
                     // Each HID-V1000 takes up to 32 HID-V100 reader interfaces. Rows are filled
                     // only while j is below NoOfV1000 * 32. For example, 2 V1000 give a cap of 64.
-                    int tempvalue = (NoOfV1000 * 32);
-                    int tempInterface = 0;
-                    int tempReaderMake = 0;
+                    int maxV100Rows = (NoOfV1000 * 32);
+                    int rowIndex = 0;
+                    int interfaceNo = 0;
                     // The new rows are written starting at the current end of the grid, so rows
                     // already in the grid keep their place.
-                    tempInterface = dgvControllerreaderInterface.Rows.Count;
-                    int InsertedRecords = dgvControllerreaderInterface.Rows.Count;
+                    rowIndex = dgvControllerreaderInterface.Rows.Count;
                     for (int j = 0; j < NoOfV100; j++)
                     {
 
-                        if (j < tempvalue)
+                        if (j < maxV100Rows)
                         {
                             dgvControllerreaderInterface.Rows.Add();
                             // This groups V100 rows 32 per V1000 controller id, numbered on from
                             // the grid's last id. For example, on an empty grid j = 0..31 gives id
                             // 1, j = 32..63 gives id 2, and j = 64 gives id 3.
-                            dgvControllerreaderInterface.Rows[tempInterface].Cells[0].Value = lastIndex + 1 + (j / 32);
+                            dgvControllerreaderInterface.Rows[rowIndex].Cells[0].Value = lastIndex + 1 + (j / 32);
                             // The first 32 rows use j itself as the interface number. After that,
-                            // tempReaderMake counts 0..31 again for each following V1000. For
+                            // interfaceNo counts 0..31 again for each following V1000. For
                             // example, j = 32 gives 0, j = 63 gives 31 and j = 64 gives 0.
                             if(j < 32)
                             {
-                                dgvControllerreaderInterface.Rows[tempInterface].Cells[1].Value = j;
+                                dgvControllerreaderInterface.Rows[rowIndex].Cells[1].Value = j;
                             }
                             else
                             {
-                                dgvControllerreaderInterface.Rows[tempInterface].Cells[1].Value = tempReaderMake;
-                                tempReaderMake = tempReaderMake + 1;
+                                dgvControllerreaderInterface.Rows[rowIndex].Cells[1].Value = interfaceNo;
+                                interfaceNo = interfaceNo + 1;
                                 // This wraps at 32 so the interface number stays in 0..31 within
                                 // each controller.
-                                if(tempReaderMake == 32)
+                                if(interfaceNo == 32)
                                 {
-                                    tempReaderMake = 0;
+                                    interfaceNo = 0;
                                 }
                             }
-                            dgvControllerreaderInterface.Rows[tempInterface].Cells[2].Value = "HID-V1000";
-                            dgvControllerreaderInterface.Rows[tempInterface].Cells[4].Value = ipAddress;
-                            dgvControllerreaderInterface.Rows[tempInterface].Cells[5].Value = PortNo;
-                            dgvControllerreaderInterface.Rows[tempInterface].Cells[6].Value = "HID-V100";
-                            dgvControllerreaderInterface.Rows[tempInterface].Cells[8].Value = "-";
-                            dgvControllerreaderInterface.Rows[tempInterface].Cells[7].Value = "-";
-                            dgvControllerreaderInterface.Rows[tempInterface].Cells[9].Value = "-";
-                            tempInterface++;
+                            dgvControllerreaderInterface.Rows[rowIndex].Cells[2].Value = "HID-V1000";
+                            dgvControllerreaderInterface.Rows[rowIndex].Cells[4].Value = ipAddress;
+                            dgvControllerreaderInterface.Rows[rowIndex].Cells[5].Value = PortNo;
+                            dgvControllerreaderInterface.Rows[rowIndex].Cells[6].Value = "HID-V100";
+                            dgvControllerreaderInterface.Rows[rowIndex].Cells[8].Value = "-";
+                            dgvControllerreaderInterface.Rows[rowIndex].Cells[7].Value = "-";
+                            dgvControllerreaderInterface.Rows[rowIndex].Cells[9].Value = "-";
+                            rowIndex++;
                         }
                     }
 
@@ -121,16 +119,16 @@ namespace Soltator.CentralStation
                             // These controllers get a single row each, with interface number 0.
                             dgvControllerreaderInterface.Rows.Add(1);
                             lastIndex++;
-                            dgvControllerreaderInterface.Rows[tempInterface].Cells[0].Value = lastIndex;
-                            dgvControllerreaderInterface.Rows[tempInterface].Cells[1].Value = 0;
-                            dgvControllerreaderInterface.Rows[tempInterface].Cells[2].Value = "HID-V2000";
-                            dgvControllerreaderInterface.Rows[tempInterface].Cells[6].Value = "HID-V2000";
-                            dgvControllerreaderInterface.Rows[tempInterface].Cells[4].Value = ipAddress;
-                            dgvControllerreaderInterface.Rows[tempInterface].Cells[5].Value = PortNo;
-                            dgvControllerreaderInterface.Rows[tempInterface].Cells[7].Value = "-";
-                            dgvControllerreaderInterface.Rows[tempInterface].Cells[8].Value = "-";
-                            dgvControllerreaderInterface.Rows[tempInterface].Cells[9].Value = "-";
-                            tempInterface++;
+                            dgvControllerreaderInterface.Rows[rowIndex].Cells[0].Value = lastIndex;
+                            dgvControllerreaderInterface.Rows[rowIndex].Cells[1].Value = 0;
+                            dgvControllerreaderInterface.Rows[rowIndex].Cells[2].Value = "HID-V2000";
+                            dgvControllerreaderInterface.Rows[rowIndex].Cells[6].Value = "HID-V2000";
+                            dgvControllerreaderInterface.Rows[rowIndex].Cells[4].Value = ipAddress;
+                            dgvControllerreaderInterface.Rows[rowIndex].Cells[5].Value = PortNo;
+                            dgvControllerreaderInterface.Rows[rowIndex].Cells[7].Value = "-";
+                            dgvControllerreaderInterface.Rows[rowIndex].Cells[8].Value = "-";
+                            dgvControllerreaderInterface.Rows[rowIndex].Cells[9].Value = "-";
+                            rowIndex++;
                         }
                     }
                     catch
@@ -142,16 +140,16 @@ namespace Soltator.CentralStation
                         {
                             dgvControllerreaderInterface.Rows.Add(1);
                             lastIndex++;
-                            dgvControllerreaderInterface.Rows[tempInterface].Cells[0].Value = lastIndex;
-                            dgvControllerreaderInterface.Rows[tempInterface].Cells[1].Value = 0;
-                            dgvControllerreaderInterface.Rows[tempInterface].Cells[2].Value = "HID-ER40";
-                            dgvControllerreaderInterface.Rows[tempInterface].Cells[6].Value = "HID-ER40";
-                            dgvControllerreaderInterface.Rows[tempInterface].Cells[4].Value = ipAddress;
-                            dgvControllerreaderInterface.Rows[tempInterface].Cells[5].Value = PortNo;
-                            dgvControllerreaderInterface.Rows[tempInterface].Cells[7].Value = "-";
-                            dgvControllerreaderInterface.Rows[tempInterface].Cells[8].Value = "-";
-                            dgvControllerreaderInterface.Rows[tempInterface].Cells[9].Value = "-";
-                            tempInterface++;
+                            dgvControllerreaderInterface.Rows[rowIndex].Cells[0].Value = lastIndex;
+                            dgvControllerreaderInterface.Rows[rowIndex].Cells[1].Value = 0;
+                            dgvControllerreaderInterface.Rows[rowIndex].Cells[2].Value = "HID-ER40";
+                            dgvControllerreaderInterface.Rows[rowIndex].Cells[6].Value = "HID-ER40";
+                            dgvControllerreaderInterface.Rows[rowIndex].Cells[4].Value = ipAddress;
+                            dgvControllerreaderInterface.Rows[rowIndex].Cells[5].Value = PortNo;
+                            dgvControllerreaderInterface.Rows[rowIndex].Cells[7].Value = "-";
+                            dgvControllerreaderInterface.Rows[rowIndex].Cells[8].Value = "-";
+                            dgvControllerreaderInterface.Rows[rowIndex].Cells[9].Value = "-";
+                            rowIndex++;
                         }
                     }
                     catch
@@ -163,16 +161,16 @@ namespace Soltator.CentralStation
                         {
                             dgvControllerreaderInterface.Rows.Add(1);
                             lastIndex++;
-                            dgvControllerreaderInterface.Rows[tempInterface].Cells[0].Value = lastIndex;
-                            dgvControllerreaderInterface.Rows[tempInterface].Cells[1].Value = 0;
-                            dgvControllerreaderInterface.Rows[tempInterface].Cells[2].Value = "HID-E400";
-                            dgvControllerreaderInterface.Rows[tempInterface].Cells[6].Value = "HID-E400";
-                            dgvControllerreaderInterface.Rows[tempInterface].Cells[4].Value = ipAddress;
-                            dgvControllerreaderInterface.Rows[tempInterface].Cells[5].Value = PortNo;
-                            dgvControllerreaderInterface.Rows[tempInterface].Cells[7].Value = "-";
-                            dgvControllerreaderInterface.Rows[tempInterface].Cells[8].Value = "-";
-                            dgvControllerreaderInterface.Rows[tempInterface].Cells[9].Value = "-";
-                            tempInterface++;
+                            dgvControllerreaderInterface.Rows[rowIndex].Cells[0].Value = lastIndex;
+                            dgvControllerreaderInterface.Rows[rowIndex].Cells[1].Value = 0;
+                            dgvControllerreaderInterface.Rows[rowIndex].Cells[2].Value = "HID-E400";
+                            dgvControllerreaderInterface.Rows[rowIndex].Cells[6].Value = "HID-E400";
+                            dgvControllerreaderInterface.Rows[rowIndex].Cells[4].Value = ipAddress;
+                            dgvControllerreaderInterface.Rows[rowIndex].Cells[5].Value = PortNo;
+                            dgvControllerreaderInterface.Rows[rowIndex].Cells[7].Value = "-";
+                            dgvControllerreaderInterface.Rows[rowIndex].Cells[8].Value = "-";
+                            dgvControllerreaderInterface.Rows[rowIndex].Cells[9].Value = "-";
+                            rowIndex++;
                         }
                     }
                     catch
@@ -357,8 +355,8 @@ namespace Soltator.CentralStation
                 }
                 if ((e.RowIndex > -1) && (dgvControllerreaderInterface.Rows[e.RowIndex].Cells[e.ColumnIndex].Value != null))
                 {
-                    string readerInMakeValue = "";
-                    string readerOutMakeValue = "";
+                    string serialNumber = "";
+                    string ipAddress = "";
 
                     // Editing column 3, 4 or 5 copies the values of all three columns to every row
                     // with the same column 0 value. This keeps the rows of one controller
@@ -367,24 +365,24 @@ namespace Soltator.CentralStation
                     {
                         if (dgvControllerreaderInterface.Rows[e.RowIndex].Cells[3].Value != null)
                         {
-                            readerInMakeValue = dgvControllerreaderInterface.Rows[e.RowIndex].Cells[3].Value.ToString();
+                            serialNumber = dgvControllerreaderInterface.Rows[e.RowIndex].Cells[3].Value.ToString();
                         }
                         if (dgvControllerreaderInterface.Rows[e.RowIndex].Cells[4].Value != null)
                         {
-                            readerOutMakeValue = dgvControllerreaderInterface.Rows[e.RowIndex].Cells[4].Value.ToString();
+                            ipAddress = dgvControllerreaderInterface.Rows[e.RowIndex].Cells[4].Value.ToString();
                         }
                         // Convert.ToInt32 turns a null cell into 0. Such rows therefore group with
                         // every other row whose id is also null or 0.
-                        int readerInterfaceId = System.Convert.ToInt32(dgvControllerreaderInterface.Rows[e.RowIndex].Cells[0].Value);
-                        int controllerId = System.Convert.ToInt32(dgvControllerreaderInterface.Rows[e.RowIndex].Cells[5].Value);
+                        int controllerId = System.Convert.ToInt32(dgvControllerreaderInterface.Rows[e.RowIndex].Cells[0].Value);
+                        int portNo = System.Convert.ToInt32(dgvControllerreaderInterface.Rows[e.RowIndex].Cells[5].Value);
                         foreach (DataGridViewRow row in dgvControllerreaderInterface.Rows)
                         {
-                            if (System.Convert.ToInt32(row.Cells[0].Value) == readerInterfaceId)
+                            if (System.Convert.ToInt32(row.Cells[0].Value) == controllerId)
                             {
                                 // Set only when different: Mono raises CellValueChanged for an equal value too.
-                                if (!Equals(row.Cells[3].Value, readerInMakeValue)) row.Cells[3].Value = readerInMakeValue;
-                                if (!Equals(row.Cells[4].Value, readerOutMakeValue)) row.Cells[4].Value = readerOutMakeValue;
-                                if (!Equals(row.Cells[5].Value, controllerId)) row.Cells[5].Value = controllerId;
+                                if (!Equals(row.Cells[3].Value, serialNumber)) row.Cells[3].Value = serialNumber;
+                                if (!Equals(row.Cells[4].Value, ipAddress)) row.Cells[4].Value = ipAddress;
+                                if (!Equals(row.Cells[5].Value, portNo)) row.Cells[5].Value = portNo;
                             }
                         }
                     }
@@ -705,8 +703,8 @@ namespace Soltator.CentralStation
 			}
             // A flag of 0 or 1 fixes the checkbox so the user cannot change it, and 1 also ticks
             // it. Any other value leaves the choice to the user, and the current tick is kept.
-            int iAutoCreateControllerFlag = cswQuickConfiguration.autoCreateAccessGroup();
-            if (iAutoCreateControllerFlag == 1 || iAutoCreateControllerFlag == 0)
+            int autoCreateAccessGroupFlag = cswQuickConfiguration.autoCreateAccessGroup();
+            if (autoCreateAccessGroupFlag == 1 || autoCreateAccessGroupFlag == 0)
             {
                 chbCreateAccessGroup4Area.Enabled = false;
             }
@@ -714,7 +712,7 @@ namespace Soltator.CentralStation
             {
                 chbCreateAccessGroup4Area.Enabled = true;
             }
-            if (iAutoCreateControllerFlag == 1)
+            if (autoCreateAccessGroupFlag == 1)
             {
                 chbCreateAccessGroup4Area.Checked = true;
             }
@@ -731,7 +729,7 @@ namespace Soltator.CentralStation
             {
                 // int.Parse throws on empty or non-numeric text and on values outside the int
                 // range. All of these are reported as invalid text.
-                NoOfArea = int.Parse(txtNoOfArea.Text.ToString());
+                NoOfArea = int.Parse(txtNoOfArea.Text);
             }
             catch
             {
@@ -741,7 +739,7 @@ namespace Soltator.CentralStation
             }
             try
             {
-                AntiPassbackTimeOut = int.Parse(txtAntipassbackTimeout.Text.ToString());
+                AntiPassbackTimeOut = int.Parse(txtAntipassbackTimeout.Text);
             }
             catch
             {
