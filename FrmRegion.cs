@@ -117,10 +117,10 @@ namespace Soltator.CentralStation
 		{
 			// Read outside the try, so a missing selection propagates to the caller. From
 			// SelectionChanged it lands in that handler's catch.
-			int num = Convert.ToInt32(this.dgvRegionList.SelectedRows[0].Cells[0].Value);
+			int regionId = Convert.ToInt32(this.dgvRegionList.SelectedRows[0].Cells[0].Value);
 			try
 			{
-				this.csw.FillDataQ(this.dgvOperators, "SELECT DISTINCT r.userid AS OperatorId,e.name AS Name FROM sptodb" + this.csw.Dot + "rbac AS r JOIN sptodb" + this.csw.Dot + "employee AS e ON e.employeeid=r.userid JOIN spcsdb" + this.csw.Dot + "operatordetail AS o ON e.employeeid=o.operatorid WHERE r.Roleid=7 AND o.regionid=" + num);
+				this.csw.FillDataQ(this.dgvOperators, "SELECT DISTINCT r.userid AS OperatorId,e.name AS Name FROM sptodb" + this.csw.Dot + "rbac AS r JOIN sptodb" + this.csw.Dot + "employee AS e ON e.employeeid=r.userid JOIN spcsdb" + this.csw.Dot + "operatordetail AS o ON e.employeeid=o.operatorid WHERE r.Roleid=7 AND o.regionid=" + regionId);
 				this.dgvOperators.Columns[0].Visible = false;
 			}
 			catch (Exception ex)
@@ -132,9 +132,9 @@ namespace Soltator.CentralStation
 		{
 			// The new id is only shown in the grid. Nothing is stored until Add is clicked, and
 			// fillRegions then reloads the list from storage.
-			int value = this.csw.SearchMaxPlusOne("region", "regionid");
+			int regionId = this.csw.SearchMaxPlusOne("region", "regionid");
 			this.dgvRegionList.Rows.Add();
-			this.dgvRegionList.Rows[this.dgvRegionList.Rows.Count - 1].Cells[0].Value = value;
+			this.dgvRegionList.Rows[this.dgvRegionList.Rows.Count - 1].Cells[0].Value = regionId;
 			this.dgvRegionList.Rows[this.dgvRegionList.Rows.Count - 1].Cells[1].ReadOnly = false;
 			// Making the name cell current and editing it keeps the new row selected, which Add
 			// and Cancel both read through SelectedRows[0].
@@ -296,10 +296,10 @@ namespace Soltator.CentralStation
 				{
 					// Ticks "In" for each listed operator whose id appears in the region's
 					// operator list.
-					foreach (int num in operators4Region)
+					foreach (int operatorId in operators4Region)
 					{
-						int num2 = Convert.ToInt32(dataGridViewRow.Cells["operatorid"].Value);
-						if (num2 == num)
+						int rowOperatorId = Convert.ToInt32(dataGridViewRow.Cells["operatorid"].Value);
+						if (rowOperatorId == operatorId)
 						{
 							dataGridViewRow.Cells[0].Value = true;
 						}
