@@ -85,8 +85,7 @@ namespace Soltator.CentralStation
 		}
 		public void fillAssociatedAreas(int RegionId)
 		{
-			ArrayList associatedAreas = new ArrayList();
-			associatedAreas = this.csw.getAssociatedAreas(RegionId);
+			ArrayList associatedAreas = this.csw.getAssociatedAreas(RegionId);
 			this.dgvAssociatedArea.Rows.Clear();
 			foreach (Area current in associatedAreas)
 			{
@@ -98,8 +97,7 @@ namespace Soltator.CentralStation
 		}
 		public void fillUnAssociatedAreas()
 		{
-			ArrayList unAssociatedAreas = new ArrayList();
-			unAssociatedAreas = this.csw.getUnAssociatedAreas();
+			ArrayList unAssociatedAreas = this.csw.getUnAssociatedAreas();
 			this.dgvUnAssociatedArea.Rows.Clear();
 			foreach (Area current in unAssociatedAreas)
 			{
@@ -290,8 +288,7 @@ namespace Soltator.CentralStation
 				// ticked in or out.
 				this.csw.FillDataQ(this.dgvOperators, "SELECT r.userid AS OperatorId,e.name AS Name FROM sptodb" + this.csw.Dot + "rbac AS r JOIN sptodb" + this.csw.Dot + "employee AS e ON e.employeeid=r.userid WHERE r.Roleid=7");
 				this.dgvOperators.Columns[0].Visible = true;
-				ArrayList operators4Region = new ArrayList();
-				operators4Region = this.csw.getOperators4Region(id);
+				ArrayList operators4Region = this.csw.getOperators4Region(id);
 				foreach (DataGridViewRow dataGridViewRow in this.dgvOperators.Rows)
 				{
 					// Ticks "In" for each listed operator whose id appears in the region's

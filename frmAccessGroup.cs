@@ -1224,8 +1224,7 @@ namespace Soltator.CentralStation
 
         private void tabControlFilter_SelectedIndexChanged(object sender, EventArgs e)
         {
-            int tabindex = 0;
-            tabindex = tabControlFilter.SelectedIndex;
+            int tabindex = tabControlFilter.SelectedIndex;
 
             CheckBox chkbox = (CheckBox)filtercheckboxes[tabindex];
             if (chkbox.CheckState == CheckState.Checked)
