@@ -711,7 +711,7 @@ namespace Soltator.CentralStation
                 // Counts ticked rows of this grid alone. Add2StrSql.Count cannot serve here as it
                 // does for Division, because earlier filters may already have filled it. The
                 // sections below follow the same pattern.
-                int i = 0;
+                int ticked = 0;
                 // "AND" is added before the rows are scanned. If none turn out ticked, Yes
                 // rebuilds everything and No aborts, so a trailing AND never reaches a query.
                 if (Add2StrSql.Count != 0)
@@ -725,25 +725,25 @@ namespace Soltator.CentralStation
                         if (dr.Cells[0].Value.ToString() == "True" || dr.Cells[0].Value.ToString() == "1")
                         {
                             FilterData.Add(dr.Cells[1].Value.ToString());
-                            if (i == 0)
+                            if (ticked == 0)
                             {
                                 Add2StrSql.Add("establishment.establishmentid IN (" + dr.Cells[2].Value.ToString());
-                                i++;
+                                ticked++;
                             }
                             else
                             {
                                 Add2StrSql.Add("," + dr.Cells[2].Value.ToString());
-                                i++;
+                                ticked++;
                             }
                         }
                     }
                 }
-                if (i != 0)
+                if (ticked != 0)
                 {
                     Add2StrSql.Add(")");
                 }
                 FilterData.Add(")");
-                if (i == 0)
+                if (ticked == 0)
                 {
                     String res = MessageBox.Show(" U have not selected any Establishment.Are you sure?", "", MessageBoxButtons.YesNo).ToString();
                     if (res == "Yes")
@@ -758,7 +758,7 @@ namespace Soltator.CentralStation
             {
                 FilterData.Add(" Department(");
                 AddTable2Strsql.Add("JOIN Department ON Department.Departmentid=employee.Departmentid");
-                int i = 0;
+                int ticked = 0;
                 if (Add2StrSql.Count != 0)
                 {
                     Add2StrSql.Add("AND");
@@ -774,15 +774,15 @@ namespace Soltator.CentralStation
                             if (dr.Cells[0].Value.ToString() == "True" || int.Parse(dr.Cells[0].Value.ToString()) == 1)
                             {
                                 FilterData.Add(dr.Cells[1].Value.ToString());
-                                if (i == 0)
+                                if (ticked == 0)
                                 {
                                     Add2StrSql.Add("department.departmentid IN(" + dr.Cells[2].Value.ToString());
-                                    i++;
+                                    ticked++;
                                 }
                                 else
                                 {
                                     Add2StrSql.Add("," + dr.Cells[2].Value.ToString());
-                                    i++;
+                                    ticked++;
                                 }
                             }
                         }
@@ -791,12 +791,12 @@ namespace Soltator.CentralStation
                         }
                     }
                 }
-                if (i != 0)
+                if (ticked != 0)
                 {
                     Add2StrSql.Add(")");
                 }
                 FilterData.Add(")");
-                if (i == 0)
+                if (ticked == 0)
                 {
                     String res = MessageBox.Show(" U have not selected any Department.Are you sure?", "", MessageBoxButtons.YesNo).ToString();
                     if (res == "Yes")
@@ -811,7 +811,7 @@ namespace Soltator.CentralStation
             {
                 FilterData.Add(" Designation(");
                 AddTable2Strsql.Add("JOIN Designation ON Designation.Designationid=employee.Designationid");
-                int garbage = 0;
+                int ticked = 0;
                 if (Add2StrSql.Count != 0)
                 {
                     Add2StrSql.Add("AND");
@@ -823,25 +823,25 @@ namespace Soltator.CentralStation
                         if (dr.Cells[0].Value.ToString() == "True" || dr.Cells[0].Value.ToString() == "1")
                         {
                             FilterData.Add(dr.Cells[1].Value.ToString());
-                            if (garbage == 0)
+                            if (ticked == 0)
                             {
                                 Add2StrSql.Add("designation.designationid IN(" + dr.Cells[2].Value.ToString());
-                                garbage++;
+                                ticked++;
                             }
                             else
                             {
                                 Add2StrSql.Add("," + dr.Cells[2].Value.ToString());
-                                garbage++;
+                                ticked++;
                             }
                         }
                     }
                 }
-                if (garbage != 0)
+                if (ticked != 0)
                 {
                     Add2StrSql.Add(")");
                 }
                 FilterData.Add(")");
-                if (garbage == 0)
+                if (ticked == 0)
                 {
                     String res = MessageBox.Show(" U have not selected any Designation.Are you sure?", "", MessageBoxButtons.YesNo).ToString();
                     if (res == "Yes")
@@ -858,7 +858,7 @@ namespace Soltator.CentralStation
                 // Unlike the other joins, these table names carry the sptodb prefix joined by
                 // cswAccessGroup.Dot.
                 AddTable2Strsql.Add("JOIN sptodb" + cswAccessGroup.Dot + "employeetype ON  sptodb" + cswAccessGroup.Dot + "employeetype.employeetypeid=sptodb" + cswAccessGroup.Dot + "employee.employeetypeid");
-                int garbage = 0;
+                int ticked = 0;
                 if (Add2StrSql.Count != 0)
                 {
                     Add2StrSql.Add("AND");
@@ -870,25 +870,25 @@ namespace Soltator.CentralStation
                         if (dr.Cells[0].Value.ToString() == "True" || dr.Cells[0].Value.ToString() == "1")
                         {
                             FilterData.Add(dr.Cells[1].Value.ToString());
-                            if (garbage == 0)
+                            if (ticked == 0)
                             {
                                 Add2StrSql.Add("employeetype.employeetypeid IN(" + dr.Cells[2].Value.ToString());
-                                garbage++;
+                                ticked++;
                             }
                             else
                             {
                                 Add2StrSql.Add("," + dr.Cells[2].Value.ToString());
-                                garbage++;
+                                ticked++;
                             }
                         }
                     }
                 }
-                if (garbage != 0)
+                if (ticked != 0)
                 {
                     Add2StrSql.Add(")");
                 }
                 FilterData.Add(")");
-                if (garbage == 0)
+                if (ticked == 0)
                 {
                     String res = MessageBox.Show(" U have not selected any Employee Type.Are you sure?", "", MessageBoxButtons.YesNo).ToString();
                     if (res == "Yes")
@@ -909,7 +909,7 @@ namespace Soltator.CentralStation
                 {
                     Add2StrSql.Add("AND");
                 }
-                int garbage = 0;
+                int ticked = 0;
                 foreach (DataGridViewRow dr in dgvFilterEmployee.Rows)
                 {
                     if (dr.Cells[0].Value != null)
@@ -917,25 +917,25 @@ namespace Soltator.CentralStation
                         if (dr.Cells[0].Value.ToString() == "True" || dr.Cells[0].Value.ToString() == "1")
                         {
                             FilterData.Add(dr.Cells[1].Value.ToString());
-                            if (garbage == 0)
+                            if (ticked == 0)
                             {
                                 Add2StrSql.Add("employee.employeeid IN(" + dr.Cells[2].Value.ToString());
-                                garbage++;
+                                ticked++;
                             }
                             else
                             {
                                 Add2StrSql.Add("," + dr.Cells[2].Value.ToString());
-                                garbage++;
+                                ticked++;
                             }
                         }
                     }
                 }
                 FilterData.Add(")");
-                if (garbage != 0)
+                if (ticked != 0)
                 {
                     Add2StrSql.Add(")");
                 }
-                if (garbage == 0)
+                if (ticked == 0)
                 {
                     String res = MessageBox.Show(" U have not selected any Employee.Are you sure?", "", MessageBoxButtons.YesNo).ToString();
                     if (res == "Yes")
@@ -989,16 +989,16 @@ namespace Soltator.CentralStation
                 // dgvEmployee_SelectionChanged unchecks this box because some row is unticked, the
                 // user's partial selection therefore stays. A row counts as ticked only when its
                 // value reads "true" (any case) or "1".
-                bool flag = true;
+                bool allTicked = true;
                 foreach (DataGridViewRow dr in dgvEmployee.Rows)
                 {
                     if (dr.Cells[0].Value == null || (!((string)dr.Cells[0].Value.ToString().ToLower() == "true")) && !((string)dr.Cells[0].Value.ToString() == "1"))
                     {
-                        flag = false;
+                        allTicked = false;
                         break;
                     }
                 }
-                if (flag)
+                if (allTicked)
                 {
                     foreach (DataGridViewRow dr in dgvEmployee.Rows)
                     {
