@@ -261,11 +261,11 @@ namespace Soltator.CentralStation
                 drDgv.Cells[0].Value = false;
             }
             // Each member id scans every row, so the cost is members × rows.
-            foreach (int i in AccessGroupEmployeeList)
+            foreach (int employeeId in AccessGroupEmployeeList)
             {
                 foreach (DataGridViewRow drDgv in dgvEmployee.Rows)
                 {
-                    if (int.Parse(drDgv.Cells["employeeid"].Value.ToString()) == i)
+                    if (int.Parse(drDgv.Cells["employeeid"].Value.ToString()) == employeeId)
                     {
                         drDgv.Cells[0].Value = true;
                     }
@@ -368,11 +368,11 @@ namespace Soltator.CentralStation
                     // Parsed only so that a missing area-schedule selection throws before the
                     // guard below.
                     int.Parse(dgvAreaSchedule.SelectedRows[0].Cells["scheduleid"].Value.ToString());
-                    int ainA = int.Parse(dgvAreaSchedule.SelectedRows[0].Cells["AreaId"].Value.ToString());
+                    int rowAreaId = int.Parse(dgvAreaSchedule.SelectedRows[0].Cells["AreaId"].Value.ToString());
                     // The guard applies only when an area-schedule row is selected. With none
                     // selected, the empty catch skips the check and the add goes ahead. The
                     // selected group id is compared with the selected row's area id.
-                    if (AutoConfigSchedule == 1 && accessgroupid == ainA)
+                    if (AutoConfigSchedule == 1 && accessgroupid == rowAreaId)
                     {
                         MessageBox.Show("Cannot add or Update this AccessGroup.");
                         return;
@@ -549,12 +549,12 @@ namespace Soltator.CentralStation
         private void btnASrEdit_Click(object sender, EventArgs e)
         {
             int agid = 0;
-            int ainA = 0;
+            int rowAreaId = 0;
             try
             {
                 agid = int.Parse(dgvAccessGroup.SelectedRows[0].Cells["accessgroupid"].Value.ToString());
                 int.Parse(dgvAreaSchedule.SelectedRows[0].Cells["scheduleid"].Value.ToString());
-                ainA = int.Parse(dgvAreaSchedule.SelectedRows[0].Cells["AreaId"].Value.ToString());
+                rowAreaId = int.Parse(dgvAreaSchedule.SelectedRows[0].Cells["AreaId"].Value.ToString());
             }
             catch
             {
@@ -563,7 +563,7 @@ namespace Soltator.CentralStation
             }
             if (AutoConfigSchedule == 1)
             {
-                if (agid == ainA)
+                if (agid == rowAreaId)
                 {
                     MessageBox.Show("Cannot add or Update this AccessGroup.");
                     return;
@@ -1028,11 +1028,11 @@ namespace Soltator.CentralStation
             {
                 drDgv.Cells[0].Value = false;
             }
-            foreach (int i in AccessGroupEmployeeList)
+            foreach (int employeeId in AccessGroupEmployeeList)
             {
                 foreach (DataGridViewRow drDgv in dgvEmployee.Rows)
                 {
-                    if (int.Parse(drDgv.Cells["employeeid"].Value.ToString()) == i)
+                    if (int.Parse(drDgv.Cells["employeeid"].Value.ToString()) == employeeId)
                     {
                         drDgv.Cells[0].Value = true;
                     }
