@@ -992,7 +992,7 @@ namespace Soltator.CentralStation
                 bool allTicked = true;
                 foreach (DataGridViewRow dr in dgvEmployee.Rows)
                 {
-                    if (dr.Cells[0].Value == null || (!((string)dr.Cells[0].Value.ToString().ToLower() == "true")) && !((string)dr.Cells[0].Value.ToString() == "1"))
+                    if (dr.Cells[0].Value == null || (!(dr.Cells[0].Value.ToString().ToLower() == "true")) && !(dr.Cells[0].Value.ToString() == "1"))
                     {
                         allTicked = false;
                         break;
