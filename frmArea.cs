@@ -338,8 +338,7 @@ namespace Soltator.CentralStation
             area = new Area();
             if (ValidArea() == true)
             {
-                bool flag=cswArea.IsAccessGroupPresent(area.AreaId);
-                if (flag == true)
+                if (cswArea.IsAccessGroupPresent(area.AreaId) == true)
                 {
                     if (chbCreateAccessGroup4Area.Checked == true)
                     {
