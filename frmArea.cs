@@ -518,9 +518,9 @@ namespace Soltator.CentralStation
             {
                 try
                 {
-                    int dr = int.Parse(dgvAssociatedDoors.SelectedRows[0].Cells["doorid"].Value.ToString());
+                    int doorId = int.Parse(dgvAssociatedDoors.SelectedRows[0].Cells["doorid"].Value.ToString());
                     int aid = int.Parse(txtAreaID.Text.ToString());
-                    cswArea.deleteFromAssociated(dr, aid);
+                    cswArea.deleteFromAssociated(doorId, aid);
                     loadDoors(area);
                 }
                 catch
@@ -542,12 +542,12 @@ namespace Soltator.CentralStation
                 {
                     // The doorid is read from Cells[1] because the unassociated query selects name
                     // first and doorid second.
-                    int dr = int.Parse(dgvUnAssociatedDoors.SelectedRows[0].Cells[1].Value.ToString());
+                    int doorId = int.Parse(dgvUnAssociatedDoors.SelectedRows[0].Cells[1].Value.ToString());
                     int aid = int.Parse(txtAreaID.Text.ToString());
                     // Same table-wide maximum-plus-one rule as ValidateAreaDoor, so a newly added
                     // door sorts last.
                     int maxvalue = cswArea.SearchMaxPlusOne("areadoor", "doorno");
-                    cswArea.addToAssociated(dr, aid, maxvalue);
+                    cswArea.addToAssociated(doorId, aid, maxvalue);
                     loadDoors(area);
                 }
                 catch
