@@ -1960,11 +1960,11 @@ namespace Soltator.CentralStation
                 {
                     // foreach with int casts each stored entry, so a non-int entry throws
                     // InvalidCastException.
-                    foreach (int temp in employee.AccessGroups)
+                    foreach (int accessGroupId in employee.AccessGroups)
                     {
                         // Compares the group id in column 1 with each stored id. This is rows ×
                         // groups comparisons.
-                        if (int.Parse(row.Cells[1].Value.ToString()) == temp)
+                        if (int.Parse(row.Cells[1].Value.ToString()) == accessGroupId)
                         {
                             row.Cells[0].Value = true;
                         }
@@ -2585,9 +2585,9 @@ namespace Soltator.CentralStation
                 if (employee.InvitableArea.Count > 0)
                 {
                     // Each stored entry is cast to int by the foreach.
-                    foreach (int temp in employee.InvitableArea)
+                    foreach (int areaId in employee.InvitableArea)
                     {
-                        if (int.Parse(row.Cells[2].Value.ToString()) == temp)
+                        if (int.Parse(row.Cells[2].Value.ToString()) == areaId)
                         {
                             row.Cells[0].Value = true;
                         }
