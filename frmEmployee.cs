@@ -2338,7 +2338,6 @@ namespace Soltator.CentralStation
             // Must equal the first free row CreateExcelSheet left, so the employee grid has to
             // hold the same rows as when the sheet was made. E.g. 40 employees gives row 42.
             int irow = dgvEmployeeList.RowCount + 2; //2 is for Container header 
-            int col = 1;
             Microsoft.Office.Interop.Excel.Worksheet Worksheet = (Microsoft.Office.Interop.Excel.Worksheet)Workbook.ActiveSheet;
             try
             {
@@ -2355,7 +2354,6 @@ namespace Soltator.CentralStation
                         //EmployeeId validation
                         try
                         {
-                            col = 1;
                             // Value2 holds numbers as double. Convert.ToInt32 rounds half to even,
                             // e.g. 12.5 becomes 12. A failed id leaves the default and the row
                             // carries on.
@@ -2370,7 +2368,6 @@ namespace Soltator.CentralStation
                         //Name validation
                         try
                         {
-                            col++;
                             // An empty cell gives a null Value2, and ToString throws into the
                             // catch.
                             employee.Name = ((Excel.Range)Worksheet.Cells[irow, 2]).Value2.ToString();
@@ -2384,7 +2381,6 @@ namespace Soltator.CentralStation
                         //Department 
                         try
                         {
-                            col++;
                             String department = ((Excel.Range)Worksheet.Cells[irow, 3]).Value2.ToString();
                             employee.DepartmentId = cswEmployee.GetDepartmentId(department);
                         }
@@ -2402,7 +2398,6 @@ namespace Soltator.CentralStation
                         //Employeecode validation
                         try
                         {
-                            col++;
                             // An empty cell throws here, so the code falls back to the id text,
                             // e.g. "1042".
                             employee.EmployeeCode = ((Excel.Range)Worksheet.Cells[irow, 4]).Value2.ToString();
@@ -2417,7 +2412,6 @@ namespace Soltator.CentralStation
 
                         try
                         {
-                            col++;
                             DateTime maxDate = new DateTime(2036, 12, 31);
                             DateTime minDate = new DateTime(1970, 01, 01);
                             // Text is the displayed string, parsed with the current culture. A
@@ -2445,7 +2439,6 @@ namespace Soltator.CentralStation
                         //Leaving date validation
                         try
                         {
-                            col++;
                             DateTime maxDate = new DateTime(2036, 12, 31);
                             DateTime minDate = new DateTime(2000, 01, 01);
                             // Same rule as for joining, except that an out-of-window date is
