@@ -519,7 +519,7 @@ namespace Soltator.CentralStation
                 try
                 {
                     int doorId = int.Parse(dgvAssociatedDoors.SelectedRows[0].Cells["doorid"].Value.ToString());
-                    int aid = int.Parse(txtAreaID.Text.ToString());
+                    int aid = int.Parse(txtAreaID.Text);
                     cswArea.deleteFromAssociated(doorId, aid);
                     loadDoors(area);
                 }
@@ -543,7 +543,7 @@ namespace Soltator.CentralStation
                     // The doorid is read from Cells[1] because the unassociated query selects name
                     // first and doorid second.
                     int doorId = int.Parse(dgvUnAssociatedDoors.SelectedRows[0].Cells[1].Value.ToString());
-                    int aid = int.Parse(txtAreaID.Text.ToString());
+                    int aid = int.Parse(txtAreaID.Text);
                     // Same table-wide maximum-plus-one rule as ValidateAreaDoor, so a newly added
                     // door sorts last.
                     int maxvalue = cswArea.SearchMaxPlusOne("areadoor", "doorno");

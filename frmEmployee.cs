@@ -1362,7 +1362,7 @@ namespace Soltator.CentralStation
             {
                 // Fields are written into employee as each check passes, so a later failure
                 // returns false with earlier fields already changed.
-                employee.EmployeeId = int.Parse(txtEmployeeId.Text.ToString());
+                employee.EmployeeId = int.Parse(txtEmployeeId.Text);
             }
             catch
             {
@@ -1375,13 +1375,13 @@ namespace Soltator.CentralStation
             try
             {
                 // A single quote is the only character rejected in the name.
-                if (System.Text.RegularExpressions.Regex.IsMatch(txtName.Text.ToString(), "\'"))
+                if (System.Text.RegularExpressions.Regex.IsMatch(txtName.Text, "\'"))
                 {
                     MessageBox.Show("Please check Name you have entered it contains invalid text.");
                     txtName.Focus();
                     return false;
                 }
-                employee.Name = txtName.Text.ToString();
+                employee.Name = txtName.Text;
             }
             catch (Exception e)
             {
@@ -1392,7 +1392,7 @@ namespace Soltator.CentralStation
             try
             {
                 // Same single-quote rule as for the name.
-                if (System.Text.RegularExpressions.Regex.IsMatch(txtEmployeeCode.Text.ToString(), "\'"))
+                if (System.Text.RegularExpressions.Regex.IsMatch(txtEmployeeCode.Text, "\'"))
                 {
                     MessageBox.Show("Please check EmployeeCode you have entered it contains invalid text.");
                     txtEmployeeCode.Focus();
@@ -1403,7 +1403,7 @@ namespace Soltator.CentralStation
                 {
                     if (txtEmployeeCode.Text != "")
                     {
-                        employee.EmployeeCode = txtEmployeeCode.Text.ToString();
+                        employee.EmployeeCode = txtEmployeeCode.Text;
                     }
                     else
                     {
@@ -1449,7 +1449,7 @@ namespace Soltator.CentralStation
                 return false;
             }
             // Parsing the picker's text drops any time of day that Value carries.
-            employee.JoiningDate = DateTime.Parse(dtpJoingDate.Text.ToString());
+            employee.JoiningDate = DateTime.Parse(dtpJoingDate.Text);
 
             if (dtpLeavingDate.Value > maxDate)
             {
@@ -1457,7 +1457,7 @@ namespace Soltator.CentralStation
                 dtpLeavingDate.Focus();
                 return false;
             }
-            employee.LeavingDate = DateTime.Parse(dtpLeavingDate.Text.ToString());
+            employee.LeavingDate = DateTime.Parse(dtpLeavingDate.Text);
 
             return true;
         }
@@ -1612,7 +1612,7 @@ namespace Soltator.CentralStation
 
                 // As in validEmployee, the shared credential is filled step by step. A false
                 // return can leave it partly updated.
-                credential.CardNumber = txtCredentialCardNo.Text.ToString();
+                credential.CardNumber = txtCredentialCardNo.Text;
             }
             catch (Exception e)
             {
