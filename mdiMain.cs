@@ -183,14 +183,14 @@ namespace Soltator.CentralStation
             procDiscoveryGui = new System.Diagnostics.Process();
             try
             {
-                string tmpPrgLoc;
-                tmpPrgLoc = System.Environment.GetFolderPath(System.Environment.SpecialFolder.ProgramFiles);
+                string programFiles;
+                programFiles = System.Environment.GetFolderPath(System.Environment.SpecialFolder.ProgramFiles);
                 // SpecialFolder.ProgramFiles gives the 32-bit folder when this process runs as
                 // 32-bit on 64-bit Windows, so the tool is looked up there.
-                procDiscoveryGui.StartInfo.FileName = tmpPrgLoc + @"\HID\VertX Tool Box\Discovery GUI\DiscoveryGUI.exe";
+                procDiscoveryGui.StartInfo.FileName = programFiles + @"\HID\VertX Tool Box\Discovery GUI\DiscoveryGUI.exe";
                 // The working directory lets the tool resolve relative files from its own folder
                 // instead of this application's.
-                procDiscoveryGui.StartInfo.WorkingDirectory = tmpPrgLoc + @"\HID\VertX Tool Box\Discovery GUI";
+                procDiscoveryGui.StartInfo.WorkingDirectory = programFiles + @"\HID\VertX Tool Box\Discovery GUI";
                 procDiscoveryGui.Start();
 
             }
@@ -223,12 +223,12 @@ namespace Soltator.CentralStation
             procCardFormatTool = new System.Diagnostics.Process();
             try
             {
-                string tmpPrgLoc;
-                tmpPrgLoc = System.Environment.GetFolderPath(System.Environment.SpecialFolder.ProgramFiles);
+                string programFiles;
+                programFiles = System.Environment.GetFolderPath(System.Environment.SpecialFolder.ProgramFiles);
 
                 // Same path rules as runDiscoveryGUI, with the card format utility folder.
-                procCardFormatTool.StartInfo.FileName = tmpPrgLoc + @"\HID\VertX Tool Box\CardFormatUtility\CardFormatTool.exe";
-                procCardFormatTool.StartInfo.WorkingDirectory = tmpPrgLoc + @"\HID\VertX Tool Box\CardFormatUtility";
+                procCardFormatTool.StartInfo.FileName = programFiles + @"\HID\VertX Tool Box\CardFormatUtility\CardFormatTool.exe";
+                procCardFormatTool.StartInfo.WorkingDirectory = programFiles + @"\HID\VertX Tool Box\CardFormatUtility";
                 procCardFormatTool.Start();
 
             }
