@@ -108,12 +108,12 @@ namespace Soltator.CentralStation
             }
             // State 2 makes the checkbox editable. State 1 ticks it but leaves it disabled as set
             // in the designer. Any other value leaves it unticked and disabled.
-            int iceagstate = cswArea.autoCreateAccessGroup();
-            if (iceagstate == 2)
+            int autoCreateState = cswArea.autoCreateAccessGroup();
+            if (autoCreateState == 2)
             {
                 chbCreateAccessGroup4Area.Enabled = true;
             }
-            else if (iceagstate == 1)
+            else if (autoCreateState == 1)
             {
                 chbCreateAccessGroup4Area.Checked = true;
             }
@@ -452,7 +452,7 @@ namespace Soltator.CentralStation
         /// </summary>
         private void btnAreaDelete_Click(object sender, EventArgs e)
         {
-            int flagAccessGroup = cswArea.autoCreateAccessGroup();
+            int autoCreateState = cswArea.autoCreateAccessGroup();
             gbBasicDetails.Enabled = true;
             try
             {
@@ -472,7 +472,7 @@ namespace Soltator.CentralStation
                 }
                 cswArea.deleteAreaAreaId(area.AreaId);
                 cswArea.deleteArea(area.AreaId);
-                if (flagAccessGroup == 1)
+                if (autoCreateState == 1)
                 {
                     cswArea.deleteAccessgroupEmployee(area.AreaId);
                     cswArea.deleteAccessGroup(area.AreaId);
