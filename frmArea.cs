@@ -108,12 +108,12 @@ namespace Soltator.CentralStation
             }
             // State 2 makes the checkbox editable. State 1 ticks it but leaves it disabled as set
             // in the designer. Any other value leaves it unticked and disabled.
-            int iceagstate = cswArea.autoCreateAccessGroup();
-            if (iceagstate == 2)
+            int autoCreateState = cswArea.autoCreateAccessGroup();
+            if (autoCreateState == 2)
             {
                 chbCreateAccessGroup4Area.Enabled = true;
             }
-            else if (iceagstate == 1)
+            else if (autoCreateState == 1)
             {
                 chbCreateAccessGroup4Area.Checked = true;
             }
@@ -338,8 +338,7 @@ namespace Soltator.CentralStation
             area = new Area();
             if (ValidArea() == true)
             {
-                bool flag=cswArea.IsAccessGroupPresent(area.AreaId);
-                if (flag == true)
+                if (cswArea.IsAccessGroupPresent(area.AreaId) == true)
                 {
                     if (chbCreateAccessGroup4Area.Checked == true)
                     {
@@ -453,7 +452,7 @@ namespace Soltator.CentralStation
         /// </summary>
         private void btnAreaDelete_Click(object sender, EventArgs e)
         {
-            int flagAccessGroup = cswArea.autoCreateAccessGroup();
+            int autoCreateState = cswArea.autoCreateAccessGroup();
             gbBasicDetails.Enabled = true;
             try
             {
@@ -473,7 +472,7 @@ namespace Soltator.CentralStation
                 }
                 cswArea.deleteAreaAreaId(area.AreaId);
                 cswArea.deleteArea(area.AreaId);
-                if (flagAccessGroup == 1)
+                if (autoCreateState == 1)
                 {
                     cswArea.deleteAccessgroupEmployee(area.AreaId);
                     cswArea.deleteAccessGroup(area.AreaId);
@@ -519,9 +518,9 @@ namespace Soltator.CentralStation
             {
                 try
                 {
-                    int dr = int.Parse(dgvAssociatedDoors.SelectedRows[0].Cells["doorid"].Value.ToString());
-                    int aid = int.Parse(txtAreaID.Text.ToString());
-                    cswArea.deleteFromAssociated(dr, aid);
+                    int doorId = int.Parse(dgvAssociatedDoors.SelectedRows[0].Cells["doorid"].Value.ToString());
+                    int aid = int.Parse(txtAreaID.Text);
+                    cswArea.deleteFromAssociated(doorId, aid);
                     loadDoors(area);
                 }
                 catch
@@ -543,12 +542,12 @@ namespace Soltator.CentralStation
                 {
                     // The doorid is read from Cells[1] because the unassociated query selects name
                     // first and doorid second.
-                    int dr = int.Parse(dgvUnAssociatedDoors.SelectedRows[0].Cells[1].Value.ToString());
-                    int aid = int.Parse(txtAreaID.Text.ToString());
+                    int doorId = int.Parse(dgvUnAssociatedDoors.SelectedRows[0].Cells[1].Value.ToString());
+                    int aid = int.Parse(txtAreaID.Text);
                     // Same table-wide maximum-plus-one rule as ValidateAreaDoor, so a newly added
                     // door sorts last.
                     int maxvalue = cswArea.SearchMaxPlusOne("areadoor", "doorno");
-                    cswArea.addToAssociated(dr, aid, maxvalue);
+                    cswArea.addToAssociated(doorId, aid, maxvalue);
                     loadDoors(area);
                 }
                 catch

@@ -1362,7 +1362,7 @@ namespace Soltator.CentralStation
             {
                 // Fields are written into employee as each check passes, so a later failure
                 // returns false with earlier fields already changed.
-                employee.EmployeeId = int.Parse(txtEmployeeId.Text.ToString());
+                employee.EmployeeId = int.Parse(txtEmployeeId.Text);
             }
             catch
             {
@@ -1375,13 +1375,13 @@ namespace Soltator.CentralStation
             try
             {
                 // A single quote is the only character rejected in the name.
-                if (System.Text.RegularExpressions.Regex.IsMatch(txtName.Text.ToString(), "\'"))
+                if (System.Text.RegularExpressions.Regex.IsMatch(txtName.Text, "\'"))
                 {
                     MessageBox.Show("Please check Name you have entered it contains invalid text.");
                     txtName.Focus();
                     return false;
                 }
-                employee.Name = txtName.Text.ToString();
+                employee.Name = txtName.Text;
             }
             catch (Exception e)
             {
@@ -1392,7 +1392,7 @@ namespace Soltator.CentralStation
             try
             {
                 // Same single-quote rule as for the name.
-                if (System.Text.RegularExpressions.Regex.IsMatch(txtEmployeeCode.Text.ToString(), "\'"))
+                if (System.Text.RegularExpressions.Regex.IsMatch(txtEmployeeCode.Text, "\'"))
                 {
                     MessageBox.Show("Please check EmployeeCode you have entered it contains invalid text.");
                     txtEmployeeCode.Focus();
@@ -1403,7 +1403,7 @@ namespace Soltator.CentralStation
                 {
                     if (txtEmployeeCode.Text != "")
                     {
-                        employee.EmployeeCode = txtEmployeeCode.Text.ToString();
+                        employee.EmployeeCode = txtEmployeeCode.Text;
                     }
                     else
                     {
@@ -1449,7 +1449,7 @@ namespace Soltator.CentralStation
                 return false;
             }
             // Parsing the picker's text drops any time of day that Value carries.
-            employee.JoiningDate = DateTime.Parse(dtpJoingDate.Text.ToString());
+            employee.JoiningDate = DateTime.Parse(dtpJoingDate.Text);
 
             if (dtpLeavingDate.Value > maxDate)
             {
@@ -1457,7 +1457,7 @@ namespace Soltator.CentralStation
                 dtpLeavingDate.Focus();
                 return false;
             }
-            employee.LeavingDate = DateTime.Parse(dtpLeavingDate.Text.ToString());
+            employee.LeavingDate = DateTime.Parse(dtpLeavingDate.Text);
 
             return true;
         }
@@ -1612,7 +1612,7 @@ namespace Soltator.CentralStation
 
                 // As in validEmployee, the shared credential is filled step by step. A false
                 // return can leave it partly updated.
-                credential.CardNumber = txtCredentialCardNo.Text.ToString();
+                credential.CardNumber = txtCredentialCardNo.Text;
             }
             catch (Exception e)
             {
@@ -1960,11 +1960,11 @@ namespace Soltator.CentralStation
                 {
                     // foreach with int casts each stored entry, so a non-int entry throws
                     // InvalidCastException.
-                    foreach (int temp in employee.AccessGroups)
+                    foreach (int accessGroupId in employee.AccessGroups)
                     {
                         // Compares the group id in column 1 with each stored id. This is rows ×
                         // groups comparisons.
-                        if (int.Parse(row.Cells[1].Value.ToString()) == temp)
+                        if (int.Parse(row.Cells[1].Value.ToString()) == accessGroupId)
                         {
                             row.Cells[0].Value = true;
                         }
@@ -2338,7 +2338,6 @@ namespace Soltator.CentralStation
             // Must equal the first free row CreateExcelSheet left, so the employee grid has to
             // hold the same rows as when the sheet was made. E.g. 40 employees gives row 42.
             int irow = dgvEmployeeList.RowCount + 2; //2 is for Container header 
-            int col = 1;
             Microsoft.Office.Interop.Excel.Worksheet Worksheet = (Microsoft.Office.Interop.Excel.Worksheet)Workbook.ActiveSheet;
             try
             {
@@ -2355,7 +2354,6 @@ namespace Soltator.CentralStation
                         //EmployeeId validation
                         try
                         {
-                            col = 1;
                             // Value2 holds numbers as double. Convert.ToInt32 rounds half to even,
                             // e.g. 12.5 becomes 12. A failed id leaves the default and the row
                             // carries on.
@@ -2370,7 +2368,6 @@ namespace Soltator.CentralStation
                         //Name validation
                         try
                         {
-                            col++;
                             // An empty cell gives a null Value2, and ToString throws into the
                             // catch.
                             employee.Name = ((Excel.Range)Worksheet.Cells[irow, 2]).Value2.ToString();
@@ -2384,7 +2381,6 @@ namespace Soltator.CentralStation
                         //Department 
                         try
                         {
-                            col++;
                             String department = ((Excel.Range)Worksheet.Cells[irow, 3]).Value2.ToString();
                             employee.DepartmentId = cswEmployee.GetDepartmentId(department);
                         }
@@ -2402,7 +2398,6 @@ namespace Soltator.CentralStation
                         //Employeecode validation
                         try
                         {
-                            col++;
                             // An empty cell throws here, so the code falls back to the id text,
                             // e.g. "1042".
                             employee.EmployeeCode = ((Excel.Range)Worksheet.Cells[irow, 4]).Value2.ToString();
@@ -2417,7 +2412,6 @@ namespace Soltator.CentralStation
 
                         try
                         {
-                            col++;
                             DateTime maxDate = new DateTime(2036, 12, 31);
                             DateTime minDate = new DateTime(1970, 01, 01);
                             // Text is the displayed string, parsed with the current culture. A
@@ -2445,7 +2439,6 @@ namespace Soltator.CentralStation
                         //Leaving date validation
                         try
                         {
-                            col++;
                             DateTime maxDate = new DateTime(2036, 12, 31);
                             DateTime minDate = new DateTime(2000, 01, 01);
                             // Same rule as for joining, except that an out-of-window date is
@@ -2585,9 +2578,9 @@ namespace Soltator.CentralStation
                 if (employee.InvitableArea.Count > 0)
                 {
                     // Each stored entry is cast to int by the foreach.
-                    foreach (int temp in employee.InvitableArea)
+                    foreach (int areaId in employee.InvitableArea)
                     {
-                        if (int.Parse(row.Cells[2].Value.ToString()) == temp)
+                        if (int.Parse(row.Cells[2].Value.ToString()) == areaId)
                         {
                             row.Cells[0].Value = true;
                         }
