@@ -13,7 +13,7 @@ namespace Soltator.CentralStation
             // ValueMember, so they must be real column names of the table. Only rows for the given
             // controller are bound.
             string query = "Select " + display + ", " + val + " from " + table + " WHERE controllerid=" + controllerid;
-            csCom = new OdbcCommand("Select " + display + ", " + val + " from " + table + " WHERE controllerid=" + controllerid, csCon);
+            csCom = new OdbcCommand(query, csCon);
             csDA = new OdbcDataAdapter(csCom);
             System.Data.DataTable dt = new System.Data.DataTable();
 

@@ -562,8 +562,7 @@ namespace Soltator.CentralStation {
         }
 
         public void FillComboQuery(ComboBox cmb, string query, string display, string val) {
-            string strsql = query;
-            csCom = new OdbcCommand(strsql, csCon);
+            csCom = new OdbcCommand(query, csCon);
             csDA = new OdbcDataAdapter(csCom);
             DataTable dt = new DataTable();
             csDA.Fill(dt);
