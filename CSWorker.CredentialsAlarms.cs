@@ -814,7 +814,7 @@ namespace Soltator.CentralStation
             {
                 if (c.MacAddress == macAdd)
                 {
-                    return (int)c.ControllerId;
+                    return c.ControllerId;
                 }
             }
             return 0;
@@ -840,7 +840,7 @@ namespace Soltator.CentralStation
             {
                 if (c.CredentialId == CredentialId)
                 {
-                    return (int)c.EmployeeId;
+                    return c.EmployeeId;
                 }
             }
             return 0;
