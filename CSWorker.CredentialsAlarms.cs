@@ -600,15 +600,15 @@ namespace Soltator.CentralStation
                     // as 901 or 910, and interfType is the state, where 1 raises the alarm and 0
                     // clears it.
                     int intfceid = 32;
-                    int readerside21 = 0;
+                    int readerSide = 0;
                     int siteid = 0;
                     int interfType = 0;
-                    int message22 = 0;
+                    int controllerid = 0;
 
                     if (messagetypeid == 19)
                     {
                         intfceid = int.Parse(MsgArray[8].ToString());
-                        readerside21 = int.Parse(MsgArray[9].ToString());
+                        readerSide = int.Parse(MsgArray[9].ToString());
                         siteid = int.Parse(MsgArray[10].ToString());
                         interfType = int.Parse(MsgArray[11].ToString());
                     }
@@ -617,14 +617,14 @@ namespace Soltator.CentralStation
                         siteid = int.Parse(MsgArray[8].ToString());
                         interfType = int.Parse(MsgArray[9].ToString());
                         intfceid = 32;
-                        readerside21 = 0;
+                        readerSide = 0;
                     }
-                    message22 = getControllerId(macaddress);
+                    controllerid = getControllerId(macaddress);
                     // The values are compared as strings against the stored emergency input:
                     // controller, interface, side and site. This needs at least 6 entries in
                     // EmergancyParameters, or the indexing throws. An empty config value splits
                     // into a single empty entry.
-                    if (message22.ToString() == EmergancyParameters[0].ToString() && intfceid.ToString() == EmergancyParameters[1].ToString() && readerside21.ToString() == EmergancyParameters[2].ToString() && siteid.ToString() == EmergancyParameters[3].ToString())
+                    if (controllerid.ToString() == EmergancyParameters[0].ToString() && intfceid.ToString() == EmergancyParameters[1].ToString() && readerSide.ToString() == EmergancyParameters[2].ToString() && siteid.ToString() == EmergancyParameters[3].ToString())
                     {
                         // Entry 5 holds the current state. It is set to the incoming value when
                         // that value differs from entry 4, and otherwise copied from entry 4. In
@@ -652,10 +652,10 @@ namespace Soltator.CentralStation
                     // update the interface and side.
                     if (interfType == 1)
                     {
-                        controllerstatusfrmmessage = getControllerStatusFrmDB(Convert.ToUInt32(message22));
+                        controllerstatusfrmmessage = getControllerStatusFrmDB(Convert.ToUInt32(controllerid));
 
                         controllerstatusfrmmessage = SetInterfaceId(controllerstatusfrmmessage, (UInt32)intfceid);
-                        controllerstatusfrmmessage = SetReaderSide(controllerstatusfrmmessage, (UInt32)readerside21);
+                        controllerstatusfrmmessage = SetReaderSide(controllerstatusfrmmessage, (UInt32)readerSide);
                         if (siteid == 901)
                         {
                             controllerstatusfrmmessage = SetBit(controllerstatusfrmmessage, Soltator.CentralStation.CSWorker.bitDoorForced);
@@ -704,14 +704,14 @@ namespace Soltator.CentralStation
                             controllerstatusfrmmessage = SetBit(controllerstatusfrmmessage, Soltator.CentralStation.CSWorker.bitBatteryFailure);
                             messagelog.Add(",Battary Failure.\r\n.");
                         }
-                        updateControllerStatusDB(Convert.ToUInt32(message22), controllerstatusfrmmessage);
+                        updateControllerStatusDB(Convert.ToUInt32(controllerid), controllerstatusfrmmessage);
                     }
                     else if (interfType == 0)
                     {
-                        controllerstatusfrmmessage = getControllerStatusFrmDB(Convert.ToUInt32(message22));
+                        controllerstatusfrmmessage = getControllerStatusFrmDB(Convert.ToUInt32(controllerid));
 
                         controllerstatusfrmmessage = SetInterfaceId(controllerstatusfrmmessage, (UInt32)intfceid);
-                        controllerstatusfrmmessage = SetReaderSide(controllerstatusfrmmessage, (UInt32)readerside21);
+                        controllerstatusfrmmessage = SetReaderSide(controllerstatusfrmmessage, (UInt32)readerSide);
                         if (siteid == 901)
                         {
                             controllerstatusfrmmessage = ResetBit(controllerstatusfrmmessage, Soltator.CentralStation.CSWorker.bitDoorForced);
@@ -760,7 +760,7 @@ namespace Soltator.CentralStation
                             controllerstatusfrmmessage = ResetBit(controllerstatusfrmmessage, Soltator.CentralStation.CSWorker.bitBatteryFailure);
                             messagelog.Add(",Battary Failure reseted.\r\n.");
                         }
-                        updateControllerStatusDB(Convert.ToUInt32(message22), controllerstatusfrmmessage);
+                        updateControllerStatusDB(Convert.ToUInt32(controllerid), controllerstatusfrmmessage);
                     }
                 }
 
