@@ -264,7 +264,7 @@ namespace Soltator.CentralStation
                 }
                 csDR.Close();
 
-                int temp = 0;
+                int lastControllerId = 0;
                 foreach (DataGridViewRow dgrw in dgv.Rows)
                 {
                     strSql = "SELECT controllermakeid FROM controllermake WHERE name=?";
@@ -287,10 +287,10 @@ namespace Soltator.CentralStation
                                 emergencyalarm = true; 
                             }
                         }
-                    // temp holds the last inserted id, so only consecutive duplicate rows are
+                    // lastControllerId holds the last inserted id, so only consecutive duplicate rows are
                     // skipped. Duplicates that are not next to each other rely on the database to
                     // reject them.
-                    if ((int.Parse(dgrw.Cells[0].Value.ToString()) != temp) && !ExistingControllers.Contains(dgrw.Cells[0].Value.ToString()))
+                    if ((int.Parse(dgrw.Cells[0].Value.ToString()) != lastControllerId) && !ExistingControllers.Contains(dgrw.Cells[0].Value.ToString()))
                     {
                         // The emergency alarm bool is a parameter, and the host name is always '0'.
                         strSql = "INSERT INTO controller (controllerid,controllermakeid,hostipaddress,hostname,ipaddress,macaddress,serialnumber, "
@@ -302,17 +302,17 @@ namespace Soltator.CentralStation
                         // also stored as the serial number.
                         createCommand(strSql, dgrw.Cells[0].Value, HostIP, dgrw.Cells[4].Value.ToString(),
                             "00:06:8E:" + dgrw.Cells[3].Value.ToString(), dgrw.Cells[3].Value.ToString(), dgrw.Cells[5].Value.ToString(), emergencyalarm).ExecuteNonQuery();
-                        temp = int.Parse(dgrw.Cells[0].Value.ToString());
+                        lastControllerId = int.Parse(dgrw.Cells[0].Value.ToString());
                     }
                 }
                 odbcT.Commit();
                 {
                     // This runs after the commit, outside the transaction. When nothing was
-                    // inserted, temp is 0 and controller 0 is the one whose status gets updated.
+                    // inserted, lastControllerId is 0 and controller 0 is the one whose status gets updated.
                     uint u;
-                    u = getControllerStatusFrmDB(System.Convert.ToUInt32(temp));
+                    u = getControllerStatusFrmDB(System.Convert.ToUInt32(lastControllerId));
                     u = SetBit(u, bitInitialProvisioning);
-                    updateControllerStatusDB(System.Convert.ToUInt32(temp), u);
+                    updateControllerStatusDB(System.Convert.ToUInt32(lastControllerId), u);
                     
                 }
             }
