@@ -151,10 +151,10 @@ namespace Soltator.CentralStation
         {
             // This searches only the cached list, so an area added after the last forced load is
             // not found.
-            foreach (Area temp in AreaList)
+            foreach (Area area in AreaList)
             {
-                if (temp.AreaId == AreaId)
-                    return temp;
+                if (area.AreaId == AreaId)
+                    return area;
             }
             // A miss returns a new, empty Area rather than null. Callers cannot tell it apart from
             // a real area except by its fields.
@@ -177,15 +177,15 @@ namespace Soltator.CentralStation
             command = "SELECT spvalue FROM config WHERE spparameter='AutoCreateAccessGroup' ";
             csCom = new OdbcCommand(command, csCon);
             csDR = csCom.ExecuteReader();
-            int _ret = 2;
+            int autoCreate = 2;
             // Only the first matching config row is read. Any duplicate rows are ignored.
             while (csDR.Read())
             {
-                _ret = int.Parse(csDR[0].ToString());
+                autoCreate = int.Parse(csDR[0].ToString());
                 break;
             }
             csDR.Close();
-            return _ret;
+            return autoCreate;
         }
 
         public int PresentAccessGroup(Area area)
@@ -347,10 +347,10 @@ namespace Soltator.CentralStation
         {
             // This searches the cached AreaDoorList, and only the first row for the door is
             // returned even if the door belongs to several areas.
-            foreach (AreaDoor temp in AreaDoorList)
+            foreach (AreaDoor areaDoor in AreaDoorList)
             {
-                if (temp.DoorID == doorId)
-                    return temp;
+                if (areaDoor.DoorID == doorId)
+                    return areaDoor;
             }
             return new AreaDoor();
         }
@@ -672,10 +672,10 @@ namespace Soltator.CentralStation
         /// <returns>InputDetail matching the specified inputid and bitno.</returns>
         public InputDetail getInputDetail(int inputid, int bitno)
         {
-            foreach (InputDetail temp in InputDetailsList)
+            foreach (InputDetail inputDetail in InputDetailsList)
             {
-                if (inputid == temp.InputId && bitno == temp.BitNumber)
-                    return temp;
+                if (inputid == inputDetail.InputId && bitno == inputDetail.BitNumber)
+                    return inputDetail;
             }
             return new InputDetail();
         }
@@ -891,11 +891,11 @@ namespace Soltator.CentralStation
         /// <returns>OutputDetail matching the specified outputid and bitno.</returns>
         public OutputDetail getOutputDetail(int outputid, int bitno)
         {
-            foreach (OutputDetail temp in OutputDetailList)
+            foreach (OutputDetail outputDetail in OutputDetailList)
             {
                 // Both the output id and the bit number must match.
-                if (temp.OutputId == outputid && temp.BitNumber == bitno)
-                    return temp;
+                if (outputDetail.OutputId == outputid && outputDetail.BitNumber == bitno)
+                    return outputDetail;
             }
             return new OutputDetail();
         }
