@@ -226,17 +226,17 @@ namespace Soltator.CentralStation
 
         public bool IsAccessGroupPresent(int areid)
         {
-            bool Is = false;
+            bool isPresent = false;
             string s = "SELECT count(accessgroupid) FROM accessgroup WHERE accessgroupid=" +areid;
             csCom = new OdbcCommand(s, csCon);
-            int x = Convert.ToInt32(csCom.ExecuteScalar());
+            int count = Convert.ToInt32(csCom.ExecuteScalar());
             // True only for a count of exactly one. A count of 0 gives false.
-            if (x == 1)
+            if (count == 1)
             {
-                Is =  true;
+                isPresent =  true;
             }
 
-            return Is;
+            return isPresent;
         }
 
         public void createAccessgroup4Area(ArrayList ExistingArea)
@@ -483,25 +483,25 @@ namespace Soltator.CentralStation
                         "WHERE r.doorid=a.doorid AND r.readerid=" + ReaderId;
             csCom = new OdbcCommand(s, csCon);
             csDR1 = csCom.ExecuteReader();
-            int x=0;
+            int entryAreaId=0;
             while (csDR1.Read())
             {
                 // Only rows where the door side equals the in/out role of the area link count as
                 // entry rows. The last such row wins.
                 if (csDR1[0].ToString() == csDR1[1].ToString())
                 {
-                    x = int.Parse(csDR1[2].ToString());
+                    entryAreaId = int.Parse(csDR1[2].ToString());
                     // The entry area is reported as 0 when it is the same area as the exit, the
                     // door side is not "In", and the behaviour type is 3.
-                    if (x == exittype && csDR1[0].ToString() != "In" && csDR1[3].ToString() == "3")
+                    if (entryAreaId == exittype && csDR1[0].ToString() != "In" && csDR1[3].ToString() == "3")
                     {
-                        x = 0;
+                        entryAreaId = 0;
                     }
                 }
 
             }
             csDR1.Close();
-            return x;
+            return entryAreaId;
   
         }
 
@@ -513,19 +513,19 @@ namespace Soltator.CentralStation
                         "WHERE r.doorid=a.doorid AND r.readerid=" + ReaderId;
             csCom = new OdbcCommand(s, csCon);
             csDR1 = csCom.ExecuteReader();
-            int x=0;
+            int exitAreaId=0;
             while (csDR1.Read())
             {
                 // Any row where the door side differs from the in/out role counts as an exit row.
                 // The last one wins, and 0 means there is none.
                 if (csDR1[0].ToString() != csDR1[1].ToString() )
                 {
-                    x = int.Parse (csDR1[2].ToString() );
+                    exitAreaId = int.Parse (csDR1[2].ToString() );
                 }
 
             }
             csDR1.Close();
-            return x;
+            return exitAreaId;
   
         }
 
@@ -586,16 +586,16 @@ namespace Soltator.CentralStation
                 ar.Add(getAntipassback(ReaderId ).ToString() );
                 ar.Add(getAntipassbackTimeOut(ReaderId).ToString());
                 ar.Add(getAntipassbackActionTypeId(ReaderId).ToString());
-                int x = getEntryType(ReaderId);
-                ar.Add(x .ToString());
-                int y = getExitType(ReaderId);
+                int entryAreaId = getEntryType(ReaderId);
+                ar.Add(entryAreaId .ToString());
+                int exitAreaId = getExitType(ReaderId);
 
                 // The exit area is written only when it differs from the entry area, so a reader
                 // never lists the same area as both.
-                if (x != y)
+                if (entryAreaId != exitAreaId)
                 {
  
-                    ar.Add(y.ToString());
+                    ar.Add(exitAreaId.ToString());
                 }
                 else
                 {
