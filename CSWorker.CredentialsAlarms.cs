@@ -254,7 +254,6 @@ namespace Soltator.CentralStation
             // an earlier call is emptied by the next call.
             messagelog.Clear();
 
-            string MyQuery = Message;
             int cmessageid, messagetypeid, classcode, taskcode, eventcode, priority;
             string messagetime, macaddress;
             string[] MsgArray;
@@ -269,7 +268,7 @@ namespace Soltator.CentralStation
             // type, class, task, event, priority, time and MAC address. The fields from index 8 on
             // depend on the message type. A message with fewer fields throws
             // IndexOutOfRangeException.
-            MsgArray = MyQuery.Split(Convert.ToChar(";"));
+            MsgArray = Message.Split(Convert.ToChar(";"));
             cmessageid = int.Parse(MsgArray[0].ToString());
             messagetypeid = int.Parse(MsgArray[1].ToString());
             classcode = int.Parse(MsgArray[2].ToString());
@@ -409,8 +408,7 @@ namespace Soltator.CentralStation
                       "AND r.doorside=ad.doorinout JOIN area AS a ON a.areaid=ad.areaid WHERE readerinterfaceid=" + readerInterfaceId +
                       " AND Controllerid=" + controllerid + " AND readerside='" + getStringReaderSide(readerside).ToString() + "'";
 
-                    MessageClassCodeInsert = mqDoorAlert;
-                    csCom = new OdbcCommand(MessageClassCodeInsert, csCon);
+                    csCom = new OdbcCommand(mqDoorAlert, csCon);
                     csDR = csCom.ExecuteReader();
                     string doorname = "", areaname = "", inout = "";
                     // Only the last row read is kept. When no reader matches, the door, area and
