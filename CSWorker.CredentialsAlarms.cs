@@ -206,7 +206,7 @@ namespace Soltator.CentralStation
                    "# for UL Compliance for V2000\nO(00,01)=I(00,19)\n");
             }
 
-            if (c.ControllerMakeId == 1)
+            if (c.ControllerMakeId == (int)eMAKE.Matrix)
             {
                 acr.Add("# IOLinker configuration file\n# for V1000\n" +
                   "# Tamper \nE(910,32,20) = I(32,9)\n# AC Failure \nE(911,32,20) = I(32,11)\n" +
@@ -436,7 +436,7 @@ namespace Soltator.CentralStation
                 {}
 
                 // mind left & right
-                if (taskcode == 2 && eventcode == 20)
+                if (taskcode == (int)enumTask.Access && eventcode == 20)
                 {
                     // Transaction logging runs only for task 2, event 20, on its own connection
                     // csCon1, which init1 is expected to open and which is closed right after the
@@ -566,7 +566,7 @@ namespace Soltator.CentralStation
                 { }
             }
 
-            else if (taskcode == 2 && eventcode == 39 && messagetypeid == 4)
+            else if (taskcode == (int)enumTask.Access && eventcode == 39 && messagetypeid == 4)
             {
                 int readerInterfaceID = int.Parse(MsgArray[8].ToString());
                 int readerSide = int.Parse(MsgArray[9].ToString());

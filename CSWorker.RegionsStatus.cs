@@ -587,7 +587,7 @@ namespace Soltator.CentralStation
                 // bit is on.
                 if (m.IOEventno == 999) cAlarmMesaage.Add(m);
 
-                if (c.ControllerMakeId == 1)//D1
+                if (c.ControllerMakeId == (int)eMAKE.Matrix)//D1
                 {
                     foreach (int iteventid in LocalEventList)
                     {
