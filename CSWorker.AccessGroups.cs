@@ -783,18 +783,18 @@ namespace Soltator.CentralStation
                 // 1 1, and a stop of 24 hours or more also ends at 23 59 59. The day field here is
                 // the holiday group, not a weekday.
                 int from = int.Parse(csDR[3].ToString());
-                int from1 = from / 3600;
-                int from2 = (from % 3600) / 60;
-                int from3 = (from % 3600) % 60;
+                int fromHour = from / 3600;
+                int fromMinute = (from % 3600) / 60;
+                int fromSecond = (from % 3600) % 60;
 
                 int to = Math.Min(int.Parse(csDR[4].ToString()), 86399);
-                int to1 = to / 3600;
-                int to2 = (to % 3600) / 60;
-                int to3 = (to % 3600) % 60;
+                int toHour = to / 3600;
+                int toMinute = (to % 3600) / 60;
+                int toSecond = (to % 3600) % 60;
 
                 ar.Add("h " + csDR[0].ToString() + " "+ csDR[1].ToString() + " " + csDR[2].ToString() + " " 
-                    + from1 + " " + from2 + " "+ from3 + " "
-                    + to1 + " " +to2 + " " + to3
+                    + fromHour + " " + fromMinute + " "+ fromSecond + " "
+                    + toHour + " " +toMinute + " " + toSecond
                     );
     
             }
@@ -815,33 +815,33 @@ namespace Soltator.CentralStation
                 // Times are stored as seconds since midnight and written as hour, minute and
                 // second. For example, 45000 becomes 12 30 0.
                 int from = int.Parse(csDR[3].ToString());
-                int from1 = from / 3600;
-                int from2 = (from % 3600) / 60;
-                int from3 = (from % 3600) % 60;
+                int fromHour = from / 3600;
+                int fromMinute = (from % 3600) / 60;
+                int fromSecond = (from % 3600) % 60;
 
                 int to = int.Parse(csDR[4].ToString());
-                int to1 = to / 3600;
-                int to2;
+                int toHour = to / 3600;
+                int toMinute;
                 // The stop time is split the same way only while it is below 24 hours. At 86400
                 // seconds or more it is the end of the day, 23 59 59, the latest stop the file
                 // takes.
-                int to3;
-                if (to1 < 24)
-                {   to2 = (to % 3600) / 60;
-                    to3 = (to % 3600) % 60;
+                int toSecond;
+                if (toHour < 24)
+                {   toMinute = (to % 3600) / 60;
+                    toSecond = (to % 3600) % 60;
                 }
                 else
                 {
-                    to1 = 23;
-                    to2 = 59;
-                    to3 = 59;
+                    toHour = 23;
+                    toMinute = 59;
+                    toSecond = 59;
                 }
 
-                string Name = csDR[1].ToString();
+                string dayName = csDR[1].ToString();
                 int day =0;
                 // Day names map to the codes in the schedules file header (0=Sun to 6=Sat). Any
                 // other text leaves the day at 0, which the controller reads as Sunday.
-                switch(Name)
+                switch(dayName)
                 { 
                     case "Sunday":
                         {
@@ -882,8 +882,8 @@ namespace Soltator.CentralStation
 
 
                 ar.Add("i " + csDR[0].ToString() + " " + day + " " + csDR[2].ToString() + " "
-                    + from1 + " " + from2 + " " + from3 + " "
-                    + to1 + " " + to2 + " " + to3
+                    + fromHour + " " + fromMinute + " " + fromSecond + " "
+                    + toHour + " " + toMinute + " " + toSecond
                     );
                 
             }
