@@ -271,8 +271,8 @@ namespace Soltator.CentralStation
 		private void chbFilter_CheckedChanged(object sender, System.EventArgs e)
 		{
 			//tabControlFilter
-			int count=this.tabControlFilter.SelectedIndex;
-			switch(count)
+			int tabindex=this.tabControlFilter.SelectedIndex;
+			switch(tabindex)
 			{
 				case 0:
                 for (int i = 0; i < dgvDivision.RowCount; ++i)
@@ -692,7 +692,7 @@ namespace Soltator.CentralStation
 					chkDivision.Focus();
 					return;
 				}
-				string strsql3="";
+				string strsql="";
                 // Dot picks the SQL dialect and joins the sptodb prefix to table names. With "."
                 // the query uses DATE() and TIME(); otherwise it uses CONVERT styles 102
                 // (yyyy.mm.dd) and 8 (hh:mi:ss).
@@ -701,7 +701,7 @@ namespace Soltator.CentralStation
                     // Only the date part of each picker is used. The range always runs from
                     // 00:00:00 on From to 23:59:59 on To, both inclusive. m.employeeid <> 0 keeps
                     // unassigned cards out.
-                    strsql3 = "SELECT  m.credentialid AS CredentialId,m.employeeid AS EmployeeId,"
+                    strsql = "SELECT  m.credentialid AS CredentialId,m.employeeid AS EmployeeId,"
                         + "e.name as EmployeeName,ed.name AS Department "
                         + ",d.name AS DoorName,r.doorside as Doorside, a.name AS AreaName, "
                         + "DATE(ms.messagetime) AS TransactionDate ,time(ms.messagetime) AS TransactionTime,ms.eventcode,ms.taskcode FROM "
@@ -725,7 +725,7 @@ namespace Soltator.CentralStation
 				}
 				else
 				{
-                    strsql3 = "SELECT  m.credentialid AS CredentialId,m.employeeid AS EmployeeId,"
+                    strsql = "SELECT  m.credentialid AS CredentialId,m.employeeid AS EmployeeId,"
                       + "e.name as EmployeeName,ed.name AS Department"
                       + ",d.name AS DoorName,r.doorside as Doorside, a.name AS AreaName, "
                       + "convert(varchar, ms.messagetime,102) AS TransactionDate ,convert(varchar, ms.messagetime,8) AS TransactionTime,ms.eventcode,ms.taskcode FROM "
@@ -747,7 +747,7 @@ namespace Soltator.CentralStation
                       + string.Join("','", (string[])area.ToArray(typeof(string)))
                       + "') AND m.employeeid <> 0";
 				}
-				cswReport.FillDataQ(dgvAccessReport,strsql3);
+				cswReport.FillDataQ(dgvAccessReport,strsql);
 
                 cswReport.addReasonColumn(dgvAccessReport);
 			    if(dgvAccessReport.Rows.Count==0)
@@ -761,10 +761,10 @@ namespace Soltator.CentralStation
 				// This report ignores the employee filters and Cre and keeps only card events with
 				// employeeid 0. Because employee is inner-joined, rows appear only if an employee
 				// row with id 0 exists.
-				string strsql4="";
+				string strsql="";
 				if(cswReport.Dot==".")
 				{
-					strsql4 = "SELECT  m.credentialid AS CredentialId,d.name AS DoorName,r.doorside as Doorside"
+					strsql = "SELECT  m.credentialid AS CredentialId,d.name AS DoorName,r.doorside as Doorside"
 						+ ", a.name AS AreaName, DATE(ms.messagetime) AS TransactionDate ,time(ms.messagetime) AS TransactionTime FROM "
 						+ "messagecard AS m JOIN message AS ms ON ms.messageid=m.messageid"
 						+ " JOIN sptodb"+ cswReport.Dot +"employee AS e ON e.employeeid = m.employeeid"
@@ -783,7 +783,7 @@ namespace Soltator.CentralStation
 				}
 				else
 				{
-					strsql4 = "SELECT  m.credentialid AS CredentialId,d.name AS DoorName,r.doorside as Doorside"
+					strsql = "SELECT  m.credentialid AS CredentialId,d.name AS DoorName,r.doorside as Doorside"
 						+ ", a.name AS AreaName, convert(varchar, ms.messagetime,102) AS TransactionDate ,convert(varchar, ms.messagetime,8) AS TransactionTime FROM "
 						+ "messagecard AS m JOIN message AS ms ON ms.messageid=m.messageid"
 						+ " JOIN sptodb"+cswReport.Dot+"employee AS e ON e.employeeid = m.employeeid"
@@ -801,7 +801,7 @@ namespace Soltator.CentralStation
 						+"') AND m.employeeid = 0";
 				}
 				
-				cswReport.FillDataQ(dgvAccessReport,strsql4);
+				cswReport.FillDataQ(dgvAccessReport,strsql);
 			    if(dgvAccessReport.Rows.Count==0)
 			    {
 			    MessageBox.Show("No data to display." );
@@ -820,14 +820,14 @@ namespace Soltator.CentralStation
                     chkDivision.Focus();
                     return;
                 }
-                string strsql3 = "";
+                string strsql = "";
                 {
                     // The query uses no dialect-specific functions, so one text serves both;
                     // Dot names the sptodb tables.
                     // For each employee, keeps the message whose time equals that employee's
                     // latest message time. Several messages at that same time all appear. The date
                     // range and area selection are not applied here.
-                    strsql3 = "select mc.employeeid, e.name as Employee, ed.name as Dept " +
+                    strsql = "select mc.employeeid, e.name as Employee, ed.name as Dept " +
                               " , a.name as Area, d.name as Door, r.doorside as DoorSide" +
                               " , m.messagetime , event.Name as EventType " +
                               " from messagecard as mc" +
@@ -847,7 +847,7 @@ namespace Soltator.CentralStation
                               " AND mc.credentialid in " +
                               "(" + string.Join(",", (string[])Cre.ToArray(typeof(string)))+ ") order by ed.Departmentid, e.employeeid";
                 }
-                cswReport.FillDataQ(dgvAccessReport, strsql3);
+                cswReport.FillDataQ(dgvAccessReport, strsql);
                 if (dgvAccessReport.Rows.Count == 0)
                 {
                     MessageBox.Show("No data to display.");
@@ -867,9 +867,9 @@ namespace Soltator.CentralStation
 		{
             Excel.Application app = new Excel.ApplicationClass();
 			app.Visible=false;
-			Excel.Worksheet worksheet1;
+			Excel.Worksheet worksheet;
             Excel.Workbook workbook = app.Workbooks.Add(true);
-            worksheet1 = (Excel.Worksheet)workbook.ActiveSheet;
+            worksheet = (Excel.Worksheet)workbook.ActiveSheet;
 
 			try
 			{
@@ -877,7 +877,7 @@ namespace Soltator.CentralStation
 				for(int j=0;j<dgvAccessReport.Columns.Count;j++)
 				{
 
-					worksheet1.Cells[1,j+1]=dgvAccessReport.Columns[j].HeaderText ;
+					worksheet.Cells[1,j+1]=dgvAccessReport.Columns[j].HeaderText ;
 				}
 				for(int i=0;i<dgvAccessReport.Rows.Count;i++)
 				{
@@ -889,7 +889,7 @@ namespace Soltator.CentralStation
 						{
 						   // A null cell is written as empty text. A cell that fails is reported
 						   // and the export goes on.
-						   worksheet1.Cells[i+2,j+1]=cell.Value==null?"":cell.Value.ToString();
+						   worksheet.Cells[i+2,j+1]=cell.Value==null?"":cell.Value.ToString();
 						}catch(Exception err)
 						{
 						    MessageBox.Show(err.Message);
