@@ -310,21 +310,21 @@ namespace Soltator.CentralStation
                             // seconds since midnight.
                             if (r.Cells[0].Value.ToString() != r.Cells[1].Value.ToString())
                             {
-                                DateTime tempdt = DateTime.Parse(r.Cells[0].Value.ToString());
-                                FromTime = convertTime2Int(tempdt.ToString("HH:mm"));
-                                DateTime tempdtfm = DateTime.Parse(r.Cells[1].Value.ToString());
-                                ToTime = convertTime2Int(tempdtfm.ToString("HH:mm"));
+                                DateTime fromDateTime = DateTime.Parse(r.Cells[0].Value.ToString());
+                                FromTime = convertTime2Int(fromDateTime.ToString("HH:mm"));
+                                DateTime toDateTime = DateTime.Parse(r.Cells[1].Value.ToString());
+                                ToTime = convertTime2Int(toDateTime.ToString("HH:mm"));
                             }
                             else if (r.Cells[0].Value.ToString() == r.Cells[1].Value.ToString())
                             {
-                                DateTime tempdt = DateTime.Parse(r.Cells[0].Value.ToString());
-                                FromTime = convertTime2Int(tempdt.ToString("HH:mm"));
-                                DateTime tempdtfm = DateTime.Parse(r.Cells[1].Value.ToString());
+                                DateTime fromDateTime = DateTime.Parse(r.Cells[0].Value.ToString());
+                                FromTime = convertTime2Int(fromDateTime.ToString("HH:mm"));
+                                DateTime toDateTime = DateTime.Parse(r.Cells[1].Value.ToString());
                                 // Whole-day rows are stored with ToTime = FromTime + 86340 (23 h
                                 // 59 min), e.g. 08:00 becomes 28800 to 115140. FillScheduleMatrix
                                 // recognises this exact difference and shows the row with equal
                                 // from and to cells again.
-                                ToTime = (convertTime2Int(tempdtfm.ToString("HH:mm"))) + 23 * 3600 + 59 * 60;
+                                ToTime = (convertTime2Int(toDateTime.ToString("HH:mm"))) + 23 * 3600 + 59 * 60;
                             }
 
                             if (r.Cells[col.Index].Value != null)
@@ -463,8 +463,8 @@ namespace Soltator.CentralStation
         //this method is for filling workdayschedule matrix for particular scheduleid
         public void FillScheduleMatrix(int ScheduleId, DataGridView dg)
         {
-            ArrayList al = new ArrayList();
-            ArrayList al1 = new ArrayList();
+            ArrayList fromTimes = new ArrayList();
+            ArrayList toTimes = new ArrayList();
             string querystring="";
             // Dot set to "." selects the MySQL form of the time formatting query; any other value
             // selects the SQL Server form.
@@ -510,7 +510,7 @@ namespace Soltator.CentralStation
                         dg.Rows[dg.Rows.Count - 1].Cells[0].Value = fromtime;
                     }
                 
-                    al.Add(int.Parse(this.csDR["f"].ToString()));
+                    fromTimes.Add(int.Parse(this.csDR["f"].ToString()));
                      fromtimeint = int.Parse(this.csDR["f"].ToString());
                 }
                 if (this.csDR["Totime"] != DBNull.Value)
@@ -525,7 +525,7 @@ namespace Soltator.CentralStation
                         dg.Rows[dg.Rows.Count - 1].Cells[1].Value = totime;
                     }
                 
-                    al1.Add(int.Parse(this.csDR["t"].ToString()));            
+                    toTimes.Add(int.Parse(this.csDR["t"].ToString()));            
                      totimeint = int.Parse(this.csDR["t"].ToString());
                     // A difference of exactly 86340 seconds is how a whole-day slot is stored by
                     // updateWorkdaySchedule; copying the from cell into the to cell makes the grid
@@ -543,10 +543,10 @@ namespace Soltator.CentralStation
                 // Columns 2 to 8 are the seven weekday columns.
                 for (int i = 2; i < 9; i++) // We use 2 here as we need to skip the indices that are for showing to and from time!
                 {              
-                    // al and al1 hold the raw second values in the same order as the grid rows, so
+                    // fromTimes and toTimes hold the raw second values in the same order as the grid rows, so
                     // r.Index picks the from and to seconds of that row.
                     // Bools, since Mono shows a check box cell ticked only for a bool value.
-                    if (IsWorkDayInWorkDaySchedule(ScheduleId, (int)al[r.Index], (int)al1[r.Index], r.Cells[i].OwningColumn.Name.ToString()))
+                    if (IsWorkDayInWorkDaySchedule(ScheduleId, (int)fromTimes[r.Index], (int)toTimes[r.Index], r.Cells[i].OwningColumn.Name.ToString()))
                     {
                         r.Cells[i].Value = true;
                     }
