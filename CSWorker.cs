@@ -504,10 +504,10 @@ namespace Soltator.CentralStation {
                     DateTime timeStamp = new DateTime(int.Parse(dtstr.Substring(19, 4)), int.Parse(dtstr.Substring(13, 2)), int.Parse(dtstr.Substring(16, 2)),
                                 int.Parse(dtstr.Substring(0, 2)), int.Parse(dtstr.Substring(3, 2)), int.Parse(dtstr.Substring(6, 2)));
 
-                    string[] tmpstr = savestr.Split(';');
-                    int eventtype = Int32.Parse(tmpstr[0]);
-                    int accesszoneid = Int32.Parse(tmpstr[1]);
-                    credentialid = Int32.Parse(tmpstr[2]);
+                    string[] payloadFields = savestr.Split(';');
+                    int eventtype = Int32.Parse(payloadFields[0]);
+                    int accesszoneid = Int32.Parse(payloadFields[1]);
+                    credentialid = Int32.Parse(payloadFields[2]);
                     employeeid = getEmployeeId(" " + credentialid);
                     locid = getLocationId(macaddr, rVCs);
 
