@@ -269,13 +269,13 @@ namespace Soltator.CentralStation
             // depend on the message type. A message with fewer fields throws
             // IndexOutOfRangeException.
             MsgArray = Message.Split(Convert.ToChar(";"));
-            cmessageid = int.Parse(MsgArray[0].ToString());
-            messagetypeid = int.Parse(MsgArray[1].ToString());
-            classcode = int.Parse(MsgArray[2].ToString());
-            taskcode = int.Parse(MsgArray[3].ToString());
-            eventcode = int.Parse(MsgArray[4].ToString());
-            priority = int.Parse(MsgArray[5].ToString());
-            messagetime = MsgArray[6].ToString();
+            cmessageid = int.Parse(MsgArray[0]);
+            messagetypeid = int.Parse(MsgArray[1]);
+            classcode = int.Parse(MsgArray[2]);
+            taskcode = int.Parse(MsgArray[3]);
+            eventcode = int.Parse(MsgArray[4]);
+            priority = int.Parse(MsgArray[5]);
+            messagetime = MsgArray[6];
 
             // The new message id is taken before the insert and used again by every detail row
             // below (messagecard, messageunknowncard, messagers485, messagevisitor), so all of
@@ -288,7 +288,7 @@ namespace Soltator.CentralStation
             currentTime = new DateTime(Int32.Parse(messagetime.Substring(19, 4)), Int32.Parse(messagetime.Substring(13, 2)), Int32.Parse(messagetime.Substring(16, 2)), Int32.Parse(messagetime.Substring(0, 2)), Int32.Parse(messagetime.Substring(3, 2)), Int32.Parse(messagetime.Substring(6, 2)));
             strMessageTime = currentTime.ToString("yyyy-MM-dd HH:mm:ss");
 
-            macaddress = MsgArray[7].ToString();
+            macaddress = MsgArray[7];
 
             try
             {
@@ -383,9 +383,9 @@ namespace Soltator.CentralStation
             {
 
                 #region Transaction Logging For Access Class
-                readerInterfaceId = int.Parse(MsgArray[8].ToString());
-                readerside = int.Parse(MsgArray[9].ToString());
-                cardnumber = UInt32.Parse(MsgArray[10].ToString());
+                readerInterfaceId = int.Parse(MsgArray[8]);
+                readerside = int.Parse(MsgArray[9]);
+                cardnumber = UInt32.Parse(MsgArray[10]);
                 int controllerid = getControllerId(macaddress);
                 int eid = 0;
                 Employee e = new Employee();
@@ -400,13 +400,13 @@ namespace Soltator.CentralStation
                     eid = e.EmployeeId;
 
                     String MessageClassCodeInsert = "INSERT INTO messagecard(controllerid,credentialid,cmessageid,readerinterfaceid,readerside,employeeid,messageid)" +
-                        "VALUES (" + controllerid + ", " + cardnumber + ", " + cmessageid + ", " + readerInterfaceId + ", '" + getStringReaderSide(readerside).ToString() + "'," + eid + ", " + iMessageId + " )";
+                        "VALUES (" + controllerid + ", " + cardnumber + ", " + cmessageid + ", " + readerInterfaceId + ", '" + getStringReaderSide(readerside) + "'," + eid + ", " + iMessageId + " )";
                     csCom = new OdbcCommand(MessageClassCodeInsert, csCon);
                     csCom.ExecuteNonQuery();
 
                     string mqDoorAlert = "SELECT d.name,a.name,ad.doorinout FROM door AS d JOIN reader AS r ON r.doorid=d.doorid JOIN areadoor AS ad ON ad.doorid=d.doorid " +
                       "AND r.doorside=ad.doorinout JOIN area AS a ON a.areaid=ad.areaid WHERE readerinterfaceid=" + readerInterfaceId +
-                      " AND Controllerid=" + controllerid + " AND readerside='" + getStringReaderSide(readerside).ToString() + "'";
+                      " AND Controllerid=" + controllerid + " AND readerside='" + getStringReaderSide(readerside) + "'";
 
                     csCom = new OdbcCommand(mqDoorAlert, csCon);
                     csDR = csCom.ExecuteReader();
@@ -495,17 +495,17 @@ namespace Soltator.CentralStation
             else if (taskcode == 1 && eventcode == 22 && messagetypeid == 2)
             {
 
-                readerInterfaceId = int.Parse(MsgArray[8].ToString());
-                readerside = int.Parse(MsgArray[9].ToString());
-                string cardnumberunkown = MsgArray[10].ToString();
+                readerInterfaceId = int.Parse(MsgArray[8]);
+                readerside = int.Parse(MsgArray[9]);
+                string cardnumberunkown = MsgArray[10];
                 int controllerid = getControllerId(macaddress);
                 // Field 11 is the bit count. It is needed to derive the credential id from the raw
                 // card number, which is kept as a string.
-                int noofbits = int.Parse(MsgArray[11].ToString());
+                int noofbits = int.Parse(MsgArray[11]);
                 try
                 {
                     MessagetypeInsert = "INSERT INTO messageunknowncard (controllerid, cardnumber, cmessageid, readerinterfaceid, readerside, noofbits,messageid) " +
-                        "VALUES (" + controllerid + ", ?, " + cmessageid + ", " + readerInterfaceId + ", '" + getStringReaderSide(readerside).ToString() +
+                        "VALUES (" + controllerid + ", ?, " + cmessageid + ", " + readerInterfaceId + ", '" + getStringReaderSide(readerside) +
                         "', " + noofbits + "," + iMessageId + ")";
                     csCom = new OdbcCommand(MessagetypeInsert, csCon);
                     csCom.Parameters.AddWithValue("@cardnumber", cardnumberunkown);
@@ -551,8 +551,8 @@ namespace Soltator.CentralStation
 
             else if (taskcode == 3 && eventcode == 122 && messagetypeid == 11)
             {
-                int interfaceId = int.Parse(MsgArray[8].ToString());
-                int result = int.Parse(MsgArray[9].ToString());
+                int interfaceId = int.Parse(MsgArray[8]);
+                int result = int.Parse(MsgArray[9]);
                 int controllerid = getControllerId(macaddress);
                 try
                 {
@@ -568,16 +568,16 @@ namespace Soltator.CentralStation
 
             else if (taskcode == (int)enumTask.Access && eventcode == 39 && messagetypeid == 4)
             {
-                int readerInterfaceID = int.Parse(MsgArray[8].ToString());
-                int readerSide = int.Parse(MsgArray[9].ToString());
-                int visitorId = int.Parse(MsgArray[10].ToString());
-                int escortId = int.Parse(MsgArray[11].ToString());
+                int readerInterfaceID = int.Parse(MsgArray[8]);
+                int readerSide = int.Parse(MsgArray[9]);
+                int visitorId = int.Parse(MsgArray[10]);
+                int escortId = int.Parse(MsgArray[11]);
                 int controllerid = getControllerId(macaddress);
 
                 try
                 {
                     MessagetypeInsert = "INSERT INTO messagevisitor( controllerid,readerinterfaceid,escortid,cmessageid,readerside,visitorid,messageid)" +
-                        "VALUES (" + controllerid + ", " + readerInterfaceID + ", " + escortId + ", " + cmessageid + ", '" + getStringReaderSide(readerSide).ToString() +
+                        "VALUES (" + controllerid + ", " + readerInterfaceID + ", " + escortId + ", " + cmessageid + ", '" + getStringReaderSide(readerSide) +
                         "', " + visitorId + "," + iMessageId + ")";
                     csCom = new OdbcCommand(MessagetypeInsert, csCon);
                     csCom.ExecuteNonQuery();
@@ -605,15 +605,15 @@ namespace Soltator.CentralStation
 
                     if (messagetypeid == 19)
                     {
-                        intfceid = int.Parse(MsgArray[8].ToString());
-                        readerSide = int.Parse(MsgArray[9].ToString());
-                        siteid = int.Parse(MsgArray[10].ToString());
-                        interfType = int.Parse(MsgArray[11].ToString());
+                        intfceid = int.Parse(MsgArray[8]);
+                        readerSide = int.Parse(MsgArray[9]);
+                        siteid = int.Parse(MsgArray[10]);
+                        interfType = int.Parse(MsgArray[11]);
                     }
                     else
                     {
-                        siteid = int.Parse(MsgArray[8].ToString());
-                        interfType = int.Parse(MsgArray[9].ToString());
+                        siteid = int.Parse(MsgArray[8]);
+                        interfType = int.Parse(MsgArray[9]);
                         intfceid = 32;
                         readerSide = 0;
                     }

@@ -654,7 +654,7 @@ namespace Soltator.CentralStation
                 // The logical value is taken from field 11 of the semicolon-split message. A
                 // message with fewer than 12 fields, or a null message, throws here. If no row is
                 // found, LogicalValue stays 0 and the caller skips the result.
-                ReaderTimeEvent.LogicalValue = int.Parse(sMsg[11].ToString());
+                ReaderTimeEvent.LogicalValue = int.Parse(sMsg[11]);
             }
 
             csDR.Close();
@@ -704,7 +704,7 @@ namespace Soltator.CentralStation
                 string[] sMsg = ReaderTimeEvent.Msg.Split(';');
                 // Local messages carry their logical value in field 9, not field 11 as interface
                 // messages do. A message with fewer than 10 fields throws.
-                ReaderTimeEvent.LogicalValue = int.Parse(sMsg[9].ToString());
+                ReaderTimeEvent.LogicalValue = int.Parse(sMsg[9]);
 
             }
 

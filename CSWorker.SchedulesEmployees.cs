@@ -546,7 +546,7 @@ namespace Soltator.CentralStation
                     // fromTimes and toTimes hold the raw second values in the same order as the grid rows, so
                     // r.Index picks the from and to seconds of that row.
                     // Bools, since Mono shows a check box cell ticked only for a bool value.
-                    if (IsWorkDayInWorkDaySchedule(ScheduleId, (int)fromTimes[r.Index], (int)toTimes[r.Index], r.Cells[i].OwningColumn.Name.ToString()))
+                    if (IsWorkDayInWorkDaySchedule(ScheduleId, (int)fromTimes[r.Index], (int)toTimes[r.Index], r.Cells[i].OwningColumn.Name))
                     {
                         r.Cells[i].Value = true;
                     }

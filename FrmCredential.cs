@@ -746,7 +746,7 @@ namespace Soltator.CentralStation
             // EmployeeCode and Name may be null; they are shown as empty text.
             if (remployee.EmployeeCode != null)
             {
-                txtEmployeeCode.Text = remployee.EmployeeCode.ToString();
+                txtEmployeeCode.Text = remployee.EmployeeCode;
             }
             else
             {
@@ -758,7 +758,7 @@ namespace Soltator.CentralStation
             dtpLeavingDate.Text = remployee.LeavingDate.ToString("dd-MMM-yyyy");
             if (remployee.Name != null)
             {
-                txtName.Text = remployee.Name.ToString();
+                txtName.Text = remployee.Name;
             }
             else 
             {
