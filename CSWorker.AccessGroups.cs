@@ -40,7 +40,7 @@ namespace Soltator.CentralStation
                     csCom = new OdbcCommand(q, csCon);
                     csCom.ExecuteNonQuery();
                 }
-                catch (Exception e)
+                catch (Exception)
                 {
                 }
 
@@ -152,7 +152,7 @@ namespace Soltator.CentralStation
                 csCom.ExecuteNonQuery();
 
             }
-            catch (Exception e)
+            catch (Exception)
             {
                 // A duplicate group/area/schedule row is reported, but the group is still stamped
                 // and controllers still de-provisioned below.
@@ -361,7 +361,7 @@ namespace Soltator.CentralStation
                 x = (int)csCom.ExecuteScalar();
    
             }
-            catch (Exception e)
+            catch (Exception)
             {
             
             }
