@@ -324,7 +324,7 @@ namespace Soltator.CentralStation
 
         public int deleteAreaSchedule(int accessgroupid)
         {
-            int x;
+            int deletedRows;
             // When access groups are auto-created, the schedule 1 row that createAccessgroup4Area
             // set up for each area is kept and only the other rows go. The return value is the
             // number of rows deleted.
@@ -333,32 +333,32 @@ namespace Soltator.CentralStation
                 string s = "DELETE FROM accessgroupdetail WHERE accessgroupid = " + accessgroupid +
                             " AND scheduleid <> 1" ;
                 csCom = new OdbcCommand(s, csCon);
-                x = csCom.ExecuteNonQuery();
+                deletedRows = csCom.ExecuteNonQuery();
             }
 
             else
             {
                 string s = "DELETE FROM accessgroupdetail WHERE accessgroupid = " + accessgroupid;
                 csCom = new OdbcCommand(s, csCon);
-                x = csCom.ExecuteNonQuery();
+                deletedRows = csCom.ExecuteNonQuery();
             }
 
             DeProvisionControllers();
-            return x;
+            return deletedRows;
 
 
         }
 
         public int IsScheduleAssigned(int accessgroupid)
         {
-            int x=0;
+            int assignedGroupId=0;
             string s = "SELECT accessgroupid FROM accessgroupdetail WHERE accessgroupid = " + accessgroupid +" AND scheduleid=1";
             csCom = new OdbcCommand(s, csCon);
             try
             {
                 // Stays 0 when there is no row, since a null result makes the cast throw into the
                 // empty catch.
-                x = (int)csCom.ExecuteScalar();
+                assignedGroupId = (int)csCom.ExecuteScalar();
    
             }
             catch (Exception)
@@ -366,7 +366,7 @@ namespace Soltator.CentralStation
             
             }
 
-            return x;
+            return assignedGroupId;
         }
 
         public void deleteAreaAreaId(int areaid)
@@ -423,15 +423,15 @@ namespace Soltator.CentralStation
                         "WHERE reader.readerid = " + ReaderId + " AND areadoor.doorinout ='In' ";
             csCom = new OdbcCommand(s, csCon);
             csDR1 = csCom.ExecuteReader();
-            int x=0;
+            int antipassbackType=0;
             while (csDR1.Read())
             {
                 // int.Parse throws if the column is NULL, because ToString yields an empty string.
-                x = int.Parse(csDR1[0].ToString());
+                antipassbackType = int.Parse(csDR1[0].ToString());
       
             }
             csDR1.Close();
-            return x;
+            return antipassbackType;
   
         }
 
@@ -443,14 +443,14 @@ namespace Soltator.CentralStation
                         "WHERE reader.readerid = " +ReaderId +" AND areadoor.doorinout ='In' ";
             csCom = new OdbcCommand(s, csCon);
             csDR1 = csCom.ExecuteReader();
-            int x=0;
+            int timeOut=0;
             while (csDR1.Read())
             {
-                x = int.Parse(csDR1[0].ToString());
+                timeOut = int.Parse(csDR1[0].ToString());
   
             }
             csDR1.Close();
-            return x;
+            return timeOut;
   
         }
 
@@ -462,14 +462,14 @@ namespace Soltator.CentralStation
                         "WHERE reader.readerid =" +ReaderId+" AND areadoor.doorinout ='In' ";
             csCom = new OdbcCommand(s, csCon);
             csDR1 = csCom.ExecuteReader();
-            int x=0;
+            int actionTypeId=0;
             while (csDR1.Read())
             {
-                x = int.Parse(csDR1[0].ToString());
+                actionTypeId = int.Parse(csDR1[0].ToString());
    
             }
             csDR1.Close();
-            return x;
+            return actionTypeId;
   
         }
 
@@ -620,15 +620,15 @@ namespace Soltator.CentralStation
                         "AND areaid = " + AreaId;
             csCom = new OdbcCommand(s, csCon);
             csDR1 = csCom.ExecuteReader();
-            int x=0;
+            int doorCount=0;
             while (csDR1.Read())
             {
-                x = int.Parse(csDR1[0].ToString());
+                doorCount = int.Parse(csDR1[0].ToString());
  
             }
 
             csDR1.Close();
-            return x;
+            return doorCount;
 
         }
 
@@ -641,14 +641,14 @@ namespace Soltator.CentralStation
                         "AND areaid = " + AreaId;
             csCom = new OdbcCommand(s, csCon);
             csDR1 = csCom.ExecuteReader();
-            ArrayList a= new ArrayList();
+            ArrayList readerIds= new ArrayList();
             while (csDR1.Read())
             {
-                a.Add(csDR1[0].ToString() );
+                readerIds.Add(csDR1[0].ToString() );
    
             }
             csDR1.Close();
-            return a;
+            return readerIds;
         }
 
         public ArrayList getDoorGroups()
