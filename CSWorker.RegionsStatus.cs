@@ -79,14 +79,14 @@ namespace Soltator.CentralStation
             csDR = csCom.ExecuteReader();
             // Returns DateTime.MinValue when no row exists. If several rows exist, the last one
             // wins.
-            DateTime LastUpdates;
-            LastUpdates = new DateTime();
+            DateTime lastUpdated;
+            lastUpdated = new DateTime();
             while (csDR.Read())
             {
-                LastUpdates = Convert.ToDateTime(csDR[0]);
+                lastUpdated = Convert.ToDateTime(csDR[0]);
             }
             csDR.Close();
-            return LastUpdates;
+            return lastUpdated;
         }
 
         public void setLastUpdated(DateTime LastUpdatedDate)
@@ -333,7 +333,7 @@ namespace Soltator.CentralStation
 
         public string getEmergencyParam()
         {
-            string Emergany = "";
+            string emergency = "";
             try
             {
                 string strsql = "SELECT spvalue FROM config WHERE spparameter = 'Emergency'";
@@ -341,16 +341,16 @@ namespace Soltator.CentralStation
                 csDR = csCom.ExecuteReader();
                 while (csDR.Read())
                 {
-                    Emergany = csDR[0].ToString();
+                    emergency = csDR[0].ToString();
                 }
                 csDR.Close();
-                return Emergany;
+                return emergency;
             }
             catch (Exception)
             {
 
             }
-            return Emergany;
+            return emergency;
         }
 
         public void setEmergencyParam(string rEmergency)
