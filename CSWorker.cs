@@ -49,10 +49,10 @@ namespace Soltator.CentralStation {
             addstrsql[0] = ".";
             addstrsql[1] = ".dbo.";
             if (csCon.Driver.Contains("SQLNCLI")) {
-                Dot = addstrsql[1].ToString();
+                Dot = addstrsql[1];
                 csConStr = "Dsn=dsnspcsdb;uid=spcsdbu;pwd=<password>;MARS_Connection=yes";
             } else if (csCon.Driver.Contains("myodbc") || csCon.Driver.Contains("maodbc")) {
-                Dot = addstrsql[0].ToString(); ;
+                Dot = addstrsql[0]; ;
             }
             csCon.Close();
 
@@ -104,9 +104,9 @@ namespace Soltator.CentralStation {
             addstrsql[0] = ".";
             addstrsql[1] = ".dbo.";
             if (csCon.Driver.Contains("SQLNCLI")) {
-                Dot = addstrsql[1].ToString();
+                Dot = addstrsql[1];
             } else if (csCon.Driver.Contains("myodbc") || csCon.Driver.Contains("maodbc")) {
-                Dot = addstrsql[0].ToString(); ;
+                Dot = addstrsql[0]; ;
             }
 
             #endregion
@@ -176,10 +176,10 @@ namespace Soltator.CentralStation {
             addstrsql[0] = ".";
             addstrsql[1] = ".dbo.";
             if (csCon1.Driver.Contains("SQLNCLI")) {
-                Dot = addstrsql[1].ToString();
+                Dot = addstrsql[1];
                 csConStr1 = "Dsn=dsnsptodb;uid=sptodbu;pwd=<password>;MARS_Connection=yes";
             } else if (csCon1.Driver.Contains("myodbc") || csCon1.Driver.Contains("maodbc")) {
-                Dot = addstrsql[0].ToString(); ;
+                Dot = addstrsql[0]; ;
             }
             csCon1.Close();
 
