@@ -144,9 +144,9 @@ namespace Soltator.CentralStation
         #region Add Button Event
         private void btnAdd_Click(object sender, EventArgs e)
         {
-            int newholidaygroup;
-            newholidaygroup = cswHoliday.SearchMaxPlusOne("holidaygroup", "holidaygroupid");
-            cswHoliday.AddHolidayGroup(newholidaygroup);
+            int newHolidayGroupId;
+            newHolidayGroupId = cswHoliday.SearchMaxPlusOne("holidaygroup", "holidaygroupid");
+            cswHoliday.AddHolidayGroup(newHolidayGroupId);
             cswHoliday.FillData(dgvHolidayList, "holidaygroup");
             // Details shown are for whichever row is selected after the refill.
             cswHoliday.FillDataQ(dgvHolidayDetail, "select * from holidaydetail where holidaygroupid=" + int.Parse(dgvHolidayList.SelectedRows[0].Cells["holidaygroupid"].Value.ToString()));
