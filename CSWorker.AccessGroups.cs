@@ -40,7 +40,7 @@ namespace Soltator.CentralStation
                     csCom = new OdbcCommand(q, csCon);
                     csCom.ExecuteNonQuery();
                 }
-                catch (Exception e)
+                catch (Exception)
                 {
                 }
 
@@ -152,7 +152,7 @@ namespace Soltator.CentralStation
                 csCom.ExecuteNonQuery();
 
             }
-            catch (Exception e)
+            catch (Exception)
             {
                 // A duplicate group/area/schedule row is reported, but the group is still stamped
                 // and controllers still de-provisioned below.
@@ -226,17 +226,17 @@ namespace Soltator.CentralStation
 
         public bool IsAccessGroupPresent(int areid)
         {
-            bool Is = false;
+            bool isPresent = false;
             string s = "SELECT count(accessgroupid) FROM accessgroup WHERE accessgroupid=" +areid;
             csCom = new OdbcCommand(s, csCon);
-            int x = Convert.ToInt32(csCom.ExecuteScalar());
+            int count = Convert.ToInt32(csCom.ExecuteScalar());
             // True only for a count of exactly one. A count of 0 gives false.
-            if (x == 1)
+            if (count == 1)
             {
-                Is =  true;
+                isPresent =  true;
             }
 
-            return Is;
+            return isPresent;
         }
 
         public void createAccessgroup4Area(ArrayList ExistingArea)
@@ -324,7 +324,7 @@ namespace Soltator.CentralStation
 
         public int deleteAreaSchedule(int accessgroupid)
         {
-            int x;
+            int deletedRows;
             // When access groups are auto-created, the schedule 1 row that createAccessgroup4Area
             // set up for each area is kept and only the other rows go. The return value is the
             // number of rows deleted.
@@ -333,40 +333,40 @@ namespace Soltator.CentralStation
                 string s = "DELETE FROM accessgroupdetail WHERE accessgroupid = " + accessgroupid +
                             " AND scheduleid <> 1" ;
                 csCom = new OdbcCommand(s, csCon);
-                x = csCom.ExecuteNonQuery();
+                deletedRows = csCom.ExecuteNonQuery();
             }
 
             else
             {
                 string s = "DELETE FROM accessgroupdetail WHERE accessgroupid = " + accessgroupid;
                 csCom = new OdbcCommand(s, csCon);
-                x = csCom.ExecuteNonQuery();
+                deletedRows = csCom.ExecuteNonQuery();
             }
 
             DeProvisionControllers();
-            return x;
+            return deletedRows;
 
 
         }
 
         public int IsScheduleAssigned(int accessgroupid)
         {
-            int x=0;
+            int assignedGroupId=0;
             string s = "SELECT accessgroupid FROM accessgroupdetail WHERE accessgroupid = " + accessgroupid +" AND scheduleid=1";
             csCom = new OdbcCommand(s, csCon);
             try
             {
                 // Stays 0 when there is no row, since a null result makes the cast throw into the
                 // empty catch.
-                x = (int)csCom.ExecuteScalar();
+                assignedGroupId = (int)csCom.ExecuteScalar();
    
             }
-            catch (Exception e)
+            catch (Exception)
             {
             
             }
 
-            return x;
+            return assignedGroupId;
         }
 
         public void deleteAreaAreaId(int areaid)
@@ -423,15 +423,15 @@ namespace Soltator.CentralStation
                         "WHERE reader.readerid = " + ReaderId + " AND areadoor.doorinout ='In' ";
             csCom = new OdbcCommand(s, csCon);
             csDR1 = csCom.ExecuteReader();
-            int x=0;
+            int antipassbackType=0;
             while (csDR1.Read())
             {
                 // int.Parse throws if the column is NULL, because ToString yields an empty string.
-                x = int.Parse(csDR1[0].ToString());
+                antipassbackType = int.Parse(csDR1[0].ToString());
       
             }
             csDR1.Close();
-            return x;
+            return antipassbackType;
   
         }
 
@@ -443,14 +443,14 @@ namespace Soltator.CentralStation
                         "WHERE reader.readerid = " +ReaderId +" AND areadoor.doorinout ='In' ";
             csCom = new OdbcCommand(s, csCon);
             csDR1 = csCom.ExecuteReader();
-            int x=0;
+            int timeOut=0;
             while (csDR1.Read())
             {
-                x = int.Parse(csDR1[0].ToString());
+                timeOut = int.Parse(csDR1[0].ToString());
   
             }
             csDR1.Close();
-            return x;
+            return timeOut;
   
         }
 
@@ -462,14 +462,14 @@ namespace Soltator.CentralStation
                         "WHERE reader.readerid =" +ReaderId+" AND areadoor.doorinout ='In' ";
             csCom = new OdbcCommand(s, csCon);
             csDR1 = csCom.ExecuteReader();
-            int x=0;
+            int actionTypeId=0;
             while (csDR1.Read())
             {
-                x = int.Parse(csDR1[0].ToString());
+                actionTypeId = int.Parse(csDR1[0].ToString());
    
             }
             csDR1.Close();
-            return x;
+            return actionTypeId;
   
         }
 
@@ -483,25 +483,25 @@ namespace Soltator.CentralStation
                         "WHERE r.doorid=a.doorid AND r.readerid=" + ReaderId;
             csCom = new OdbcCommand(s, csCon);
             csDR1 = csCom.ExecuteReader();
-            int x=0;
+            int entryAreaId=0;
             while (csDR1.Read())
             {
                 // Only rows where the door side equals the in/out role of the area link count as
                 // entry rows. The last such row wins.
                 if (csDR1[0].ToString() == csDR1[1].ToString())
                 {
-                    x = int.Parse(csDR1[2].ToString());
+                    entryAreaId = int.Parse(csDR1[2].ToString());
                     // The entry area is reported as 0 when it is the same area as the exit, the
                     // door side is not "In", and the behaviour type is 3.
-                    if (x == exittype && csDR1[0].ToString() != "In" && csDR1[3].ToString() == "3")
+                    if (entryAreaId == exittype && csDR1[0].ToString() != "In" && csDR1[3].ToString() == "3")
                     {
-                        x = 0;
+                        entryAreaId = 0;
                     }
                 }
 
             }
             csDR1.Close();
-            return x;
+            return entryAreaId;
   
         }
 
@@ -513,19 +513,19 @@ namespace Soltator.CentralStation
                         "WHERE r.doorid=a.doorid AND r.readerid=" + ReaderId;
             csCom = new OdbcCommand(s, csCon);
             csDR1 = csCom.ExecuteReader();
-            int x=0;
+            int exitAreaId=0;
             while (csDR1.Read())
             {
                 // Any row where the door side differs from the in/out role counts as an exit row.
                 // The last one wins, and 0 means there is none.
                 if (csDR1[0].ToString() != csDR1[1].ToString() )
                 {
-                    x = int.Parse (csDR1[2].ToString() );
+                    exitAreaId = int.Parse (csDR1[2].ToString() );
                 }
 
             }
             csDR1.Close();
-            return x;
+            return exitAreaId;
   
         }
 
@@ -586,16 +586,16 @@ namespace Soltator.CentralStation
                 ar.Add(getAntipassback(ReaderId ).ToString() );
                 ar.Add(getAntipassbackTimeOut(ReaderId).ToString());
                 ar.Add(getAntipassbackActionTypeId(ReaderId).ToString());
-                int x = getEntryType(ReaderId);
-                ar.Add(x .ToString());
-                int y = getExitType(ReaderId);
+                int entryAreaId = getEntryType(ReaderId);
+                ar.Add(entryAreaId .ToString());
+                int exitAreaId = getExitType(ReaderId);
 
                 // The exit area is written only when it differs from the entry area, so a reader
                 // never lists the same area as both.
-                if (x != y)
+                if (entryAreaId != exitAreaId)
                 {
  
-                    ar.Add(y.ToString());
+                    ar.Add(exitAreaId.ToString());
                 }
                 else
                 {
@@ -620,15 +620,15 @@ namespace Soltator.CentralStation
                         "AND areaid = " + AreaId;
             csCom = new OdbcCommand(s, csCon);
             csDR1 = csCom.ExecuteReader();
-            int x=0;
+            int doorCount=0;
             while (csDR1.Read())
             {
-                x = int.Parse(csDR1[0].ToString());
+                doorCount = int.Parse(csDR1[0].ToString());
  
             }
 
             csDR1.Close();
-            return x;
+            return doorCount;
 
         }
 
@@ -641,14 +641,14 @@ namespace Soltator.CentralStation
                         "AND areaid = " + AreaId;
             csCom = new OdbcCommand(s, csCon);
             csDR1 = csCom.ExecuteReader();
-            ArrayList a= new ArrayList();
+            ArrayList readerIds= new ArrayList();
             while (csDR1.Read())
             {
-                a.Add(csDR1[0].ToString() );
+                readerIds.Add(csDR1[0].ToString() );
    
             }
             csDR1.Close();
-            return a;
+            return readerIds;
         }
 
         public ArrayList getDoorGroups()
@@ -783,18 +783,18 @@ namespace Soltator.CentralStation
                 // 1 1, and a stop of 24 hours or more also ends at 23 59 59. The day field here is
                 // the holiday group, not a weekday.
                 int from = int.Parse(csDR[3].ToString());
-                int from1 = from / 3600;
-                int from2 = (from % 3600) / 60;
-                int from3 = (from % 3600) % 60;
+                int fromHour = from / 3600;
+                int fromMinute = (from % 3600) / 60;
+                int fromSecond = (from % 3600) % 60;
 
                 int to = Math.Min(int.Parse(csDR[4].ToString()), 86399);
-                int to1 = to / 3600;
-                int to2 = (to % 3600) / 60;
-                int to3 = (to % 3600) % 60;
+                int toHour = to / 3600;
+                int toMinute = (to % 3600) / 60;
+                int toSecond = (to % 3600) % 60;
 
                 ar.Add("h " + csDR[0].ToString() + " "+ csDR[1].ToString() + " " + csDR[2].ToString() + " " 
-                    + from1 + " " + from2 + " "+ from3 + " "
-                    + to1 + " " +to2 + " " + to3
+                    + fromHour + " " + fromMinute + " "+ fromSecond + " "
+                    + toHour + " " +toMinute + " " + toSecond
                     );
     
             }
@@ -815,33 +815,33 @@ namespace Soltator.CentralStation
                 // Times are stored as seconds since midnight and written as hour, minute and
                 // second. For example, 45000 becomes 12 30 0.
                 int from = int.Parse(csDR[3].ToString());
-                int from1 = from / 3600;
-                int from2 = (from % 3600) / 60;
-                int from3 = (from % 3600) % 60;
+                int fromHour = from / 3600;
+                int fromMinute = (from % 3600) / 60;
+                int fromSecond = (from % 3600) % 60;
 
                 int to = int.Parse(csDR[4].ToString());
-                int to1 = to / 3600;
-                int to2;
+                int toHour = to / 3600;
+                int toMinute;
                 // The stop time is split the same way only while it is below 24 hours. At 86400
                 // seconds or more it is the end of the day, 23 59 59, the latest stop the file
                 // takes.
-                int to3;
-                if (to1 < 24)
-                {   to2 = (to % 3600) / 60;
-                    to3 = (to % 3600) % 60;
+                int toSecond;
+                if (toHour < 24)
+                {   toMinute = (to % 3600) / 60;
+                    toSecond = (to % 3600) % 60;
                 }
                 else
                 {
-                    to1 = 23;
-                    to2 = 59;
-                    to3 = 59;
+                    toHour = 23;
+                    toMinute = 59;
+                    toSecond = 59;
                 }
 
-                string Name = csDR[1].ToString();
+                string dayName = csDR[1].ToString();
                 int day =0;
                 // Day names map to the codes in the schedules file header (0=Sun to 6=Sat). Any
                 // other text leaves the day at 0, which the controller reads as Sunday.
-                switch(Name)
+                switch(dayName)
                 { 
                     case "Sunday":
                         {
@@ -882,8 +882,8 @@ namespace Soltator.CentralStation
 
 
                 ar.Add("i " + csDR[0].ToString() + " " + day + " " + csDR[2].ToString() + " "
-                    + from1 + " " + from2 + " " + from3 + " "
-                    + to1 + " " + to2 + " " + to3
+                    + fromHour + " " + fromMinute + " " + fromSecond + " "
+                    + toHour + " " + toMinute + " " + toSecond
                     );
                 
             }

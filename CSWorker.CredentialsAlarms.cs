@@ -206,7 +206,7 @@ namespace Soltator.CentralStation
                    "# for UL Compliance for V2000\nO(00,01)=I(00,19)\n");
             }
 
-            if (c.ControllerMakeId == 1)
+            if (c.ControllerMakeId == (int)eMAKE.Matrix)
             {
                 acr.Add("# IOLinker configuration file\n# for V1000\n" +
                   "# Tamper \nE(910,32,20) = I(32,9)\n# AC Failure \nE(911,32,20) = I(32,11)\n" +
@@ -254,7 +254,6 @@ namespace Soltator.CentralStation
             // an earlier call is emptied by the next call.
             messagelog.Clear();
 
-            string MyQuery = Message;
             int cmessageid, messagetypeid, classcode, taskcode, eventcode, priority;
             string messagetime, macaddress;
             string[] MsgArray;
@@ -269,14 +268,14 @@ namespace Soltator.CentralStation
             // type, class, task, event, priority, time and MAC address. The fields from index 8 on
             // depend on the message type. A message with fewer fields throws
             // IndexOutOfRangeException.
-            MsgArray = MyQuery.Split(Convert.ToChar(";"));
-            cmessageid = int.Parse(MsgArray[0].ToString());
-            messagetypeid = int.Parse(MsgArray[1].ToString());
-            classcode = int.Parse(MsgArray[2].ToString());
-            taskcode = int.Parse(MsgArray[3].ToString());
-            eventcode = int.Parse(MsgArray[4].ToString());
-            priority = int.Parse(MsgArray[5].ToString());
-            messagetime = MsgArray[6].ToString();
+            MsgArray = Message.Split(Convert.ToChar(";"));
+            cmessageid = int.Parse(MsgArray[0]);
+            messagetypeid = int.Parse(MsgArray[1]);
+            classcode = int.Parse(MsgArray[2]);
+            taskcode = int.Parse(MsgArray[3]);
+            eventcode = int.Parse(MsgArray[4]);
+            priority = int.Parse(MsgArray[5]);
+            messagetime = MsgArray[6];
 
             // The new message id is taken before the insert and used again by every detail row
             // below (messagecard, messageunknowncard, messagers485, messagevisitor), so all of
@@ -289,7 +288,7 @@ namespace Soltator.CentralStation
             currentTime = new DateTime(Int32.Parse(messagetime.Substring(19, 4)), Int32.Parse(messagetime.Substring(13, 2)), Int32.Parse(messagetime.Substring(16, 2)), Int32.Parse(messagetime.Substring(0, 2)), Int32.Parse(messagetime.Substring(3, 2)), Int32.Parse(messagetime.Substring(6, 2)));
             strMessageTime = currentTime.ToString("yyyy-MM-dd HH:mm:ss");
 
-            macaddress = MsgArray[7].ToString();
+            macaddress = MsgArray[7];
 
             try
             {
@@ -384,9 +383,9 @@ namespace Soltator.CentralStation
             {
 
                 #region Transaction Logging For Access Class
-                readerInterfaceId = int.Parse(MsgArray[8].ToString());
-                readerside = int.Parse(MsgArray[9].ToString());
-                cardnumber = UInt32.Parse(MsgArray[10].ToString());
+                readerInterfaceId = int.Parse(MsgArray[8]);
+                readerside = int.Parse(MsgArray[9]);
+                cardnumber = UInt32.Parse(MsgArray[10]);
                 int controllerid = getControllerId(macaddress);
                 int eid = 0;
                 Employee e = new Employee();
@@ -401,16 +400,15 @@ namespace Soltator.CentralStation
                     eid = e.EmployeeId;
 
                     String MessageClassCodeInsert = "INSERT INTO messagecard(controllerid,credentialid,cmessageid,readerinterfaceid,readerside,employeeid,messageid)" +
-                        "VALUES (" + controllerid + ", " + cardnumber + ", " + cmessageid + ", " + readerInterfaceId + ", '" + getStringReaderSide(readerside).ToString() + "'," + eid + ", " + iMessageId + " )";
+                        "VALUES (" + controllerid + ", " + cardnumber + ", " + cmessageid + ", " + readerInterfaceId + ", '" + getStringReaderSide(readerside) + "'," + eid + ", " + iMessageId + " )";
                     csCom = new OdbcCommand(MessageClassCodeInsert, csCon);
                     csCom.ExecuteNonQuery();
 
                     string mqDoorAlert = "SELECT d.name,a.name,ad.doorinout FROM door AS d JOIN reader AS r ON r.doorid=d.doorid JOIN areadoor AS ad ON ad.doorid=d.doorid " +
                       "AND r.doorside=ad.doorinout JOIN area AS a ON a.areaid=ad.areaid WHERE readerinterfaceid=" + readerInterfaceId +
-                      " AND Controllerid=" + controllerid + " AND readerside='" + getStringReaderSide(readerside).ToString() + "'";
+                      " AND Controllerid=" + controllerid + " AND readerside='" + getStringReaderSide(readerside) + "'";
 
-                    MessageClassCodeInsert = mqDoorAlert;
-                    csCom = new OdbcCommand(MessageClassCodeInsert, csCon);
+                    csCom = new OdbcCommand(mqDoorAlert, csCon);
                     csDR = csCom.ExecuteReader();
                     string doorname = "", areaname = "", inout = "";
                     // Only the last row read is kept. When no reader matches, the door, area and
@@ -438,7 +436,7 @@ namespace Soltator.CentralStation
                 {}
 
                 // mind left & right
-                if (taskcode == 2 && eventcode == 20)
+                if (taskcode == (int)enumTask.Access && eventcode == 20)
                 {
                     // Transaction logging runs only for task 2, event 20, on its own connection
                     // csCon1, which init1 is expected to open and which is closed right after the
@@ -497,17 +495,17 @@ namespace Soltator.CentralStation
             else if (taskcode == 1 && eventcode == 22 && messagetypeid == 2)
             {
 
-                readerInterfaceId = int.Parse(MsgArray[8].ToString());
-                readerside = int.Parse(MsgArray[9].ToString());
-                string cardnumberunkown = MsgArray[10].ToString();
+                readerInterfaceId = int.Parse(MsgArray[8]);
+                readerside = int.Parse(MsgArray[9]);
+                string cardnumberunkown = MsgArray[10];
                 int controllerid = getControllerId(macaddress);
                 // Field 11 is the bit count. It is needed to derive the credential id from the raw
                 // card number, which is kept as a string.
-                int noofbits = int.Parse(MsgArray[11].ToString());
+                int noofbits = int.Parse(MsgArray[11]);
                 try
                 {
                     MessagetypeInsert = "INSERT INTO messageunknowncard (controllerid, cardnumber, cmessageid, readerinterfaceid, readerside, noofbits,messageid) " +
-                        "VALUES (" + controllerid + ", ?, " + cmessageid + ", " + readerInterfaceId + ", '" + getStringReaderSide(readerside).ToString() +
+                        "VALUES (" + controllerid + ", ?, " + cmessageid + ", " + readerInterfaceId + ", '" + getStringReaderSide(readerside) +
                         "', " + noofbits + "," + iMessageId + ")";
                     csCom = new OdbcCommand(MessagetypeInsert, csCon);
                     csCom.Parameters.AddWithValue("@cardnumber", cardnumberunkown);
@@ -553,8 +551,8 @@ namespace Soltator.CentralStation
 
             else if (taskcode == 3 && eventcode == 122 && messagetypeid == 11)
             {
-                int interfaceId = int.Parse(MsgArray[8].ToString());
-                int result = int.Parse(MsgArray[9].ToString());
+                int interfaceId = int.Parse(MsgArray[8]);
+                int result = int.Parse(MsgArray[9]);
                 int controllerid = getControllerId(macaddress);
                 try
                 {
@@ -568,18 +566,18 @@ namespace Soltator.CentralStation
                 { }
             }
 
-            else if (taskcode == 2 && eventcode == 39 && messagetypeid == 4)
+            else if (taskcode == (int)enumTask.Access && eventcode == 39 && messagetypeid == 4)
             {
-                int readerInterfaceID = int.Parse(MsgArray[8].ToString());
-                int readerSide = int.Parse(MsgArray[9].ToString());
-                int visitorId = int.Parse(MsgArray[10].ToString());
-                int escortId = int.Parse(MsgArray[11].ToString());
+                int readerInterfaceID = int.Parse(MsgArray[8]);
+                int readerSide = int.Parse(MsgArray[9]);
+                int visitorId = int.Parse(MsgArray[10]);
+                int escortId = int.Parse(MsgArray[11]);
                 int controllerid = getControllerId(macaddress);
 
                 try
                 {
                     MessagetypeInsert = "INSERT INTO messagevisitor( controllerid,readerinterfaceid,escortid,cmessageid,readerside,visitorid,messageid)" +
-                        "VALUES (" + controllerid + ", " + readerInterfaceID + ", " + escortId + ", " + cmessageid + ", '" + getStringReaderSide(readerSide).ToString() +
+                        "VALUES (" + controllerid + ", " + readerInterfaceID + ", " + escortId + ", " + cmessageid + ", '" + getStringReaderSide(readerSide) +
                         "', " + visitorId + "," + iMessageId + ")";
                     csCom = new OdbcCommand(MessagetypeInsert, csCon);
                     csCom.ExecuteNonQuery();
@@ -600,31 +598,31 @@ namespace Soltator.CentralStation
                     // as 901 or 910, and interfType is the state, where 1 raises the alarm and 0
                     // clears it.
                     int intfceid = 32;
-                    int readerside21 = 0;
+                    int readerSide = 0;
                     int siteid = 0;
                     int interfType = 0;
-                    int message22 = 0;
+                    int controllerid = 0;
 
                     if (messagetypeid == 19)
                     {
-                        intfceid = int.Parse(MsgArray[8].ToString());
-                        readerside21 = int.Parse(MsgArray[9].ToString());
-                        siteid = int.Parse(MsgArray[10].ToString());
-                        interfType = int.Parse(MsgArray[11].ToString());
+                        intfceid = int.Parse(MsgArray[8]);
+                        readerSide = int.Parse(MsgArray[9]);
+                        siteid = int.Parse(MsgArray[10]);
+                        interfType = int.Parse(MsgArray[11]);
                     }
                     else
                     {
-                        siteid = int.Parse(MsgArray[8].ToString());
-                        interfType = int.Parse(MsgArray[9].ToString());
+                        siteid = int.Parse(MsgArray[8]);
+                        interfType = int.Parse(MsgArray[9]);
                         intfceid = 32;
-                        readerside21 = 0;
+                        readerSide = 0;
                     }
-                    message22 = getControllerId(macaddress);
+                    controllerid = getControllerId(macaddress);
                     // The values are compared as strings against the stored emergency input:
                     // controller, interface, side and site. This needs at least 6 entries in
                     // EmergancyParameters, or the indexing throws. An empty config value splits
                     // into a single empty entry.
-                    if (message22.ToString() == EmergancyParameters[0].ToString() && intfceid.ToString() == EmergancyParameters[1].ToString() && readerside21.ToString() == EmergancyParameters[2].ToString() && siteid.ToString() == EmergancyParameters[3].ToString())
+                    if (controllerid.ToString() == EmergancyParameters[0].ToString() && intfceid.ToString() == EmergancyParameters[1].ToString() && readerSide.ToString() == EmergancyParameters[2].ToString() && siteid.ToString() == EmergancyParameters[3].ToString())
                     {
                         // Entry 5 holds the current state. It is set to the incoming value when
                         // that value differs from entry 4, and otherwise copied from entry 4. In
@@ -652,10 +650,10 @@ namespace Soltator.CentralStation
                     // update the interface and side.
                     if (interfType == 1)
                     {
-                        controllerstatusfrmmessage = getControllerStatusFrmDB(Convert.ToUInt32(message22));
+                        controllerstatusfrmmessage = getControllerStatusFrmDB(Convert.ToUInt32(controllerid));
 
                         controllerstatusfrmmessage = SetInterfaceId(controllerstatusfrmmessage, (UInt32)intfceid);
-                        controllerstatusfrmmessage = SetReaderSide(controllerstatusfrmmessage, (UInt32)readerside21);
+                        controllerstatusfrmmessage = SetReaderSide(controllerstatusfrmmessage, (UInt32)readerSide);
                         if (siteid == 901)
                         {
                             controllerstatusfrmmessage = SetBit(controllerstatusfrmmessage, Soltator.CentralStation.CSWorker.bitDoorForced);
@@ -704,14 +702,14 @@ namespace Soltator.CentralStation
                             controllerstatusfrmmessage = SetBit(controllerstatusfrmmessage, Soltator.CentralStation.CSWorker.bitBatteryFailure);
                             messagelog.Add(",Battary Failure.\r\n.");
                         }
-                        updateControllerStatusDB(Convert.ToUInt32(message22), controllerstatusfrmmessage);
+                        updateControllerStatusDB(Convert.ToUInt32(controllerid), controllerstatusfrmmessage);
                     }
                     else if (interfType == 0)
                     {
-                        controllerstatusfrmmessage = getControllerStatusFrmDB(Convert.ToUInt32(message22));
+                        controllerstatusfrmmessage = getControllerStatusFrmDB(Convert.ToUInt32(controllerid));
 
                         controllerstatusfrmmessage = SetInterfaceId(controllerstatusfrmmessage, (UInt32)intfceid);
-                        controllerstatusfrmmessage = SetReaderSide(controllerstatusfrmmessage, (UInt32)readerside21);
+                        controllerstatusfrmmessage = SetReaderSide(controllerstatusfrmmessage, (UInt32)readerSide);
                         if (siteid == 901)
                         {
                             controllerstatusfrmmessage = ResetBit(controllerstatusfrmmessage, Soltator.CentralStation.CSWorker.bitDoorForced);
@@ -760,7 +758,7 @@ namespace Soltator.CentralStation
                             controllerstatusfrmmessage = ResetBit(controllerstatusfrmmessage, Soltator.CentralStation.CSWorker.bitBatteryFailure);
                             messagelog.Add(",Battary Failure reseted.\r\n.");
                         }
-                        updateControllerStatusDB(Convert.ToUInt32(message22), controllerstatusfrmmessage);
+                        updateControllerStatusDB(Convert.ToUInt32(controllerid), controllerstatusfrmmessage);
                     }
                 }
 
@@ -814,7 +812,7 @@ namespace Soltator.CentralStation
             {
                 if (c.MacAddress == macAdd)
                 {
-                    return (int)c.ControllerId;
+                    return c.ControllerId;
                 }
             }
             return 0;
@@ -840,7 +838,7 @@ namespace Soltator.CentralStation
             {
                 if (c.CredentialId == CredentialId)
                 {
-                    return (int)c.EmployeeId;
+                    return c.EmployeeId;
                 }
             }
             return 0;

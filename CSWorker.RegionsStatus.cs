@@ -79,14 +79,14 @@ namespace Soltator.CentralStation
             csDR = csCom.ExecuteReader();
             // Returns DateTime.MinValue when no row exists. If several rows exist, the last one
             // wins.
-            DateTime LastUpdates;
-            LastUpdates = new DateTime();
+            DateTime lastUpdated;
+            lastUpdated = new DateTime();
             while (csDR.Read())
             {
-                LastUpdates = Convert.ToDateTime(csDR[0]);
+                lastUpdated = Convert.ToDateTime(csDR[0]);
             }
             csDR.Close();
-            return LastUpdates;
+            return lastUpdated;
         }
 
         public void setLastUpdated(DateTime LastUpdatedDate)
@@ -333,7 +333,7 @@ namespace Soltator.CentralStation
 
         public string getEmergencyParam()
         {
-            string Emergany = "";
+            string emergency = "";
             try
             {
                 string strsql = "SELECT spvalue FROM config WHERE spparameter = 'Emergency'";
@@ -341,16 +341,16 @@ namespace Soltator.CentralStation
                 csDR = csCom.ExecuteReader();
                 while (csDR.Read())
                 {
-                    Emergany = csDR[0].ToString();
+                    emergency = csDR[0].ToString();
                 }
                 csDR.Close();
-                return Emergany;
+                return emergency;
             }
             catch (Exception)
             {
 
             }
-            return Emergany;
+            return emergency;
         }
 
         public void setEmergencyParam(string rEmergency)
@@ -587,7 +587,7 @@ namespace Soltator.CentralStation
                 // bit is on.
                 if (m.IOEventno == 999) cAlarmMesaage.Add(m);
 
-                if (c.ControllerMakeId == 1)//D1
+                if (c.ControllerMakeId == (int)eMAKE.Matrix)//D1
                 {
                     foreach (int iteventid in LocalEventList)
                     {
@@ -654,7 +654,7 @@ namespace Soltator.CentralStation
                 // The logical value is taken from field 11 of the semicolon-split message. A
                 // message with fewer than 12 fields, or a null message, throws here. If no row is
                 // found, LogicalValue stays 0 and the caller skips the result.
-                ReaderTimeEvent.LogicalValue = int.Parse(sMsg[11].ToString());
+                ReaderTimeEvent.LogicalValue = int.Parse(sMsg[11]);
             }
 
             csDR.Close();
@@ -704,7 +704,7 @@ namespace Soltator.CentralStation
                 string[] sMsg = ReaderTimeEvent.Msg.Split(';');
                 // Local messages carry their logical value in field 9, not field 11 as interface
                 // messages do. A message with fewer than 10 fields throws.
-                ReaderTimeEvent.LogicalValue = int.Parse(sMsg[9].ToString());
+                ReaderTimeEvent.LogicalValue = int.Parse(sMsg[9]);
 
             }
 

@@ -49,10 +49,10 @@ namespace Soltator.CentralStation {
             addstrsql[0] = ".";
             addstrsql[1] = ".dbo.";
             if (csCon.Driver.Contains("SQLNCLI")) {
-                Dot = addstrsql[1].ToString();
+                Dot = addstrsql[1];
                 csConStr = "Dsn=dsnspcsdb;uid=spcsdbu;pwd=<password>;MARS_Connection=yes";
             } else if (csCon.Driver.Contains("myodbc") || csCon.Driver.Contains("maodbc")) {
-                Dot = addstrsql[0].ToString(); ;
+                Dot = addstrsql[0]; ;
             }
             csCon.Close();
 
@@ -104,9 +104,9 @@ namespace Soltator.CentralStation {
             addstrsql[0] = ".";
             addstrsql[1] = ".dbo.";
             if (csCon.Driver.Contains("SQLNCLI")) {
-                Dot = addstrsql[1].ToString();
+                Dot = addstrsql[1];
             } else if (csCon.Driver.Contains("myodbc") || csCon.Driver.Contains("maodbc")) {
-                Dot = addstrsql[0].ToString(); ;
+                Dot = addstrsql[0]; ;
             }
 
             #endregion
@@ -176,10 +176,10 @@ namespace Soltator.CentralStation {
             addstrsql[0] = ".";
             addstrsql[1] = ".dbo.";
             if (csCon1.Driver.Contains("SQLNCLI")) {
-                Dot = addstrsql[1].ToString();
+                Dot = addstrsql[1];
                 csConStr1 = "Dsn=dsnsptodb;uid=sptodbu;pwd=<password>;MARS_Connection=yes";
             } else if (csCon1.Driver.Contains("myodbc") || csCon1.Driver.Contains("maodbc")) {
-                Dot = addstrsql[0].ToString(); ;
+                Dot = addstrsql[0]; ;
             }
             csCon1.Close();
 
@@ -504,10 +504,10 @@ namespace Soltator.CentralStation {
                     DateTime timeStamp = new DateTime(int.Parse(dtstr.Substring(19, 4)), int.Parse(dtstr.Substring(13, 2)), int.Parse(dtstr.Substring(16, 2)),
                                 int.Parse(dtstr.Substring(0, 2)), int.Parse(dtstr.Substring(3, 2)), int.Parse(dtstr.Substring(6, 2)));
 
-                    string[] tmpstr = savestr.Split(';');
-                    int eventtype = Int32.Parse(tmpstr[0]);
-                    int accesszoneid = Int32.Parse(tmpstr[1]);
-                    credentialid = Int32.Parse(tmpstr[2]);
+                    string[] payloadFields = savestr.Split(';');
+                    int eventtype = Int32.Parse(payloadFields[0]);
+                    int accesszoneid = Int32.Parse(payloadFields[1]);
+                    credentialid = Int32.Parse(payloadFields[2]);
                     employeeid = getEmployeeId(" " + credentialid);
                     locid = getLocationId(macaddr, rVCs);
 
@@ -562,8 +562,7 @@ namespace Soltator.CentralStation {
         }
 
         public void FillComboQuery(ComboBox cmb, string query, string display, string val) {
-            string strsql = query;
-            csCom = new OdbcCommand(strsql, csCon);
+            csCom = new OdbcCommand(query, csCon);
             csDA = new OdbcDataAdapter(csCom);
             DataTable dt = new DataTable();
             csDA.Fill(dt);
