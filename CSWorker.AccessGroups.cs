@@ -474,9 +474,9 @@ namespace Soltator.CentralStation
         }
 
 
-        public int getEntryType(int ReaderId)
+        public int getEntryAreaId(int ReaderId)
         {
-            int exittype = getExitType(ReaderId);
+            int exitAreaId = getExitAreaId(ReaderId);
             string s = "SELECT doorside,doorinout, areaid,behaviortypeid FROM reader AS r " +
                         "join door ON r.doorid=door.doorid " +
                         "JOIN areadoor AS a ON a.doorid=door.doorid " +
@@ -493,7 +493,7 @@ namespace Soltator.CentralStation
                     entryAreaId = int.Parse(csDR1[2].ToString());
                     // The entry area is reported as 0 when it is the same area as the exit, the
                     // door side is not "In", and the behaviour type is 3.
-                    if (entryAreaId == exittype && csDR1[0].ToString() != "In" && csDR1[3].ToString() == "3")
+                    if (entryAreaId == exitAreaId && csDR1[0].ToString() != "In" && csDR1[3].ToString() == "3")
                     {
                         entryAreaId = 0;
                     }
@@ -505,7 +505,7 @@ namespace Soltator.CentralStation
   
         }
 
-        public int getExitType(int ReaderId)
+        public int getExitAreaId(int ReaderId)
         {
             string s = "SELECT doorside,doorinout, areaid,behaviortypeid FROM reader AS r " +
                         "join door ON r.doorid=door.doorid " +
@@ -586,9 +586,9 @@ namespace Soltator.CentralStation
                 ar.Add(getAntipassback(ReaderId ).ToString() );
                 ar.Add(getAntipassbackTimeOut(ReaderId).ToString());
                 ar.Add(getAntipassbackActionTypeId(ReaderId).ToString());
-                int entryAreaId = getEntryType(ReaderId);
+                int entryAreaId = getEntryAreaId(ReaderId);
                 ar.Add(entryAreaId .ToString());
-                int exitAreaId = getExitType(ReaderId);
+                int exitAreaId = getExitAreaId(ReaderId);
 
                 // The exit area is written only when it differs from the entry area, so a reader
                 // never lists the same area as both.

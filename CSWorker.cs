@@ -52,7 +52,7 @@ namespace Soltator.CentralStation {
                 Dot = addstrsql[1];
                 csConStr = "Dsn=dsnspcsdb;uid=spcsdbu;pwd=<password>;MARS_Connection=yes";
             } else if (csCon.Driver.Contains("myodbc") || csCon.Driver.Contains("maodbc")) {
-                Dot = addstrsql[0]; ;
+                Dot = addstrsql[0];
             }
             csCon.Close();
 
@@ -106,7 +106,7 @@ namespace Soltator.CentralStation {
             if (csCon.Driver.Contains("SQLNCLI")) {
                 Dot = addstrsql[1];
             } else if (csCon.Driver.Contains("myodbc") || csCon.Driver.Contains("maodbc")) {
-                Dot = addstrsql[0]; ;
+                Dot = addstrsql[0];
             }
 
             #endregion
@@ -179,7 +179,7 @@ namespace Soltator.CentralStation {
                 Dot = addstrsql[1];
                 csConStr1 = "Dsn=dsnsptodb;uid=sptodbu;pwd=<password>;MARS_Connection=yes";
             } else if (csCon1.Driver.Contains("myodbc") || csCon1.Driver.Contains("maodbc")) {
-                Dot = addstrsql[0]; ;
+                Dot = addstrsql[0];
             }
             csCon1.Close();
 
